@@ -485,7 +485,7 @@ namespace System.Database.ORMap
 
         private static void InvokeClassMethod(String s)
         {
-            SingletonProvider<Class1>.Instance.ClassMethod1(s);
+            System.Database.Provider.SingletonProvider<Class1>.Instance.ClassMethod1(s);
         }      
 
         #endregion

@@ -2685,7 +2685,7 @@ namespace System.Database.ORMap
             string strSql = strSqlBefore + (strWhereCondition.Length > 0 ? " WHERE " + strWhereCondition : "");
             // For these providers the placeholder text is rewritten before the command is built.
             // Parameters are then added in the same order the columns appear in the SQL text.
-            if (dbCore.GetCurrentDatabaseType() == DatabaseType.OLEDB || dbCore.GetCurrentDatabaseType() == DatabaseType.SQLServer || dbCore.GetCurrentDatabaseType() == DatabaseType.ODBC || dbCore.GetCurrentDatabaseType() == DatabaseType.ORACLE9)
+            if (dbCore.GetCurrentDatabaseType() == DatabaseType.OleDb || dbCore.GetCurrentDatabaseType() == DatabaseType.SqlServer || dbCore.GetCurrentDatabaseType() == DatabaseType.Odbc || dbCore.GetCurrentDatabaseType() == DatabaseType.Oracle)
             {
                 strSql = dbCore.StandardSqlWithParameters(strSql);
             }
@@ -2794,7 +2794,7 @@ namespace System.Database.ORMap
             string strSqlBefore = "SELECT * FROM " + strTableName;
             string strWhereCondition = Common.ConstructWhereCondition(ref arrColumn, dbCore);
             string strSql = strSqlBefore + (strWhereCondition.Length > 0 ? " WHERE " + strWhereCondition : "");
-            if (dbCore.GetCurrentDatabaseType() == DatabaseType.OLEDB || dbCore.GetCurrentDatabaseType() == DatabaseType.SQLServer || dbCore.GetCurrentDatabaseType() == DatabaseType.ODBC || dbCore.GetCurrentDatabaseType() == DatabaseType.ORACLE9)
+            if (dbCore.GetCurrentDatabaseType() == DatabaseType.OleDb || dbCore.GetCurrentDatabaseType() == DatabaseType.SqlServer || dbCore.GetCurrentDatabaseType() == DatabaseType.Odbc || dbCore.GetCurrentDatabaseType() == DatabaseType.Oracle)
             {
                 strSql = dbCore.StandardSqlWithParameters(strSql);
             }
@@ -2879,7 +2879,7 @@ namespace System.Database.ORMap
             string strSqlBetween = "VALUES (";
             string strSqlParamValues = Common.ConstructInsertSqlParamValues(arrColumn, dbCore);
             string strSql = strSqlBefore + strSqlColumns + ") " + strSqlBetween + strSqlParamValues + ")";
-            if (dbCore.GetCurrentDatabaseType() == DatabaseType.OLEDB || dbCore.GetCurrentDatabaseType() == DatabaseType.SQLServer || dbCore.GetCurrentDatabaseType() == DatabaseType.ODBC || dbCore.GetCurrentDatabaseType() == DatabaseType.ORACLE9)
+            if (dbCore.GetCurrentDatabaseType() == DatabaseType.OleDb || dbCore.GetCurrentDatabaseType() == DatabaseType.SqlServer || dbCore.GetCurrentDatabaseType() == DatabaseType.Odbc || dbCore.GetCurrentDatabaseType() == DatabaseType.Oracle)
             {
                 strSql = dbCore.StandardSqlWithParameters(strSql);
             }
@@ -2954,7 +2954,7 @@ namespace System.Database.ORMap
                 return 0;
             }
 
-            if (dbCore.GetCurrentDatabaseType() == DatabaseType.OLEDB || dbCore.GetCurrentDatabaseType() == DatabaseType.SQLServer || dbCore.GetCurrentDatabaseType() == DatabaseType.ODBC || dbCore.GetCurrentDatabaseType() == DatabaseType.ORACLE9)
+            if (dbCore.GetCurrentDatabaseType() == DatabaseType.OleDb || dbCore.GetCurrentDatabaseType() == DatabaseType.SqlServer || dbCore.GetCurrentDatabaseType() == DatabaseType.Odbc || dbCore.GetCurrentDatabaseType() == DatabaseType.Oracle)
             {
                 strSql = dbCore.StandardSqlWithParameters(strSql);
             }
@@ -3055,7 +3055,7 @@ namespace System.Database.ORMap
                 return 0;
             }
 
-            if (dbCore.GetCurrentDatabaseType() == DatabaseType.OLEDB || dbCore.GetCurrentDatabaseType() == DatabaseType.SQLServer || dbCore.GetCurrentDatabaseType() == DatabaseType.ODBC || dbCore.GetCurrentDatabaseType() == DatabaseType.ORACLE9)
+            if (dbCore.GetCurrentDatabaseType() == DatabaseType.OleDb || dbCore.GetCurrentDatabaseType() == DatabaseType.SqlServer || dbCore.GetCurrentDatabaseType() == DatabaseType.Odbc || dbCore.GetCurrentDatabaseType() == DatabaseType.Oracle)
             {
                 strSql = dbCore.StandardSqlWithParameters(strSql);
             }
@@ -3128,7 +3128,7 @@ namespace System.Database.ORMap
             {
                 return 0;//如果传入非法数据
             }
-            if (dbCore.GetCurrentDatabaseType() == DatabaseType.OLEDB || dbCore.GetCurrentDatabaseType() == DatabaseType.SQLServer || dbCore.GetCurrentDatabaseType() == DatabaseType.ODBC || dbCore.GetCurrentDatabaseType() == DatabaseType.ORACLE9)
+            if (dbCore.GetCurrentDatabaseType() == DatabaseType.OleDb || dbCore.GetCurrentDatabaseType() == DatabaseType.SqlServer || dbCore.GetCurrentDatabaseType() == DatabaseType.Odbc || dbCore.GetCurrentDatabaseType() == DatabaseType.Oracle)
             {
                 strSql = dbCore.StandardSqlWithParameters(strSql);
             }
@@ -3307,7 +3307,7 @@ namespace System.Database.ORMap
             // An empty condition drops the WHERE clause. Any row in the table then makes this
             // return true.
             string strSql = strSqlBefore + (strWhereCondition.Length > 0 ? " WHERE " + strWhereCondition : "");
-            if (dbCore.GetCurrentDatabaseType() == DatabaseType.OLEDB || dbCore.GetCurrentDatabaseType() == DatabaseType.SQLServer || dbCore.GetCurrentDatabaseType() == DatabaseType.ODBC || dbCore.GetCurrentDatabaseType() == DatabaseType.ORACLE9)
+            if (dbCore.GetCurrentDatabaseType() == DatabaseType.OleDb || dbCore.GetCurrentDatabaseType() == DatabaseType.SqlServer || dbCore.GetCurrentDatabaseType() == DatabaseType.Odbc || dbCore.GetCurrentDatabaseType() == DatabaseType.Oracle)
             {
                 strSql = dbCore.StandardSqlWithParameters(strSql);
             }
@@ -3355,7 +3355,7 @@ namespace System.Database.ORMap
             string strSqlBefore = "SELECT * FROM " + strTableName;
             string strWhereCondition = Common.ConstructWhereCondition(ref arrColumn, dbCore);
             string strSql = strSqlBefore + (strWhereCondition.Length > 0 ? " WHERE " + strWhereCondition : "");
-            if (dbCore.GetCurrentDatabaseType() == DatabaseType.OLEDB || dbCore.GetCurrentDatabaseType() == DatabaseType.SQLServer || dbCore.GetCurrentDatabaseType() == DatabaseType.ODBC || dbCore.GetCurrentDatabaseType() == DatabaseType.ORACLE9)
+            if (dbCore.GetCurrentDatabaseType() == DatabaseType.OleDb || dbCore.GetCurrentDatabaseType() == DatabaseType.SqlServer || dbCore.GetCurrentDatabaseType() == DatabaseType.Odbc || dbCore.GetCurrentDatabaseType() == DatabaseType.Oracle)
             {
                 strSql = dbCore.StandardSqlWithParameters(strSql);
             }
@@ -3400,7 +3400,7 @@ namespace System.Database.ORMap
             // the same length.
             string strOrderBy = Common.ConstructOrderBySql(arrOrderColumn, arrOrder);
             string strSql = strSqlBefore + (strWhereCondition.Length > 0 ? " WHERE " + strWhereCondition : "") + strOrderBy;
-            if (dbCore.GetCurrentDatabaseType() == DatabaseType.OLEDB || dbCore.GetCurrentDatabaseType() == DatabaseType.SQLServer || dbCore.GetCurrentDatabaseType() == DatabaseType.ODBC || dbCore.GetCurrentDatabaseType() == DatabaseType.ORACLE9)
+            if (dbCore.GetCurrentDatabaseType() == DatabaseType.OleDb || dbCore.GetCurrentDatabaseType() == DatabaseType.SqlServer || dbCore.GetCurrentDatabaseType() == DatabaseType.Odbc || dbCore.GetCurrentDatabaseType() == DatabaseType.Oracle)
             {
                 strSql = dbCore.StandardSqlWithParameters(strSql);
             }
@@ -3440,7 +3440,7 @@ namespace System.Database.ORMap
             string strWhereCondition = Common.ConstructWhereCondition(ref arrColumn, dbCore, arrOperate, objColumnValue);
             string strOrderBy = Common.ConstructOrderBySql(arrOrderColumn, arrOrder);
             string strSql = strSqlBefore + (strWhereCondition.Length > 0 ? " WHERE " + strWhereCondition : "") + strOrderBy;
-            if (dbCore.GetCurrentDatabaseType() == DatabaseType.OLEDB || dbCore.GetCurrentDatabaseType() == DatabaseType.SQLServer || dbCore.GetCurrentDatabaseType() == DatabaseType.ODBC || dbCore.GetCurrentDatabaseType() == DatabaseType.ORACLE9)
+            if (dbCore.GetCurrentDatabaseType() == DatabaseType.OleDb || dbCore.GetCurrentDatabaseType() == DatabaseType.SqlServer || dbCore.GetCurrentDatabaseType() == DatabaseType.Odbc || dbCore.GetCurrentDatabaseType() == DatabaseType.Oracle)
             {
                 strSql = dbCore.StandardSqlWithParameters(strSql);
             }

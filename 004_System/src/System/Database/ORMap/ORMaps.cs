@@ -1,11 +1,11 @@
-namespace System.Database.ORMap{using System;using System.Collections;using System.Collections.Generic;using System.Reflection;using System.Diagnostics;using System.Data;using System.Data.Common;using System.Database.Extend;using System.Database;using System.Xml;using System.Collections.Specialized;using System.Database.ORMap.Extend;public class ORMaps<Entity,Entitys> where Entitys: IList, ICollection, IEnumerable{
-private Entity _entity;private Entitys _entitys;private string _namespace;internal SelreVik.ORMapHelp.DatabaseType CurrentDatabaseType;internal string CurrentConnectionString;
+namespace System.Database.ORMap{using System;using System.Collections;using System.Collections.Generic;using System.Reflection;using System.Diagnostics;using System.Data;using System.Data.Common;using System.Database.Extend;using System.Database;using System.Xml;using System.Collections.Specialized;public class ORMaps<Entity,Entitys> where Entitys: IList, ICollection, IEnumerable{
+private Entity _entity;private Entitys _entitys;private string _namespace;internal DatabaseType CurrentDatabaseType;internal string CurrentConnectionString;
 public ORMaps(Entity entity,Entitys entitys){_entity=entity;_entitys=entitys;this.InitDatabaseParams();}
 /// <summary>
 /// Entity must declare a public static GetDatabaseType. The null target means a static call, and a
 /// missing method throws here during construction.
 /// </summary>
-internal SelreVik.ORMapHelp.DatabaseType GetCurrentDatabaseType() {Type entityType=typeof(Entity);return (SelreVik.ORMapHelp.DatabaseType)entityType.InvokeMember("GetDatabaseType",BindingFlags.InvokeMethod,null,null,null);}
+internal DatabaseType GetCurrentDatabaseType() {Type entityType=typeof(Entity);return (DatabaseType)entityType.InvokeMember("GetDatabaseType",BindingFlags.InvokeMethod,null,null,null);}
 /// <summary>
 /// Like GetDatabaseType, this needs a public static GetConnectionString on Entity. A null return
 /// makes ToString throw.
@@ -126,7 +126,7 @@ private Entitys GetEntitys(string strTableName,string[] arrColumn,string[] arrCo
             DbCore dbCore=SelreVik.ORMapHelp.DbHelper.GetNewDbCore(CurrentDatabaseType,CurrentConnectionString,_namespace);string constSelectSql="SELECT * FROM "+strTableName;string constWhereCondition=Common.ConstructWhereCondition(ref arrColumn,dbCore,arrOperate,objColumnValue);string constOrderBySql=Common.ConstructOrderBySql(arrSortColumn,arrSort);string strSql=constSelectSql+((constWhereCondition.Length>0)?" WHERE "+constWhereCondition:"")+constOrderBySql;
 // For these providers the SQL is rewritten to their parameter syntax. This has to happen before
 // the command is built from strSql.
-if (dbCore.GetCurrentDatabaseType()==SelreVik.ORMapHelp.DatabaseType.ODP||dbCore.GetCurrentDatabaseType()==SelreVik.ORMapHelp.DatabaseType.MySql||dbCore.GetCurrentDatabaseType()==SelreVik.ORMapHelp.DatabaseType.Npgsql||dbCore.GetCurrentDatabaseType()==SelreVik.ORMapHelp.DatabaseType.Pgsql) {
+if (dbCore.GetCurrentDatabaseType()==DatabaseType.Oracle||dbCore.GetCurrentDatabaseType()==DatabaseType.MySql||dbCore.GetCurrentDatabaseType()==DatabaseType.PostgreSQL||dbCore.GetCurrentDatabaseType()==DatabaseType.PostgreSQL) {
                 strSql=dbCore.StandardSqlWithParameters(strSql);}
 // A null filter value is sent as DBNull.Value. Each parameter name is the provider token plus the
 // trimmed column name, so it must match what ConstructWhereCondition wrote.
@@ -147,7 +147,7 @@ return (Entitys)this._entitys;}
 /// connection or transaction.
 /// </summary>
 private Entitys GetEntitys(DbCore dbCore,string strTableName,string[] arrColumn,string[] arrColumnCSharpType,object[] objColumnValue,string[] arrAllColumn,Operation[] arrOperate,string[] arrSortColumn,OrderDirection[] arrSort) {string constSelectSql="SELECT * FROM "+strTableName;string constWhereCondition=Common.ConstructWhereCondition(ref arrColumn,dbCore,arrOperate,objColumnValue);string constOrderBySql=Common.ConstructOrderBySql(arrSortColumn,arrSort);string strSql=constSelectSql+((constWhereCondition.Length>0)?" WHERE "+constWhereCondition:"")+constOrderBySql;
-if (dbCore.GetCurrentDatabaseType()==SelreVik.ORMapHelp.DatabaseType.ODP||dbCore.GetCurrentDatabaseType()==SelreVik.ORMapHelp.DatabaseType.MySql||dbCore.GetCurrentDatabaseType()==SelreVik.ORMapHelp.DatabaseType.Npgsql||dbCore.GetCurrentDatabaseType()==SelreVik.ORMapHelp.DatabaseType.Pgsql) {
+if (dbCore.GetCurrentDatabaseType()==DatabaseType.Oracle||dbCore.GetCurrentDatabaseType()==DatabaseType.MySql||dbCore.GetCurrentDatabaseType()==DatabaseType.PostgreSQL||dbCore.GetCurrentDatabaseType()==DatabaseType.PostgreSQL) {
                 strSql=dbCore.StandardSqlWithParameters(strSql);}
 DBCommandWrapper cmd=dbCore.GetSqlStringCommandWrapper(strSql);for (int i=0;i<arrColumn.Length;i++){string parameterToken=dbCore.GetCurrentParameterToken+arrColumn[i].Trim();object valueOfColumn=(objColumnValue[i]==null)?DBNull.Value:objColumnValue[i];string columnCSharpType=arrColumnCSharpType[i];AddInParameter(dbCore,cmd,parameterToken,valueOfColumn,columnCSharpType);}
 try{using(IDataReader dr=dbCore.ExecuteReader(cmd)){
