@@ -1,7 +1,7 @@
 using System.Data;
 
 
-namespace System.Database.Provider
+namespace System.Database
 {
     /// <summary>
     /// 实体类代码生成器基类
