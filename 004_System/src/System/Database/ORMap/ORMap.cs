@@ -3822,15 +3822,15 @@ namespace System.Database.ORMap
                     // Keys and values go through Common's replacement helpers so quotes can be
                     // escaped. Every value, numbers included, is written as a single-quoted
                     // string.
-                    sb.Append("'" + Common.ReplaceToJsonKey(arrColumn[i]) + "':'" + Common.ReplaceFromJsonValue(Convert.ToBase64String((byte[])objAll[i])) + "',");
+                    sb.Append("'" + Common.ReplaceToJsonKey(arrColumn[i]) + "':'" + Common.ReplaceToJsonValue(Convert.ToBase64String((byte[])objAll[i])) + "',");
                 }
                 else if (objAll[i] != null && objAll[i].GetType().FullName == "System.Double")
                 {
-                    sb.Append("'" + Common.ReplaceToJsonKey(arrColumn[i]) + "':'" + Common.ReplaceFromJsonValue(Convert.ToDouble(objAll[i]).ToString("R")) + "',");
+                    sb.Append("'" + Common.ReplaceToJsonKey(arrColumn[i]) + "':'" + Common.ReplaceToJsonValue(Convert.ToDouble(objAll[i]).ToString("R")) + "',");
                 }
                 else
                 {
-                    sb.Append("'" + Common.ReplaceToJsonKey(arrColumn[i]) + "':'" + (objAll[i] == null ? "" : Common.ReplaceFromJsonValue(objAll[i].ToString())) + "',");
+                    sb.Append("'" + Common.ReplaceToJsonKey(arrColumn[i]) + "':'" + (objAll[i] == null ? "" : Common.ReplaceToJsonValue(objAll[i].ToString())) + "',");
                 }
             }
             // Entries are joined with commas and the last comma is dropped, for example
