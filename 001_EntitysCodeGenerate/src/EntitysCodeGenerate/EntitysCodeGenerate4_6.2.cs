@@ -1076,7 +1076,7 @@ namespace EntitysCodeGenerate
             {
                 currentDbType = SelreVik.HelpClass.DataBaseType.Dm;
             }
-            else if (cmbDbType.SelectedItem.ToString() == "PowerDesigner")
+            else if (strDbType == "PowerDesigner")
             {
                 currentDbType = SelreVik.HelpClass.DataBaseType.PowerDesigner;
             }

@@ -8,7 +8,6 @@ using System.Data.Common;
 using System.Runtime.Serialization.Json;
 using System.Management;
 using System.Management.Instrumentation;
-using SelreVik.Information;
 
 namespace EntitysCodeGenerate
 {

@@ -2,25 +2,11 @@ using System;
 using System.Windows.Forms;
 
 using Entitys = SelreVik.ECG.Entity;
-using HelpClass = galneNex.lxMethod;
-using EntityAttribute = SelreVik.EntityAttribute;
 using SelreVik.HelpClass;
 using System.Data.Common;
 using IBM.Data.DB2;
 using System.Database.Extend;
-using System.Database.DataMigration;
-using System.Database.DataMigration.Provider;
-using System.Database.DataMigration.Schema;
 using System.Management;
-using SelreVik.HelpClass.win32;
-using ECGModel = SelreVik.Models;
-
-using EntitysCommon = galneNex.lxEntity;
-using DbExtendTable = System.Database.Extend.Schema.Table;
-using DbExtendTables = System.Database.Extend.Schema.Tables;
-using System.Database.Extend.GenerateFile;
-using System.Database.Extend.Merge;
-using System.Database.Extend.Schema;
 
 namespace EntitysCodeGenerate
 {

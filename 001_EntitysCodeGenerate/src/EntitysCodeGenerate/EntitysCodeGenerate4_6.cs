@@ -217,7 +217,7 @@ namespace EntitysCodeGenerate
                 }
 
                 //选择部分生成实体代码
-                ECGPartSelect4_4 fecg = new ECGPartSelect4_4(dt, dbType, strDbConnect, this.txtXmlDocFilePath.Text,
+                ECGPartSelect4_6 fecg = new ECGPartSelect4_6(dt, dbType, strDbConnect, this.txtXmlDocFilePath.Text,
                     this.txtFilePath.Text, this.txtNamespace.Text, this.chkORMap.Checked, this.chkEntitys.Checked,
                     this.chkEntityColumn.Checked, this.chkEntityStaticAttribute.Checked, this.chkPartial.Checked,
                     this.txtEntityPrefix.Text, this.txtEntityPostfix.Text, this.radCodeComment.Checked,

@@ -10,77 +10,8 @@ namespace EntitysCodeGenerate.HelpClass
     /// <summary>
     /// 生成实体类的文件内容主辅助类（多种编程语言的扩展辅助类（替换生成代码中的一些预置文本信息字符串，可以生成更符合编程语言形式的实体类代码））
     /// </summary>
-    public class LanguageCodeHelper4_6
+    public partial class LanguageCodeHelper4_6
     {
-        #region 变量和属性
-
-        /// <summary>
-        /// 实体类文件的编程语言
-        /// </summary>
-        private LanguageType p_languageType;
-
-        /// <summary>
-        /// 数据库类型
-        /// </summary>
-        private DataBaseType p_dbType;
-
-        /// <summary>
-        /// 是否需要模式名
-        /// </summary>
-        private bool p_blnSchema;
-        
-        /// <summary>
-        /// 数据库类型数据集(存储数据库类型名和对应的.net数据类型名关系映射关系)
-        /// </summary>
-        private DataSet p_dstDBTypeXmlSet;
-
-        /// <summary>
-        /// 命名空间(Using标记区)
-        /// </summary>
-        private string p_strImpNamespace;
-
-        /// <summary>
-        /// 实体类名注释区
-        /// </summary>
-        private string p_strImpAttributeEntity;
-
-        /// <summary>
-        /// 实体类属性名注释区
-        /// </summary>
-        private string p_strImpAttributeEntityColumn;
-
-        /// <summary>
-        /// 实体类实例方法
-        /// </summary>
-        private string p_strImpEntityMethod;
-        
-        /// <summary>
-        /// 实体类类集合全局方法
-        /// </summary>
-        private string p_strImpEntitysMethod;
-
-        /// <summary>
-        /// 实体类集合名注释区
-        /// </summary>
-        private string p_strImpAttributeEntitys;
-
-        /// <summary>
-        /// 记录无法映射的类型的日志messager
-        /// </summary>
-        private StringBuilder p_sbLogCSharpTypeFromDbType;
-
-        /// <summary>
-        /// 记录无法映射的类型的日志messager StringCollection集合(可避免出现重复项)
-        /// </summary>
-        private StringCollection p_strCollection;
-
-        /// <summary>
-        /// 数据类型的默认值数据集
-        /// </summary>
-        private DataSet p_dstDataTypeDefault;
-
-        #endregion
-
         #region 关键方法
 
         /// <summary>

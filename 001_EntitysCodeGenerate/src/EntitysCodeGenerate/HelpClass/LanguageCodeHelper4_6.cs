@@ -4,8 +4,6 @@ using System.Text;
 using System.Data;
 using System.Collections.Specialized;
 using SelreVik.HelpClass;
-using SelreVik.DBHelper;
-using SelreVik.DBHelper.SystemDataBaseHelper;
 
 namespace EntitysCodeGenerate.HelpClass
 {
