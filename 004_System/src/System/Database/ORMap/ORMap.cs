@@ -13,7 +13,7 @@ using SelreVik.ORMapHelp;
 
 namespace System.Database.ORMap
 {
-    public class ORMap<Entity> where Entity : class
+    public partial class ORMap<Entity> where Entity : class
     {
         private Entity _entity;
         private Entity _entity1;
