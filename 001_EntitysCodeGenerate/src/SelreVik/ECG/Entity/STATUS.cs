@@ -622,7 +622,7 @@ namespace SelreVik.ECG.Entity
                 // GetSubXmlString returns the next search position, or -1 when no further element
                 // is found, and fills subString with the matched T_AD_STATUS element. The loop
                 // stops on either signal, so an input without any element leaves the list empty.
-                start = xmlString.GetSubXmlString("T_AD_STATUS", start, ref subString);
+                start = xmlString.GetSubXmlString("T_AD_STATUS", start, out subString);
                 // subString is checked as well as the returned position, because the last call may
                 // return -1 with nothing matched. Without the break an empty entity would be
                 // added.

@@ -654,7 +654,7 @@ namespace SelreVik.ECG.Entity
             {
                 // intPos is the search start on input and the next position on output; the loop
                 // stops when it comes back as -1 or when no further T_AD element is found.
-                intPos = System.Database.Extend.CommonHelp.GetSubXmlString(xmlString, "T_AD", intPos, ref subXmlString);
+                intPos = System.Database.Extend.CommonHelp.GetSubXmlString(xmlString, "T_AD", intPos, out subXmlString);
                 
                 // An empty substring means no more T_AD elements, which also ends the loop on
                 // input with no matches, leaving the collection empty.

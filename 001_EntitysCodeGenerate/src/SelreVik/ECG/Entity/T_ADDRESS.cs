@@ -2,8 +2,6 @@ using System;
 using System.Database;
 using System.Database.Extend;
 using System.Database.ORMap;
-using System.Database.Entity;
-using System.Database.Entity.Metadata;
 using System.ComponentModel;
 using System.Collections;
 using System.Collections.Specialized;

@@ -3,8 +3,6 @@ using System.Text;
 using System.Database;
 using System.Database.Extend;
 using System.Database.ORMap;
-using System.Database.Entity;
-using System.Database.Entity.Metadata;
 using System.Collections;
 using System.Collections.Specialized;
 using System.Data;
@@ -674,7 +672,7 @@ namespace SelreVik.ECG.Entity
             {
                 // The returned position feeds the next search, and the loop ends when it comes
                 // back as -1 or when no further "T_ADDRESS" fragment is found.
-                last = CommonHelp.GetSubXmlString(xmlString, "T_ADDRESS", last, ref temp);
+                last = CommonHelp.GetSubXmlString(xmlString, "T_ADDRESS", last, out temp);
                 if (temp == String.Empty)
                     break;
                 T_ADDRESS item = new T_ADDRESS();

@@ -10,10 +10,6 @@ using System.Xml;
 using System.Xml.Serialization; 
 using System.Security.Cryptography;
 using System.Database;
-using System.Database.Interface;
-using System.Database.Initial;
-using System.Database.SubSonicCore;
-using System.Database.SqlCore;
 using System.Database.ORMap;
 using System.Database.Extend;
 

@@ -3,12 +3,10 @@ using System.ComponentModel;
 using System.Collections.Specialized;
 
 using System.Database;
-using System.Database.Entity;
 using System.Database.Extend;
 using System.Database.ORMap;
 
 using SelreVik.ECG.Entity;
-using SelreVik.ECG.Data;
 
 namespace SelreVik.ECG.Entity
 {

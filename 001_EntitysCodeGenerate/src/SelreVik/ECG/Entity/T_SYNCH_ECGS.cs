@@ -8,12 +8,10 @@ using System.Xml;
 using System.IO;
 
 using System.Database;
-using System.Database.Entity;
 using System.Database.Extend;
 using System.Database.ORMap;
 
 using SelreVik.ECG.Entity;
-using SelreVik.ECG.Data;
 
 namespace SelreVik.ECG.Entity
 {
