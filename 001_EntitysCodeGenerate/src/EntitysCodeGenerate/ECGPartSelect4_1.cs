@@ -105,7 +105,7 @@ namespace EntitysCodeGenerate
 
         private Encoding p_encoding = Encoding.UTF8;
 
-        LanguageCodeHelper4_1 p_codeHelper;
+        LanguageCodeHelper4_2 p_codeHelper;
 
         /// <summary>
         /// Recreated at the start of each run and set to null when the run ends.
@@ -223,7 +223,7 @@ namespace EntitysCodeGenerate
                     p_dstDBTypeXmlSet.ReadXml(p_strXmlDocFilePath);
 
                     ECGPartSelect4_1.sbLogCSharpTypeFromDbType = new StringBuilder(500);
-                    p_codeHelper = new LanguageCodeHelper4_1(p_strECGChineseName, p_strECGVersion, p_strEntityNamespace, chrEntityColumnSplit, ECGPartSelect4_1.sbLogCSharpTypeFromDbType, p_LanguageType, p_dbType, p_strDBConnectString, p_blnChkORMap, p_dstDBTypeXmlSet);
+                    p_codeHelper = new LanguageCodeHelper4_2(p_strECGChineseName, p_strECGVersion, p_strEntityNamespace, chrEntityColumnSplit, ECGPartSelect4_1.sbLogCSharpTypeFromDbType, p_LanguageType, p_dbType, p_strDBConnectString, p_blnChkORMap, p_dstDBTypeXmlSet);
 
                     for (int i = 0; i < cic.Count; i++)
                     {
@@ -499,12 +499,12 @@ namespace EntitysCodeGenerate
             }
         }
 
-        string GetHeader(LanguageCodeHelper4_1 p_codeHelper, string strEntityTableName, string strTableComment, string p_strAuthorName, string p_strEntityNamespace, string strClassPrimaryFields)
+        string GetHeader(LanguageCodeHelper4_2 p_codeHelper, string strEntityTableName, string strTableComment, string p_strAuthorName, string p_strEntityNamespace, string strClassPrimaryFields)
         {
             return p_codeHelper.GetHeader(strEntityTableName, strTableComment, p_strAuthorName, p_strEntityNamespace, strClassPrimaryFields);
         }
 
-        string GetCustomHeader(LanguageCodeHelper4_1 p_codeHelper, string strEntityTableName, string strTableComment, string strEntityNamespace, string strCustomCodeCommentHeader, string strClassPrimaryFields)
+        string GetCustomHeader(LanguageCodeHelper4_2 p_codeHelper, string strEntityTableName, string strTableComment, string strEntityNamespace, string strCustomCodeCommentHeader, string strClassPrimaryFields)
         {
             return p_codeHelper.GetCustomHeader(strEntityTableName, strTableComment, strEntityNamespace, strCustomCodeCommentHeader, strClassPrimaryFields);
         }
@@ -512,55 +512,55 @@ namespace EntitysCodeGenerate
         /// <summary>
         /// The leading tab indents the class close inside the namespace.
         /// </summary>
-        string GetTail(LanguageCodeHelper4_1 p_codeHelper)
+        string GetTail(LanguageCodeHelper4_2 p_codeHelper)
         {
             return ("\t" + p_codeHelper.GetTail(VBType.Class));
         }
 
-        string GetTailLast(LanguageCodeHelper4_1 p_codeHelper)
+        string GetTailLast(LanguageCodeHelper4_2 p_codeHelper)
         {
             // The namespace close starts on a new line after the last class.
             string strCode = "\r\n" + p_codeHelper.GetTail(VBType.Namespace);
             return strCode;
         }
 
-        string GetPrivate(LanguageCodeHelper4_1 p_codeHelper, string strColName, string strColType, DataBaseType p_dbType)
+        string GetPrivate(LanguageCodeHelper4_2 p_codeHelper, string strColName, string strColType, DataBaseType p_dbType)
         {
             return p_codeHelper.GetPrivate(strColName, strColType);
         }
-        string GetPublic(LanguageCodeHelper4_1 p_codeHelper, string strColName, string strColComments, string strColType, string strAttribute, DataBaseType p_dbType)
+        string GetPublic(LanguageCodeHelper4_2 p_codeHelper, string strColName, string strColComments, string strColType, string strAttribute, DataBaseType p_dbType)
         {
             return p_codeHelper.GetPublic(strColName, strColComments, strColType, strAttribute);
         }
 
-        string GetEntitys(LanguageCodeHelper4_1 p_codeHelper, string strEntityTableName, string strTableComment, string p_strAuthorName, string p_strEntityNamespace)
+        string GetEntitys(LanguageCodeHelper4_2 p_codeHelper, string strEntityTableName, string strTableComment, string p_strAuthorName, string p_strEntityNamespace)
         {
             return p_codeHelper.GetEntitys(strEntityTableName, strTableComment, p_strAuthorName, p_strEntityNamespace);
         }
 
-        string GetEntityORMap(LanguageCodeHelper4_1 p_codeHelper, string strEntityTableName)
+        string GetEntityORMap(LanguageCodeHelper4_2 p_codeHelper, string strEntityTableName)
         {
             return p_codeHelper.GetEntityORMap(strEntityTableName);
         }
 
-        string GetTableColumnHeader(LanguageCodeHelper4_1 p_codeHelper, string strEntityTableName, string strTableComment, string p_strAuthorName, string p_strEntityNamespace, string strPrimaryFields)
+        string GetTableColumnHeader(LanguageCodeHelper4_2 p_codeHelper, string strEntityTableName, string strTableComment, string p_strAuthorName, string p_strEntityNamespace, string strPrimaryFields)
         {
             return p_codeHelper.GetTableColumnHeader(strEntityTableName, strTableComment, p_strAuthorName, p_strEntityNamespace, strPrimaryFields);
         }
 
         //获取当前字段的静态只读信息
-        string GetTableColumnStaticReadOnly(LanguageCodeHelper4_1 p_codeHelper, string strEntityTableName, string strTableComments, string strColumnName, string strColComments, string strColDbType, DataBaseType p_dbType)
+        string GetTableColumnStaticReadOnly(LanguageCodeHelper4_2 p_codeHelper, string strEntityTableName, string strTableComments, string strColumnName, string strColComments, string strColDbType, DataBaseType p_dbType)
         {
             return p_codeHelper.GetTableColumnStaticReadOnly(strEntityTableName, strTableComments, strColumnName, strColComments, strColDbType);
         }
 
         //获取当前格式Schema.Table信息静态属性
-        string GetTableNameStaticReadOnly(LanguageCodeHelper4_1 p_codeHelper, string strEntityTableName, string strTableComments)
+        string GetTableNameStaticReadOnly(LanguageCodeHelper4_2 p_codeHelper, string strEntityTableName, string strTableComments)
         {
             return p_codeHelper.GetTableNameStaticReadOnly(strEntityTableName, strTableComments);
         }
 
-        void GenerateCodeEndSet(LanguageCodeHelper4_1 p_codeHelper, DataBaseType dbType)
+        void GenerateCodeEndSet(LanguageCodeHelper4_2 p_codeHelper, DataBaseType dbType)
         {
             p_codeHelper.GenerateCodeEndSet(dbType, Directory.GetCurrentDirectory(), p_strEntityPath);
         }

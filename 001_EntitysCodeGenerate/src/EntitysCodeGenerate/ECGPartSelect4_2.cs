@@ -362,7 +362,7 @@ namespace EntitysCodeGenerate
         /// <summary>
         /// 代码助手类，用于抽象绝大部分静态代码，实现按指定格式生成指定内容。
         /// </summary>
-        EntitysCodeGenerate.HelpClass.LanguageCodeHelper4_2 p_codeHelper;
+        global::EntitysCodeGenerate.HelpClass.LanguageCodeHelper4_2 p_codeHelper;
 
         #endregion
 

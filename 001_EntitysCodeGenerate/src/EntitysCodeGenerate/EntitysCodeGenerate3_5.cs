@@ -1884,8 +1884,8 @@ namespace EntitysCodeGenerate {
                 // the message box below before the dialog opens.
                 DataSet ds=new SelreVik.HelpClass.PublicDatabaseAccess().GetAllTabAndComment(strSql,dbType);
                 DataTable dtAllTableInfo=ds.Tables[0];
-                ECGPartSelect frmPartSelect=new ECGPartSelect(dtAllTableInfo,dbType,strSql,strxmlDbTypeFileFullPath,strFilePath,strEntityNamespace,
-                blnChkORMap,blnChkEntitys,blnEntityColumn,strEntityPrefix,strEntityPostfix,blnCodeComment,author,strCustomCodeComment,p_strECGVersion);
+                ECGPartSelect4 frmPartSelect=new ECGPartSelect4(dtAllTableInfo,dbType,strSql,strxmlDbTypeFileFullPath,strFilePath,strEntityNamespace,
+                blnChkORMap,blnChkEntitys,blnEntityColumn,strEntityPrefix,strEntityPostfix,blnCodeComment,author,strCustomCodeComment,p_strECGVersion,SelreVik.HelpClass.LanguageType.CSharp,"C#.Net实体代码生成工具");
                 frmPartSelect.ShowDialog(this);
             }
             catch(Exception ee) {

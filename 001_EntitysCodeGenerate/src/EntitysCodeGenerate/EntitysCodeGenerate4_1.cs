@@ -25,7 +25,7 @@ namespace EntitysCodeGenerate
         /// Set and cleared inside lbtnGenerateCode_Click; null at all other times.
         /// </summary>
         private System.Data.DataSet p_dstDBTypeSet = null;
-        private global::EntitysCodeGenerate.HelpClass.LanguageCodeHelper4_1 p_codeHelper = null;
+        private global::EntitysCodeGenerate.HelpClass.LanguageCodeHelper4_2 p_codeHelper = null;
         /// <summary>
         /// Passed to the code helper as its entity-column separator character.
         /// </summary>
@@ -126,7 +126,7 @@ namespace EntitysCodeGenerate
 
                 // The helper keeps its own references to the mapping set and the log, so clearing
                 // p_dstDBTypeSet at 101 does not remove them from it.
-                this.p_codeHelper = new global::EntitysCodeGenerate.HelpClass.LanguageCodeHelper4_1(p_strECGChineseName,p_strECGVersion, strEntityNamespace, this.chrEntityColumnSplit, sbLogCSharpTypeFromDbType, eLanguageType, dbType, strConnect, this.chkORMap.Checked, p_dstDBTypeSet);
+                this.p_codeHelper = new global::EntitysCodeGenerate.HelpClass.LanguageCodeHelper4_2(p_strECGChineseName,p_strECGVersion, strEntityNamespace, this.chrEntityColumnSplit, sbLogCSharpTypeFromDbType, eLanguageType, dbType, strConnect, this.chkORMap.Checked, p_dstDBTypeSet);
                 //代码生成
                 this.GenerateAllEntitysCode(this.p_codeHelper, strFilePath, strConnect, strEntityNamespace, blnDefaultCodeCommentHeader, txtAnnex.Text, strEntityPrefix, strEntityPostfix, dbType);
                 this.p_dstDBTypeSet = null;
@@ -2315,7 +2315,7 @@ namespace EntitysCodeGenerate
         /// <param name="strAuthorName">作者名称</param>
         /// <param name="strEntityPrefix">实体名前缀</param>
         /// <param name="strEntityPostfix">实体名后缀</param>
-        private void GenerateAllEntitysCode(LanguageCodeHelper4_1 p_codeHelper, string strFilePath, string strConnect, string strEntityNamespace, bool blnDefaultCodeCommentHeader, string strAuthorName, string strEntityPrefix, string strEntityPostfix, DataBaseType dbType)
+        private void GenerateAllEntitysCode(LanguageCodeHelper4_2 p_codeHelper, string strFilePath, string strConnect, string strEntityNamespace, bool blnDefaultCodeCommentHeader, string strAuthorName, string strEntityPrefix, string strEntityPostfix, DataBaseType dbType)
         {
             try
             {
@@ -2596,7 +2596,7 @@ namespace EntitysCodeGenerate
         /// 生成方法调用代码 文件头注释生成 默认注释头
         /// </summary>
         /// <returns></returns>
-        private string GetHeader(LanguageCodeHelper4_1 codeHelper, string strEntityTableName, string strTableComment, string strUserName, string strNamespace, string strClassPrimaryFields)
+        private string GetHeader(LanguageCodeHelper4_2 codeHelper, string strEntityTableName, string strTableComment, string strUserName, string strNamespace, string strClassPrimaryFields)
         {
             return codeHelper.GetHeader(strEntityTableName, strTableComment, strUserName, strNamespace, strClassPrimaryFields);
         }
@@ -2605,7 +2605,7 @@ namespace EntitysCodeGenerate
         /// 生成方法调用代码 文件头注释生成 自定义注释头
         /// </summary>
         /// <returns></returns>
-        private string GetCustomHeader(LanguageCodeHelper4_1 codeHelper, string strEntityTableName, string strTableComment, string strNamespace, string strCustomCodeCommentHeader, string strClassPrimaryFields)
+        private string GetCustomHeader(LanguageCodeHelper4_2 codeHelper, string strEntityTableName, string strTableComment, string strNamespace, string strCustomCodeCommentHeader, string strClassPrimaryFields)
         {
             return codeHelper.GetCustomHeader(strEntityTableName, strTableComment, strNamespace, strCustomCodeCommentHeader, strClassPrimaryFields);
         }
@@ -2614,7 +2614,7 @@ namespace EntitysCodeGenerate
         /// 生成方法调用代码 类的结束部分
         /// </summary>
         /// <returns></returns>
-        private string GetTail(LanguageCodeHelper4_1 codeHelper)
+        private string GetTail(LanguageCodeHelper4_2 codeHelper)
         {
             // The class end is indented one tab to sit inside the namespace.
             return "\t" + codeHelper.GetTail(VBType.Class);//缩进一个Tab键
@@ -2624,7 +2624,7 @@ namespace EntitysCodeGenerate
         /// 生成方法调用代码 文件的结束部分
         /// </summary>
         /// <returns></returns>
-        private string GetTailLast(LanguageCodeHelper4_1 codeHelper)
+        private string GetTailLast(LanguageCodeHelper4_2 codeHelper)
         {
             // The leading line break keeps the namespace end off the last class line.
             string strEndNamespace = "\r\n" + codeHelper.GetTail(VBType.Namespace);
@@ -2635,7 +2635,7 @@ namespace EntitysCodeGenerate
         /// 生成方法调用代码 生成属性(变量方式)
         /// </summary>
         /// <returns></returns>
-        private string GetPrivate(LanguageCodeHelper4_1 codeHelper, string strColName, string strColType, DataBaseType dbType)
+        private string GetPrivate(LanguageCodeHelper4_2 codeHelper, string strColName, string strColType, DataBaseType dbType)
         {
             return codeHelper.GetPrivate(strColName, strColType);
         }
@@ -2644,7 +2644,7 @@ namespace EntitysCodeGenerate
         /// 生成方法调用代码 生成属性(属性方式)
         /// </summary>
         /// <returns></returns>
-        private string GetPublic(LanguageCodeHelper4_1 codeHelper, string strColName, string strColComments, string strColType, string strAttribute, DataBaseType dbType)
+        private string GetPublic(LanguageCodeHelper4_2 codeHelper, string strColName, string strColComments, string strColType, string strAttribute, DataBaseType dbType)
         {
             return codeHelper.GetPublic(strColName, strColComments, strColType, strAttribute);
         }
@@ -2652,7 +2652,7 @@ namespace EntitysCodeGenerate
         /// <summary>
         /// 生成方法调用代码 生成各实体(每个表一个静态实体的唯一实例)
         /// </summary>
-        private string GetEntitys(LanguageCodeHelper4_1 codeHelper, string strEntityTableName, string strTableComment, string strUserName, string strNamespace)
+        private string GetEntitys(LanguageCodeHelper4_2 codeHelper, string strEntityTableName, string strTableComment, string strUserName, string strNamespace)
         {
             return codeHelper.GetEntitys(strEntityTableName, strTableComment, strUserName, strNamespace);
         }
@@ -2661,7 +2661,7 @@ namespace EntitysCodeGenerate
         /// 生成方法调用代码 将简单常用ORMap数据操作添加到代码末尾
         /// </summary>
         /// <returns></returns>
-        private string GetEntityORMap(LanguageCodeHelper4_1 codeHelper, string strEntityTableName)
+        private string GetEntityORMap(LanguageCodeHelper4_2 codeHelper, string strEntityTableName)
         {
             return codeHelper.GetEntityORMap(strEntityTableName);
         }
@@ -2670,7 +2670,7 @@ namespace EntitysCodeGenerate
         /// 生成方法调用自定义生成代码 获得实体列类头部
         /// </summary>
         /// <returns></returns>
-        private string GetTableColumnHeader(LanguageCodeHelper4_1 codeHelper, string strEntityTableName, string strTableComment, string strUserName, string strNamespace, string strPrimaryFields)
+        private string GetTableColumnHeader(LanguageCodeHelper4_2 codeHelper, string strEntityTableName, string strTableComment, string strUserName, string strNamespace, string strPrimaryFields)
         {
             return codeHelper.GetTableColumnHeader(strEntityTableName, strTableComment, strUserName, strNamespace, strPrimaryFields);
         }
@@ -2679,7 +2679,7 @@ namespace EntitysCodeGenerate
         /// 生成方法调用自定义生成代码 生成(实体列)类静态列的ReadOnly属性
         /// </summary>
         /// <returns></returns>
-        private string GetTableColumnStaticReadOnly(LanguageCodeHelper4_1 codeHelper, string strEntityTableName, string strTableComments, string strColumnName, string strColComments, string strColDbType, DataBaseType dbType)
+        private string GetTableColumnStaticReadOnly(LanguageCodeHelper4_2 codeHelper, string strEntityTableName, string strTableComments, string strColumnName, string strColComments, string strColDbType, DataBaseType dbType)
         {
             return codeHelper.GetTableColumnStaticReadOnly(strEntityTableName, strTableComments, strColumnName, strColComments, strColDbType);
         }
@@ -2688,7 +2688,7 @@ namespace EntitysCodeGenerate
         /// 生成方法调用自定义生成代码 生成(实体列)类的ReadOnly属性
         /// </summary>
         /// <returns></returns>
-        private string GetTableNameStaticReadOnly(LanguageCodeHelper4_1 codeHelper, string strEntityTableName, string strTableComments)
+        private string GetTableNameStaticReadOnly(LanguageCodeHelper4_2 codeHelper, string strEntityTableName, string strTableComments)
         {
             return codeHelper.GetTableNameStaticReadOnly(strEntityTableName, strTableComments);
         }
@@ -2696,7 +2696,7 @@ namespace EntitysCodeGenerate
         /// <summary>
         /// 代码生成 完成后的操作
         /// </summary>
-        private void GenerateCodeEndSet(LanguageCodeHelper4_1 codeHelper, DataBaseType dbType)
+        private void GenerateCodeEndSet(LanguageCodeHelper4_2 codeHelper, DataBaseType dbType)
         {
             // Reads the output folder from the text box at call time.
             codeHelper.GenerateCodeEndSet(dbType, System.IO.Directory.GetCurrentDirectory(), this.txtFilePath.Text);

@@ -124,7 +124,7 @@ namespace EntitysCodeGenerate
         /// <param name="strEntityPrefix">实体类名字前缀，如YM_</param>
         /// <param name="strEntityPostfix">实体类名字后缀，如_YM</param>
         /// <param name="dbType">数据库类型</param>
-        private void GenerateAllEntitysCode(EntitysCodeGenerate.HelpClass.LanguageCodeHelper4_2 p_codeHelper, string strFilePath, string strConnect,
+        private void GenerateAllEntitysCode(global::EntitysCodeGenerate.HelpClass.LanguageCodeHelper4_2 p_codeHelper, string strFilePath, string strConnect,
             string strEntityNamespace, bool blnDefaultCodeCommentHeader, string strAuthorName, string strEntityPrefix, string strEntityPostfix, SelreVik.HelpClass.DataBaseType dbType)
         {
             try
@@ -391,7 +391,7 @@ namespace EntitysCodeGenerate
         /// <param name="strNamespace">实体类命名空间</param>
         /// <param name="strClassPrimaryFields">主键字段的Description属性串</param>
         /// <returns>代码字符串</returns>
-        private string GetHeader(EntitysCodeGenerate.HelpClass.LanguageCodeHelper4_2 codeHelper, string strEntityTableName, string strTableComment, string strUserName, string strNamespace, string strClassPrimaryFields)
+        private string GetHeader(global::EntitysCodeGenerate.HelpClass.LanguageCodeHelper4_2 codeHelper, string strEntityTableName, string strTableComment, string strUserName, string strNamespace, string strClassPrimaryFields)
         {
             return codeHelper.GetHeader(strEntityTableName, strTableComment, strUserName, strNamespace, strClassPrimaryFields);
         }
@@ -404,7 +404,7 @@ namespace EntitysCodeGenerate
         /// <param name="strCustomCodeCommentHeader">自定义的代码头部</param>
         /// <param name="strClassPrimaryFields">主键字段的Description属性串</param>
         /// <returns>代码字符串</returns>
-        private string GetCustomHeader(EntitysCodeGenerate.HelpClass.LanguageCodeHelper4_2 codeHelper, string strEntityTableName, string strTableComment, string strNamespace, string strCustomCodeCommentHeader, string strClassPrimaryFields)
+        private string GetCustomHeader(global::EntitysCodeGenerate.HelpClass.LanguageCodeHelper4_2 codeHelper, string strEntityTableName, string strTableComment, string strNamespace, string strCustomCodeCommentHeader, string strClassPrimaryFields)
         {
             return codeHelper.GetCustomHeader(strEntityTableName, strTableComment, strNamespace, strCustomCodeCommentHeader, strClassPrimaryFields);
         }
@@ -414,7 +414,7 @@ namespace EntitysCodeGenerate
         /// 文件尾格式
         /// </summary>
         /// <returns>代码字符串</returns>
-        private string GetTail(EntitysCodeGenerate.HelpClass.LanguageCodeHelper4_2 codeHelper)
+        private string GetTail(global::EntitysCodeGenerate.HelpClass.LanguageCodeHelper4_2 codeHelper)
         {
             // The class closing is indented by one tab.
             return "\t" + codeHelper.GetTail(VBType.Class);
@@ -423,7 +423,7 @@ namespace EntitysCodeGenerate
         /// 文件结尾格式
         /// </summary>
         /// <returns>代码字符串</returns>
-        private string GetTailLast(EntitysCodeGenerate.HelpClass.LanguageCodeHelper4_2 codeHelper)
+        private string GetTailLast(global::EntitysCodeGenerate.HelpClass.LanguageCodeHelper4_2 codeHelper)
         {
             // A line break separates the namespace closing from the last class.
             string strTailLast = "\r\n" + codeHelper.GetTail(VBType.Namespace);
@@ -439,7 +439,7 @@ namespace EntitysCodeGenerate
         /// <param name="strColType">列的类型</param>
         /// <param name="dbType">数据库类型</param>
         /// <returns>代码字符串</returns>
-        private string GetPrivate(EntitysCodeGenerate.HelpClass.LanguageCodeHelper4_2 codeHelper, string strColName, string strColType, DataBaseType dbType)
+        private string GetPrivate(global::EntitysCodeGenerate.HelpClass.LanguageCodeHelper4_2 codeHelper, string strColName, string strColType, DataBaseType dbType)
         {
             return codeHelper.GetPrivate(strColName, strColType);
         }
@@ -455,7 +455,7 @@ namespace EntitysCodeGenerate
         /// <param name="strAttribute">特性(attribute)</param>
         /// <param name="dbType">数据库类型</param>
         /// <returns>代码字符串</returns>
-        private string GetPublic(EntitysCodeGenerate.HelpClass.LanguageCodeHelper4_2 codeHelper, string strColName, string strColComments, string strColType, string strAttribute, DataBaseType dbType)
+        private string GetPublic(global::EntitysCodeGenerate.HelpClass.LanguageCodeHelper4_2 codeHelper, string strColName, string strColComments, string strColType, string strAttribute, DataBaseType dbType)
         {
             return codeHelper.GetPublic(strColName, strColComments, strColType, strAttribute);
         }
@@ -470,14 +470,14 @@ namespace EntitysCodeGenerate
         /// <param name="strUserName">代码编辑者姓名</param>
         /// <param name="strNamespace">实体类命名空间</param>
         /// <returns>代码字符串</returns>
-        private string GetEntitys(EntitysCodeGenerate.HelpClass.LanguageCodeHelper4_2 codeHelper, string strEntityTableName, string strTableComment, string strUserName, string strNamespace)
+        private string GetEntitys(global::EntitysCodeGenerate.HelpClass.LanguageCodeHelper4_2 codeHelper, string strEntityTableName, string strTableComment, string strUserName, string strNamespace)
         {
             return codeHelper.GetEntitys(strEntityTableName, strTableComment, strUserName, strNamespace);
         }
         #endregion
 
         #region EntityORMap
-        private string GetEntityORMap(EntitysCodeGenerate.HelpClass.LanguageCodeHelper4_2 codeHelper, string strEntityTableName)
+        private string GetEntityORMap(global::EntitysCodeGenerate.HelpClass.LanguageCodeHelper4_2 codeHelper, string strEntityTableName)
         {
             return codeHelper.GetEntityORMap(strEntityTableName);
         }
@@ -494,7 +494,7 @@ namespace EntitysCodeGenerate
         /// <param name="strNamespace">实体类命名空间</param>
         /// <param name="strPrimaryFields">主键名字</param>
         /// <returns>代码字符串</returns>
-        private string GetTableColumnHeader(EntitysCodeGenerate.HelpClass.LanguageCodeHelper4_2 codeHelper, string strEntityTableName, string strTableComment, string strUserName, string strNamespace, string strPrimaryFields)
+        private string GetTableColumnHeader(global::EntitysCodeGenerate.HelpClass.LanguageCodeHelper4_2 codeHelper, string strEntityTableName, string strTableComment, string strUserName, string strNamespace, string strPrimaryFields)
         {
             return codeHelper.GetTableColumnHeader(strEntityTableName, strTableComment, strUserName, strNamespace, strPrimaryFields);
         }
@@ -510,7 +510,7 @@ namespace EntitysCodeGenerate
         /// <param name="strColDbType">列的类型</param>
         /// <param name="dbType">数据库类型</param>
         /// <returns>代码字符串</returns>
-        private string GetTableColumnStaticReadOnly(EntitysCodeGenerate.HelpClass.LanguageCodeHelper4_2 codeHelper, string strEntityTableName, string strTableComments, string strColumnName, string strColComments, string strColDbType, DataBaseType dbType)
+        private string GetTableColumnStaticReadOnly(global::EntitysCodeGenerate.HelpClass.LanguageCodeHelper4_2 codeHelper, string strEntityTableName, string strTableComments, string strColumnName, string strColComments, string strColDbType, DataBaseType dbType)
         {
             return codeHelper.GetTableColumnStaticReadOnly(strEntityTableName, strTableComments, strColumnName, strColComments, strColDbType);
         }
@@ -522,7 +522,7 @@ namespace EntitysCodeGenerate
         /// <param name="strEntityTableName">本实体类的名称(实体层用到的名字，基本上就是基于数据库里的表名)</param>
         /// <param name="strTableComments">数据库表备注</param>
         /// <returns>代码字符串</returns>
-        private string GetTableNameStaticReadOnly(EntitysCodeGenerate.HelpClass.LanguageCodeHelper4_2 codeHelper, string strEntityTableName, string strTableComments)
+        private string GetTableNameStaticReadOnly(global::EntitysCodeGenerate.HelpClass.LanguageCodeHelper4_2 codeHelper, string strEntityTableName, string strTableComments)
         {
             return codeHelper.GetTableNameStaticReadOnly(strEntityTableName, strTableComments);
         }
@@ -534,7 +534,7 @@ namespace EntitysCodeGenerate
         /// </summary>
         /// <param name="codeHelper">语言助手接口</param>
         /// <param name="dbType">数据库类型</param>
-        private void GenerateCodeEndSet(EntitysCodeGenerate.HelpClass.LanguageCodeHelper4_2 codeHelper, DataBaseType dbType)
+        private void GenerateCodeEndSet(global::EntitysCodeGenerate.HelpClass.LanguageCodeHelper4_2 codeHelper, DataBaseType dbType)
         {
             // Receives the saved working directory and the output path from the form's text box.
             codeHelper.GenerateCodeEndSet(dbType, p_s_ECG_CurrentDirectory, this.txtFilePath.Text);
@@ -542,12 +542,6 @@ namespace EntitysCodeGenerate
 
 
         #region Member Variables
-        /// <summary>
-        /// Static, so the type-mapping log passed by ref during column lookups is shared by all
-        /// instances of this form.
-        /// </summary>
-        internal static StringBuilder p_s_sbLogCSharpTypeFromDbType;
-        private static string p_s_ECG_CurrentDirectory;
 
         #endregion
 

@@ -110,8 +110,6 @@ namespace EntitysCodeGenerate
         private ToolStripSeparator toolStripMenuItem3;
         private SaveFileDialog sfdConfigArchive;
         private OpenFileDialog ofdConfigArchive;
-        internal static StringBuilder p_s_sbLogCSharpTypeFromDbType;
-        private static string p_s_ECG_CurrentDirectory;
 
         /// <summary>
         /// Defaults depend on the static program directory: mapping files, default values and the

@@ -1630,7 +1630,7 @@ namespace EntitysCodeGenerate.HelpClass
 
             switch (this.p_dbType)
             {
-                case DataBaseType.ORACLE:
+                case DataBaseType.Oracle:
                     DataTable dtORACLE = this.p_dstDBTypeXmlSet.Tables["ORACLE"];
                     int intRowCountORACLE = dtORACLE.Columns.Count;
                     // Each mapping table is read as one row. Its column names are database type
@@ -1871,7 +1871,7 @@ namespace EntitysCodeGenerate.HelpClass
 
             switch (this.p_dbType)
             {
-                case DataBaseType.ORACLE:
+                case DataBaseType.Oracle:
                     // This maps the tool's database enum to the DatabaseType name written into the
                     // generated base class.
                     strDatabase = "DatabaseType.Oracle";

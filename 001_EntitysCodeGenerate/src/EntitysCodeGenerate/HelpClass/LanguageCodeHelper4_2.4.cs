@@ -15,18 +15,9 @@ namespace EntitysCodeGenerate.HelpClass
     /// Produces source text for the generated entity classes. The output depends on the chosen
     /// target language and on whether mapping support is enabled.
     /// </summary>
-    public class LanguageCodeHelper4_2
+    public partial class LanguageCodeHelper4_2
     {
         #region Entity
-        /// <summary>
-        /// Selects which of the two templates is emitted. VB gets its own template and every other
-        /// value gets C#.
-        /// </summary>
-        private LanguageType p_languageType;
-        /// <summary>
-        /// When false, no batch members are generated at all.
-        /// </summary>
-        private bool p_blnChkORMap;
 
         /// <summary>
         /// Builds the batch members of the entity collection class. {0} is the table comment and

@@ -1,9 +1,6 @@
 using EntitysCodeGenerate;
 using EntitysCodeGenerate.HelpClass;
 using SelreVik.HelpClass;
-using SelreVik.HelpClass.DataAccess;
-using SelreVik.HelpClass.DataAccessXml;
-using SelreVik.HelpClass.DataConvertHelper;
 using System;
 using System.CodeDom;
 using System.CodeDom.Compiler;
