@@ -960,18 +960,16 @@ namespace SelreVik.ECG.Entity
             ORMap<BaseEntity> ormap = new ORMap<BaseEntity>(this);
             return ormap.ToJSON();
         }
-        // ToJson(JsonFormatting) is left out: the library has no System.Database.Provider.JsonFormatting
-        // and no ORMap.ToJson(JsonFormatting) yet. The generator writes it as:
-        ///// <summary>
-        ///// 将持久化实体信息输出成Json格式文本信息
-        ///// </summary>
-        ///// <param name="formatting">Json格式设置选项</param>
-        ///// <returns>与持久化实体信息相同的Json格式文本信息</returns>
-        //public string ToJson(System.Database.Provider.JsonFormatting formatting)
-        //{
-        //    ORMap<BaseEntity> ormap = new ORMap<BaseEntity>(this);
-        //    return ormap.ToJson(formatting);
-        //}
+        /// <summary>
+        /// 将持久化实体信息输出成Json格式文本信息
+        /// </summary>
+        /// <param name="formatting">Json格式设置选项</param>
+        /// <returns>与持久化实体信息相同的Json格式文本信息</returns>
+        public string ToJson(System.Database.Provider.JsonFormatting formatting)
+        {
+            ORMap<BaseEntity> ormap = new ORMap<BaseEntity>(this);
+            return ormap.ToJson(formatting);
+        }
         #endregion
 
         #region 类型映射，考虑兼容扩展的需要公开类型映射代码，对实体自定义类型数据库操作添加于此
