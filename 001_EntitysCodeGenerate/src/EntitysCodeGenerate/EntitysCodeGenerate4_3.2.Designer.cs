@@ -15,40 +15,6 @@ namespace EntitysCodeGenerate
 {
     public partial class EntitysCodeGenerate4_3 : System.Windows.Forms.Form
     {
-        private System.Windows.Forms.ProgressBar progressBar1;
-        private System.Windows.Forms.TextBox txtDbConnect;
-        private System.Windows.Forms.TextBox txtFilePath;
-        private System.Windows.Forms.LinkLabel lnkLableMyWebSite;
-        private System.Windows.Forms.LinkLabel lnkLableBlog3;
-        private System.Windows.Forms.LinkLabel lnkLableBlog2;
-        private System.Windows.Forms.LinkLabel lnkLableBlog1;
-        private System.Windows.Forms.CheckBox chkEntitys;
-        private System.Windows.Forms.CheckBox chkEntityColumn;
-        private System.Windows.Forms.CheckBox chkEntityStaticAttribute;
-        private System.Windows.Forms.LinkLabel lnkLblDownloadSky;
-        private System.Windows.Forms.LinkLabel lnkLblDownloadENet;
-        private System.Windows.Forms.LinkLabel lnkLblDownloadNewhua;
-        private System.Windows.Forms.LinkLabel lnkLblDownloadDuote;
-        private System.Windows.Forms.LinkLabel lnkLblDownloadFeifan;
-        private System.Windows.Forms.LinkLabel lnkLblDownloadAll;
-        private System.Windows.Forms.ToolStripMenuItem 增值推广ToolStripMenuItem;
-        private System.Windows.Forms.WebBrowser webBrowser1;
-        private System.Windows.Forms.Timer timerAD_Synch;
-        private System.Windows.Forms.LinkLabel lnkLblShowAD1;
-        private System.Windows.Forms.LinkLabel lnkLblShowAD2;
-        private System.Windows.Forms.ToolTip tipShowAD1;
-        private System.Windows.Forms.ToolTip tipShowAD2;
-        private System.Windows.Forms.StatusStrip statusStrip1;
-        private System.Windows.Forms.ToolStripMenuItem 状态栏推广ToolStripMenuItem;
-        private LanguageCodeHelper4_3 p_codeHelper;
-        private T_ADS entitysAD;
-        private T_AD_STATUSS entitysADStatus;
-        private int p_CurrentADIndex = 0;
-        private int p_CurrentADStatus = 0;
-        private string p_strAssemblyName;
-        private string p_strNamespaceAndClassName;
-        internal static StringBuilder p_s_sbLogCSharpTypeFromDbType = new StringBuilder();
-        private static string p_s_ECG_CurrentDirectory; //ECG(Entity Code Generate)
         private string GetXmlDataTypeDefaultValue()
         {
             string strXmlDataTypeDefaultValue = @"<?xml version=""1.0"" encoding=""utf-8"" ?>

@@ -89,6 +89,7 @@ namespace EntitysCodeGenerate
             this.Text = p_strECGChineseName + "(EntitysCodeGenerate)";
             EntitysCodeGenerate介绍toolStripMenuItem.ToolTipText = p_strECGChineseName + "(EntitysCodeGenerate)【ECG】网页介绍";
             问题反馈ToolStripMenuItem.ToolTipText = "信息/问题反馈( feedback@mail.example )";
+            ECG_AD_Synch();
 
             // The ad lists are built from T_ADS and T_AD_STATUSS ordered by C_XH; any failure is
             // swallowed so the form still opens, and the Bind methods run whether or not these
@@ -450,7 +451,7 @@ namespace EntitysCodeGenerate
         private void btnViewDbConnectDemo_Click(object sender, EventArgs e)
         {
             DataBaseType dbt = GetCurrentDbType(cmbDbType.SelectedItem.ToString());
-            Help.FrmDbConnectDemo fmdcDemo = new EntitysCodeGenerate.Help.FrmDbConnectDemo(dbt);
+            Help.FrmDbConnectDemo fmdcDemo = new Help.FrmDbConnectDemo(dbt);
             fmdcDemo.Show();
         }
 
@@ -845,12 +846,12 @@ namespace EntitysCodeGenerate
         }
         private void 注册ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Help.FrmECG fmEcg = new EntitysCodeGenerate.Help.FrmECG();
+            Help.FrmECG fmEcg = new Help.FrmECG();
             fmEcg.Show();
         }
         private void 关于ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Help.FrmAbout fmAbout = new EntitysCodeGenerate.Help.FrmAbout();
+            Help.FrmAbout fmAbout = new Help.FrmAbout();
             fmAbout.ChangeCurrentShowInfo(p_strECGChineseName, p_strECGVersion);
             fmAbout.Show();
         }

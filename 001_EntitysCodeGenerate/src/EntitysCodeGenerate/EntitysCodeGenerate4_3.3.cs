@@ -2,11 +2,9 @@ using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using BrimeVia;
 using System.Data.OracleClient;
 using SelreVik.HelpClass;
 using System.Data.Common;
-using EntitysCodeGenerate.ORMapping;
 using System.Management;
 
 namespace EntitysCodeGenerate

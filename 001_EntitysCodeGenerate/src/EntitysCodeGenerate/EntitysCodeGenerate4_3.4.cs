@@ -3,7 +3,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Database;
 using System.Management;
-using SelreVik.Views;
 using SelreVik.ECG.Entity;
 
 

@@ -6,8 +6,6 @@ using System.Management;
 using EntitysCodeGenerate;
 using EntitysCodeGenerate.HelpClass;
 using SelreVik.ECG.Entity;
-using System.Database.ORMap.OleDbDataProvider;
-using SelreVik.ECG.Entity.Helper;
 
 namespace EntitysCodeGenerate
 {

@@ -28,10 +28,10 @@ namespace EntitysCodeGenerate
             // All default paths hang off the tool directory. For example, with a directory of
             // C:\ECG, the mapping file path becomes C:\ECG\DbTypeToCSharpType.xml and the output
             // path becomes C:\ECG\Entity.
-            string strCurrentDirectory = this.p_s_ECG_CurrentDirectory;
+            string strCurrentDirectory = EntitysCodeGenerate4_4.p_s_ECG_CurrentDirectory;
             this.txtXmlDocFilePath.Text = strCurrentDirectory + "\\DbTypeToCSharpType.xml";
             this.txtXmlDefaultValuePath.Text = strCurrentDirectory + "\\DataTypeDefaultValue.xml";
-            this.txtFilePath.Text = this.p_s_ECG_CurrentDirectory + "\\Entity";
+            this.txtFilePath.Text = EntitysCodeGenerate4_4.p_s_ECG_CurrentDirectory + "\\Entity";
             this.Text = (this.p_strECGChineseName + "(EntitysCodeGenerate)");
             this.EntitysCodeGenerate介绍toolStripMenuItem.ToolTipText = (this.p_strECGChineseName + "(EntitysCodeGenerate)【ECG】网页介绍");
             this.问题反馈ToolStripMenuItem.ToolTipText = "信息/问题反馈( feedback@mail.example )";
@@ -118,7 +118,7 @@ namespace EntitysCodeGenerate
                 DataSet p_dstDBDefaultValue = new DataSet();
                 p_dstDBDefaultValue.ReadXml(this.txtXmlDefaultValuePath.Text);
                 //代码语言类型与数据库类型的Log输出
-                this.p_s_sbLogCSharpTypeFromDbType = new StringBuilder(500);
+                EntitysCodeGenerate4_4.p_s_sbLogCSharpTypeFromDbType = new StringBuilder(500);
                 //进度条显示为可见性
                 this.progressBar1.Visible = true;
                 //用户注释信息
@@ -159,7 +159,7 @@ namespace EntitysCodeGenerate
                 // The progress bar is hidden on every path, including after an error.
                 this.progressBar1.Visible = false;
                 this.p_dstDBTypeSet = null;
-                this.p_s_sbLogCSharpTypeFromDbType = null;
+                EntitysCodeGenerate4_4.p_s_sbLogCSharpTypeFromDbType = null;
             }
 
         }
@@ -228,8 +228,8 @@ namespace EntitysCodeGenerate
                 // The default mapping depends on the language selected at the time of the click,
                 // so C# and VB produce different files under the same name. The path box is then
                 // pointed at the new file.
-                HelpClass.OtherClass.WriteFile(this.p_s_ECG_CurrentDirectory, "DbTypeToCSharpType.xml", typeStr, System.Text.Encoding.UTF8);
-                string strFileFullPath = this.p_s_ECG_CurrentDirectory + "\\DbTypeToCSharpType.xml";
+                HelpClass.OtherClass.WriteFile(EntitysCodeGenerate4_4.p_s_ECG_CurrentDirectory, "DbTypeToCSharpType.xml", typeStr, System.Text.Encoding.UTF8);
+                string strFileFullPath = EntitysCodeGenerate4_4.p_s_ECG_CurrentDirectory + "\\DbTypeToCSharpType.xml";
                 this.txtXmlDocFilePath.Text = strFileFullPath;
                 MessageBox.Show("生成系统默认设置的数据类型映射文件成功");
             }
@@ -269,8 +269,8 @@ namespace EntitysCodeGenerate
                 string initStr = GetXmlDataTypeDefaultValue();
                 // Like the mapping file, this is written to the tool directory, and the path box
                 // is switched to it.
-                HelpClass.OtherClass.WriteFile(this.p_s_ECG_CurrentDirectory, "DataTypeDefaultValue.xml", initStr, System.Text.Encoding.UTF8);
-                string strFileFullPath = this.p_s_ECG_CurrentDirectory + "\\DataTypeDefaultValue.xml";
+                HelpClass.OtherClass.WriteFile(EntitysCodeGenerate4_4.p_s_ECG_CurrentDirectory, "DataTypeDefaultValue.xml", initStr, System.Text.Encoding.UTF8);
+                string strFileFullPath = EntitysCodeGenerate4_4.p_s_ECG_CurrentDirectory + "\\DataTypeDefaultValue.xml";
                 this.txtXmlDefaultValuePath.Text = strFileFullPath;
                 MessageBox.Show("生成系统默认的数据类型初始值文件成功");
             }
@@ -884,7 +884,7 @@ namespace EntitysCodeGenerate
         {
             try
             {
-                string path = this.p_s_ECG_CurrentDirectory + "\\示例代码";
+                string path = EntitysCodeGenerate4_4.p_s_ECG_CurrentDirectory + "\\示例代码";
                 System.Diagnostics.Process.Start(path);
             }
             catch (Exception ex)
@@ -897,7 +897,7 @@ namespace EntitysCodeGenerate
         {
             try
             {
-                string path = this.p_s_ECG_CurrentDirectory + "\\AppendFiles4\\配置说明4.txt";
+                string path = EntitysCodeGenerate4_4.p_s_ECG_CurrentDirectory + "\\AppendFiles4\\配置说明4.txt";
                 System.Diagnostics.Process.Start(path);
             }
             catch (Exception ex)
@@ -910,7 +910,7 @@ namespace EntitysCodeGenerate
         {
             try
             {
-                string path = this.p_s_ECG_CurrentDirectory + "\\AppendFiles2.0\\System.Database.chm";
+                string path = EntitysCodeGenerate4_4.p_s_ECG_CurrentDirectory + "\\AppendFiles2.0\\System.Database.chm";
                 System.Diagnostics.Process.Start(path);
             }
             catch (Exception ex)
@@ -923,7 +923,7 @@ namespace EntitysCodeGenerate
         {
             try
             {
-                string path = this.p_s_ECG_CurrentDirectory + @"\ECG.pdf";
+                string path = EntitysCodeGenerate4_4.p_s_ECG_CurrentDirectory + @"\ECG.pdf";
                 System.Diagnostics.Process.Start(path);
             }
             catch (Exception ex)

@@ -192,7 +192,7 @@ namespace EntitysCodeGenerate
                     dt = new PublicDatabaseAccess().GetAllTabAndComment(connString, dataBaseType).Tables[0];
                 }
 
-                ECGPartSelect4_4 frm = new ECGPartSelect4_4(dt, dataBaseType, connString,
+                ECGPartSelect4_5 frm = new ECGPartSelect4_5(dt, dataBaseType, connString,
                     this.txtXmlDocFilePath.Text, this.txtFilePath.Text, this.txtNamespace.Text,
                     this.chkORMap.Checked, this.chkEntitys.Checked, this.chkEntityColumn.Checked,
                     this.chkEntityStaticAttribute.Checked, this.chkPartial.Checked, this.txtEntityPrefix.Text,

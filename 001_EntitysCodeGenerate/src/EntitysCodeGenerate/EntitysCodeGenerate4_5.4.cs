@@ -14,7 +14,6 @@ using IBM.Data.DB2;
 using System.Data.OleDb;
 using System.Data.OracleClient;
 using System.Management;
-using System.Database.LogNamespaces;
 using EntitysCodeGenerate.HelpClass;
 
 namespace EntitysCodeGenerate

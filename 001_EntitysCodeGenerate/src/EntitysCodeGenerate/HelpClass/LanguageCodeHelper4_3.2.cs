@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Data;
-using EntitysCodeGenerate.Model;
 using SelreVik.HelpClass;
 
 //所有语言之辅助实用工具类

@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Data;
-using SelreVik.Entity;
 using SelreVik.HelpClass;
 using System.Collections.Specialized;
-using EntitysCodeGenerate.EntityManage;
 
 namespace EntitysCodeGenerate.HelpClass
 {

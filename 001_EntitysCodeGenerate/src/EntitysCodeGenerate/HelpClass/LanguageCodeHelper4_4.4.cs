@@ -2,10 +2,7 @@
 
 using System.CodeDom;
 using System.CodeDom.Compiler;
-using EntitysCodeGenerate.Entity;
-using SelreVik.Common.Log;
 using SelreVik.HelpClass;
-using SelreVik.HelpClass.HandleAttribute;
 using Microsoft.CSharp;
 using Microsoft.VisualBasic;
 

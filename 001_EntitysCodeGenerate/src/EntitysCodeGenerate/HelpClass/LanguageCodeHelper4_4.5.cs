@@ -15,23 +15,10 @@ namespace EntitysCodeGenerate.HelpClass
     /// 变量的命名为：采用“骆驼（驼峰式）”命名方法，除第一个字母外，所有字母都大写，如backColor。
     /// dotnet中Camel和Pascal命名法中虽然第一个字母是不同的大小写,但是首字母不能不同
     /// </summary>
-    public class LanguageCodeHelper4_4
+    public partial class LanguageCodeHelper4_4
     {
         #region---变量----
 
-        private LanguageType p_languageType;
-        private DataBaseType p_dbType;
-        private Boolean p_blnSchema;
-        private DataSet p_dstDBTypeXmlSet = null;
-        private string p_strImpNamespace;
-        private string p_strImpAttributeEntity;
-        private string p_strImpAttributeEntityColumn;
-        private string p_strImpEntityMethod;
-        private string p_strImpEntitysMethod;
-        private string p_strImpAttributeEntitys;
-        private StringBuilder p_sbLogCSharpTypeFromDbType;
-        private StringCollection p_strCollection;
-        private DataSet p_dstDataTypeDefault;
         #endregion
 
         #region===自定义函数=====

@@ -9,7 +9,6 @@ using System.Data.OracleClient;
 using System.Data.SqlClient;
 using System.Data.Odbc;
 using EntitysCodeGenerate.Properties;
-using RENLERO.HelpClass;
 
 namespace EntitysCodeGenerate.HelpClass
 {
