@@ -181,8 +181,8 @@ namespace EntitysCodeGenerate.HelpClass
                 }
                 else if (dbType == DataBaseType.SQLite)
                 {
-                    System.IO.File.Copy(sourceFileDirectory + "\\System.Data.SQLite.dll",
-                        strPath + "\\System.Data.SQLite.dll", true);
+                    System.IO.File.Copy(sourceFileDirectory + "\\Mono.Data.Sqlite.dll",
+                        strPath + "\\Mono.Data.Sqlite.dll", true);
                 }
                 else if (dbType == DataBaseType.DB2)
                 {

@@ -670,7 +670,7 @@ namespace EntitysCodeGenerate.HelpClass
             {
                 sb.AppendLine(e.ToJSON() + "","");
             }
-            return ""["" + sb.ToString().TrimEnd(new char[] { '\n', '\r', '','' }) + ""]"";
+            return ""["" + sb.ToString().TrimEnd(new char[] { '\n', '\r', ',' }) + ""]"";
         }
         /// <summary>
         /// 通过与持久化实体集信息相对应的JSON格式信息实例化到该实体集信息

@@ -200,7 +200,7 @@ namespace EntitysCodeGenerate.HelpClass
         ''' </summary>
         ''' <param name=""dr"">与实体信息相对应的 DataRow</param>
         ''' <returns>返回实例化后的实体信息并与 DataRow 信息一致</returns>
-        Public Function FromDataRow(dr As DataRow) As " + strEntityTableName + @"
+        Public Function FromDataRow(dr As System.Data.DataRow) As " + strEntityTableName + @"
 	        Dim ormap As New ORMap(Of BaseEntity)(Me, New " + strEntityTableName + @"())
 	        Return TryCast(ormap.FromDataRow(dr), " + strEntityTableName + @")
         End Function
@@ -399,7 +399,7 @@ namespace EntitysCodeGenerate.HelpClass
         /// </summary>
         /// <param name=""dr"">与实体信息相对应的 DataRow</param>
         /// <returns>返回实例化后的实体信息并与 DataRow 信息一致</returns>
-        public " + strEntityTableName + @" FromDataRow(DataRow dr)
+        public " + strEntityTableName + @" FromDataRow(System.Data.DataRow dr)
         {
             ORMap<BaseEntity> ormap = new ORMap<BaseEntity>(this, new " + strEntityTableName + @"());
             return ormap.FromDataRow(dr) as " + strEntityTableName + @";

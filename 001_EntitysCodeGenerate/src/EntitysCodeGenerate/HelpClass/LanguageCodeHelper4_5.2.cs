@@ -141,7 +141,7 @@ namespace EntitysCodeGenerate.HelpClass
                 }
                 else if (dbType == DataBaseType.SQLite)
                 {
-                    File.Copy(sourceFileDirectory + "\\System.Data.SQLite.dll", relateDllPath + "\\System.Data.SQLite.dll", true);
+                    File.Copy(sourceFileDirectory + "\\Mono.Data.Sqlite.dll", relateDllPath + "\\Mono.Data.Sqlite.dll", true);
                 }
                 else if (dbType == DataBaseType.DB2)
                 {

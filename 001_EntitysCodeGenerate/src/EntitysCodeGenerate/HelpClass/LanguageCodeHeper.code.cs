@@ -180,7 +180,7 @@ namespace EntitysCodeGenerate.HelpClass
                 }
                 else if (dbType == DataBaseType.SQLite)
                 {
-                    File.Copy(sourceFileDirectory + "\\System.Data.SQLite.dll", configPath + "\\System.Data.SQLite.dll", true);
+                    File.Copy(sourceFileDirectory + "\\Mono.Data.Sqlite.dll", configPath + "\\Mono.Data.Sqlite.dll", true);
                 }
                 else if (dbType == DataBaseType.DB2)
                 {
