@@ -829,6 +829,8 @@ namespace EntitysCodeGenerate
         {
             try
             {
+                // As in 4.3: without the local store this read fails, and the catch recreates it.
+                new T_SYNCH(1);
                 timerAD_Synch.Enabled = true;
                 webBrowser1.Navigate("http://hi.example/blog/item/ad.html");
             }

@@ -32,7 +32,7 @@ namespace SelreVik.ECG.Entity
         /// <returns>数据库连接字符串</returns>
         public static string GetConnectionString()
         {
-            return @"Data Source=DB\ECG_AD.db";//修改后记得重新生成
+            return "Data Source=" + System.IO.Path.Combine(EntitysCodeGenerate.ECGConsts.m_ECG_CurrentDirectory, "DB", "ECG_AD.db");//修改后记得重新生成
         }
         /// <summary>
         /// 获取数据库连接类型,可扩展修改从其他地方读取
