@@ -863,7 +863,7 @@ namespace EntitysCodeGenerate
             // opened instead.
             if ((oURL != null) && (oURL.ToString().Length > 10))
             {
-                System.Diagnostics.Process.Start(oURL.ToString());
+                OpenWebUrl(oURL.ToString());
             }
             else
             {
@@ -887,7 +887,7 @@ namespace EntitysCodeGenerate
             object oURL = ((ToolStripMenuItem)sender).Tag;
             if ((oURL != null) && (oURL.ToString().Length > 10))
             {
-                System.Diagnostics.Process.Start(oURL.ToString());
+                OpenWebUrl(oURL.ToString());
             }
             else
             {
@@ -899,7 +899,7 @@ namespace EntitysCodeGenerate
             object oURL = ((ToolStripMenuItem)sender).Tag;
             if ((oURL != null) && (oURL.ToString().Length > 10))
             {
-                System.Diagnostics.Process.Start(oURL.ToString());
+                OpenWebUrl(oURL.ToString());
             }
             else
             {
@@ -911,7 +911,7 @@ namespace EntitysCodeGenerate
             object oURL = ((ToolStripMenuItem)sender).Tag;
             if ((oURL != null) && (oURL.ToString().Length > 10))
             {
-                System.Diagnostics.Process.Start(oURL.ToString());
+                OpenWebUrl(oURL.ToString());
             }
             else
             {
@@ -923,7 +923,7 @@ namespace EntitysCodeGenerate
             object oURL = ((ToolStripMenuItem)sender).Tag;
             if ((oURL != null) && (oURL.ToString().Length > 10))
             {
-                System.Diagnostics.Process.Start(oURL.ToString());
+                OpenWebUrl(oURL.ToString());
             }
             else
             {
@@ -935,7 +935,7 @@ namespace EntitysCodeGenerate
             object oURL = ((ToolStripMenuItem)sender).Tag;
             if ((oURL != null) && (oURL.ToString().Length > 10))
             {
-                System.Diagnostics.Process.Start(oURL.ToString());
+                OpenWebUrl(oURL.ToString());
             }
             else
             {
@@ -947,7 +947,7 @@ namespace EntitysCodeGenerate
             object oURL = ((ToolStripMenuItem)sender).Tag;
             if ((oURL != null) && (oURL.ToString().Length > 10))
             {
-                System.Diagnostics.Process.Start(oURL.ToString());
+                OpenWebUrl(oURL.ToString());
             }
             else
             {

@@ -18,7 +18,7 @@ namespace EntitysCodeGenerate
             object oTemp = ((ToolStripMenuItem)sender).Tag;
             if (oTemp != null && oTemp.ToString().Length > 10)
             {
-                System.Diagnostics.Process.Start(oTemp.ToString());
+                OpenWebUrl(oTemp.ToString());
             }
             else
             {
@@ -36,7 +36,7 @@ namespace EntitysCodeGenerate
             object oTemp = ((ToolStripMenuItem)sender).Tag;
             if (oTemp != null && oTemp.ToString().Length > 10)
             {
-                System.Diagnostics.Process.Start(oTemp.ToString());
+                OpenWebUrl(oTemp.ToString());
             }
             else
             {
@@ -134,7 +134,7 @@ namespace EntitysCodeGenerate
             {
                 string strTemp = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(strTemp))
-                    System.Diagnostics.Process.Start(strTemp);
+                    OpenWebUrl(strTemp);
                 else
                     System.Diagnostics.Process.Start("http://home.example/", "_blank");
             }
@@ -152,7 +152,7 @@ namespace EntitysCodeGenerate
             {
                 string strTemp = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(strTemp))
-                    System.Diagnostics.Process.Start(strTemp);
+                    OpenWebUrl(strTemp);
                 else
                     System.Diagnostics.Process.Start("http://blog1.example/", "_blank");
             }
@@ -166,7 +166,7 @@ namespace EntitysCodeGenerate
             {
                 string strTemp = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(strTemp))
-                    System.Diagnostics.Process.Start(strTemp);
+                    OpenWebUrl(strTemp);
                 else
                     System.Diagnostics.Process.Start("http://blog2.example/", "_blank");
             }
@@ -180,7 +180,7 @@ namespace EntitysCodeGenerate
             {
                 string strTemp = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(strTemp))
-                    System.Diagnostics.Process.Start(strTemp);
+                    OpenWebUrl(strTemp);
                 else
                     System.Diagnostics.Process.Start("http://blog3.example/", "_blank");
             }
@@ -198,7 +198,7 @@ namespace EntitysCodeGenerate
             {
                 string strTemp = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(strTemp))
-                    System.Diagnostics.Process.Start(strTemp);
+                    OpenWebUrl(strTemp);
                 else
                     System.Diagnostics.Process.Start("http://blog1.example/archive/download.html", "_blank");
             }
@@ -212,7 +212,7 @@ namespace EntitysCodeGenerate
             {
                 string strTemp = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(strTemp))
-                    System.Diagnostics.Process.Start(strTemp);
+                    OpenWebUrl(strTemp);
                 else
                     System.Diagnostics.Process.Start("http://blog2.example/archive/download.html", "_blank");
             }
@@ -226,7 +226,7 @@ namespace EntitysCodeGenerate
             {
                 string strTemp = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(strTemp))
-                    System.Diagnostics.Process.Start(strTemp);
+                    OpenWebUrl(strTemp);
                 else
                     System.Diagnostics.Process.Start("http://download1.example/soft/entity.html", "_blank");
             }
@@ -240,7 +240,7 @@ namespace EntitysCodeGenerate
             {
                 string strTemp = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(strTemp))
-                    System.Diagnostics.Process.Start(strTemp);
+                    OpenWebUrl(strTemp);
                 else
                     System.Diagnostics.Process.Start("http://download2.example/soft/entity.html", "_blank");
             }
@@ -254,7 +254,7 @@ namespace EntitysCodeGenerate
             {
                 string strTemp = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(strTemp))
-                    System.Diagnostics.Process.Start(strTemp);
+                    OpenWebUrl(strTemp);
                 else
                     System.Diagnostics.Process.Start("http://download3.example/soft/entity.html", "_blank");
             }
@@ -268,7 +268,7 @@ namespace EntitysCodeGenerate
             {
                 string strTemp = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(strTemp))
-                    System.Diagnostics.Process.Start(strTemp);
+                    OpenWebUrl(strTemp);
                 else
                     System.Diagnostics.Process.Start("http://download4.example/soft/entity.html", "_blank");
             }

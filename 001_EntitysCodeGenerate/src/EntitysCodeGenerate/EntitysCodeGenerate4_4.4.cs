@@ -52,7 +52,7 @@ namespace EntitysCodeGenerate
             {
                 // Process.Start on a URL opens it with the shell's default handler, usually the
                 // browser. If no handler is registered it throws, and nothing here catches that.
-                System.Diagnostics.Process.Start(obj.ToString());
+                OpenWebLink(obj.ToString());
             }
             else
             {
@@ -87,7 +87,7 @@ namespace EntitysCodeGenerate
             object obj = ((ToolStripMenuItem)sender).Tag;
             if (obj != null && obj.ToString().Length > 10)
             {
-                System.Diagnostics.Process.Start(obj.ToString());
+                OpenWebLink(obj.ToString());
             }
             else
             {
@@ -105,7 +105,7 @@ namespace EntitysCodeGenerate
             // from its Tag.
             if (obj != null && obj.ToString().Length > 10)
             {
-                System.Diagnostics.Process.Start(obj.ToString());
+                OpenWebLink(obj.ToString());
             }
             else
             {
@@ -122,7 +122,7 @@ namespace EntitysCodeGenerate
             object obj = ((ToolStripMenuItem)sender).Tag;
             if (obj != null && obj.ToString().Length > 10)
             {
-                System.Diagnostics.Process.Start(obj.ToString());
+                OpenWebLink(obj.ToString());
             }
             else
             { //链接地址
@@ -138,7 +138,7 @@ namespace EntitysCodeGenerate
             object obj = ((ToolStripMenuItem)sender).Tag;
             if (obj != null && obj.ToString().Length > 10)
             {
-                System.Diagnostics.Process.Start(obj.ToString());
+                OpenWebLink(obj.ToString());
             }
             else
             {
@@ -155,7 +155,7 @@ namespace EntitysCodeGenerate
             object obj = ((ToolStripMenuItem)sender).Tag;
             if (obj != null && obj.ToString().Length > 10)
             {
-                System.Diagnostics.Process.Start(obj.ToString());
+                OpenWebLink(obj.ToString());
             }
             else
             {
@@ -172,7 +172,7 @@ namespace EntitysCodeGenerate
             object obj = ((ToolStripMenuItem)sender).Tag;
             if (obj != null && obj.ToString().Length > 10)
             {
-                System.Diagnostics.Process.Start(obj.ToString());
+                OpenWebLink(obj.ToString());
             }
             else
             {
@@ -190,7 +190,7 @@ namespace EntitysCodeGenerate
             object obj = ((ToolStripMenuItem)sender).Tag;
             if (obj != null && obj.ToString().Length > 10)
             {
-                System.Diagnostics.Process.Start(obj.ToString());
+                OpenWebLink(obj.ToString());
             }
             else
             {
@@ -207,7 +207,7 @@ namespace EntitysCodeGenerate
             object obj = ((ToolStripMenuItem)sender).Tag;
             if (obj != null && obj.ToString().Length > 10)
             {
-                System.Diagnostics.Process.Start(obj.ToString());
+                OpenWebLink(obj.ToString());
             }
             else
             {
@@ -308,7 +308,7 @@ namespace EntitysCodeGenerate
                 string strUrl = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(strUrl))
                 {
-                    System.Diagnostics.Process.Start(strUrl);
+                    OpenWebLink(strUrl);
                 }
                 else
                 {
@@ -333,7 +333,7 @@ namespace EntitysCodeGenerate
                 string strUrl = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(strUrl))
                 {
-                    System.Diagnostics.Process.Start(strUrl);
+                    OpenWebLink(strUrl);
                 }
                 else
                 {
@@ -358,7 +358,7 @@ namespace EntitysCodeGenerate
                 string strUrl = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(strUrl))
                 {
-                    System.Diagnostics.Process.Start(strUrl);
+                    OpenWebLink(strUrl);
                 }
                 else
                 {
@@ -383,7 +383,7 @@ namespace EntitysCodeGenerate
                 string strUrl = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(strUrl))
                 {
-                    System.Diagnostics.Process.Start(strUrl);
+                    OpenWebLink(strUrl);
                 }
                 else
                 {
@@ -411,7 +411,7 @@ namespace EntitysCodeGenerate
                 string strUrl = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(strUrl))
                 {
-                    System.Diagnostics.Process.Start(strUrl);
+                    OpenWebLink(strUrl);
                 }
                 else
                 {
@@ -436,7 +436,7 @@ namespace EntitysCodeGenerate
                 string strUrl = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(strUrl))
                 {
-                    System.Diagnostics.Process.Start(strUrl);
+                    OpenWebLink(strUrl);
                 }
                 else
                 {
@@ -462,7 +462,7 @@ namespace EntitysCodeGenerate
                 string strUrl = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(strUrl))
                 {
-                    System.Diagnostics.Process.Start(strUrl);
+                    OpenWebLink(strUrl);
                 }
                 else
                 {
@@ -487,7 +487,7 @@ namespace EntitysCodeGenerate
                 string strUrl = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(strUrl))
                 {
-                    System.Diagnostics.Process.Start(strUrl);
+                    OpenWebLink(strUrl);
                 }
                 else
                 {
@@ -512,7 +512,7 @@ namespace EntitysCodeGenerate
                 string strUrl = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(strUrl))
                 {
-                    System.Diagnostics.Process.Start(strUrl);
+                    OpenWebLink(strUrl);
                 }
                 else
                 {
@@ -537,7 +537,7 @@ namespace EntitysCodeGenerate
                 string strUrl = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(strUrl))
                 {
-                    System.Diagnostics.Process.Start(strUrl);
+                    OpenWebLink(strUrl);
                 }
                 else
                 {

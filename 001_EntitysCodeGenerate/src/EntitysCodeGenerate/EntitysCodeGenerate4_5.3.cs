@@ -63,7 +63,7 @@ namespace EntitysCodeGenerate
             object _url = ((ToolStripMenuItem)sender).Tag;
             if (_url != null && _url.ToString().Length > 10)
             {
-                Process.Start(_url.ToString());
+                OpenWebLink(_url.ToString());
                 return;
             }
 
@@ -88,7 +88,7 @@ namespace EntitysCodeGenerate
             object _url = ((ToolStripMenuItem)sender).Tag;
             if (_url != null && _url.ToString().Length > 10)
             {
-                Process.Start(_url.ToString());
+                OpenWebLink(_url.ToString());
                 return;
             }
 
@@ -100,7 +100,7 @@ namespace EntitysCodeGenerate
             object _url = ((ToolStripMenuItem)sender).Tag;
             if (_url != null && _url.ToString().Length > 10)
             {
-                Process.Start(_url.ToString());
+                OpenWebLink(_url.ToString());
                 return;
             }
 
@@ -112,7 +112,7 @@ namespace EntitysCodeGenerate
             object _url = ((ToolStripMenuItem)sender).Tag;
             if (_url != null && _url.ToString().Length > 10)
             {
-                Process.Start(_url.ToString());
+                OpenWebLink(_url.ToString());
                 return;
             }
 
@@ -124,7 +124,7 @@ namespace EntitysCodeGenerate
             object _url = ((ToolStripMenuItem)sender).Tag;
             if (_url != null && _url.ToString().Length > 10)
             {
-                Process.Start(_url.ToString());
+                OpenWebLink(_url.ToString());
                 return;
             }
 
@@ -136,7 +136,7 @@ namespace EntitysCodeGenerate
             object _url = ((ToolStripMenuItem)sender).Tag;
             if (_url != null && _url.ToString().Length > 10)
             {
-                Process.Start(_url.ToString());
+                OpenWebLink(_url.ToString());
                 return;
             }
 
@@ -148,7 +148,7 @@ namespace EntitysCodeGenerate
             object _url = ((ToolStripMenuItem)sender).Tag;
             if (_url != null && _url.ToString().Length > 10)
             {
-                Process.Start(_url.ToString());
+                OpenWebLink(_url.ToString());
                 return;
             }
 
@@ -160,7 +160,7 @@ namespace EntitysCodeGenerate
             object _url = ((ToolStripMenuItem)sender).Tag;
             if (_url != null && _url.ToString().Length > 10)
             {
-                Process.Start(_url.ToString());
+                OpenWebLink(_url.ToString());
                 return;
             }
 
@@ -172,7 +172,7 @@ namespace EntitysCodeGenerate
             object _url = ((ToolStripMenuItem)sender).Tag;
             if (_url != null && _url.ToString().Length > 10)
             {
-                Process.Start(_url.ToString());
+                OpenWebLink(_url.ToString());
                 return;
             }
 
@@ -251,7 +251,7 @@ namespace EntitysCodeGenerate
                 string linkUrl = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(linkUrl))
                 {
-                    Process.Start(linkUrl);
+                    OpenWebLink(linkUrl);
                 }
                 else
                 {
@@ -273,7 +273,7 @@ namespace EntitysCodeGenerate
                 string linkUrl = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(linkUrl))
                 {
-                    Process.Start(linkUrl);
+                    OpenWebLink(linkUrl);
                 }
                 else
                 {
@@ -294,7 +294,7 @@ namespace EntitysCodeGenerate
                 string linkUrl = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(linkUrl))
                 {
-                    Process.Start(linkUrl);
+                    OpenWebLink(linkUrl);
                 }
                 else
                 {
@@ -314,7 +314,7 @@ namespace EntitysCodeGenerate
                 string linkUrl = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(linkUrl))
                 {
-                    Process.Start(linkUrl);
+                    OpenWebLink(linkUrl);
                 }
                 else
                 {
@@ -334,7 +334,7 @@ namespace EntitysCodeGenerate
                 string linkUrl = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(linkUrl))
                 {
-                    Process.Start(linkUrl);
+                    OpenWebLink(linkUrl);
                 }
                 else
                 {
@@ -354,7 +354,7 @@ namespace EntitysCodeGenerate
                 string linkUrl = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(linkUrl))
                 {
-                    Process.Start(linkUrl);
+                    OpenWebLink(linkUrl);
                 }
                 else
                 {
@@ -374,7 +374,7 @@ namespace EntitysCodeGenerate
                 string linkUrl = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(linkUrl))
                 {
-                    Process.Start(linkUrl);
+                    OpenWebLink(linkUrl);
                 }
                 else
                 {
@@ -394,7 +394,7 @@ namespace EntitysCodeGenerate
                 string linkUrl = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(linkUrl))
                 {
-                    Process.Start(linkUrl);
+                    OpenWebLink(linkUrl);
                 }
                 else
                 {
@@ -414,7 +414,7 @@ namespace EntitysCodeGenerate
                 string linkUrl = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(linkUrl))
                 {
-                    Process.Start(linkUrl);
+                    OpenWebLink(linkUrl);
                 }
                 else
                 {
@@ -434,7 +434,7 @@ namespace EntitysCodeGenerate
                 string linkUrl = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(linkUrl))
                 {
-                    Process.Start(linkUrl);
+                    OpenWebLink(linkUrl);
                 }
                 else
                 {

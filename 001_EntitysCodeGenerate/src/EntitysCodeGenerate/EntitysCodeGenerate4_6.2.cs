@@ -491,7 +491,7 @@ namespace EntitysCodeGenerate
             object tag = ((ToolStripMenuItem)sender).Tag;
             if (tag != null && tag.ToString().Length > 10)
             {
-                Process.Start(tag.ToString());
+                OpenWebLink(tag.ToString());
             }
             else
             {
@@ -531,7 +531,7 @@ namespace EntitysCodeGenerate
             object tag = ((ToolStripMenuItem)sender).Tag;
             if (tag != null && tag.ToString().Length > 10)
             {
-                Process.Start(tag.ToString());
+                OpenWebLink(tag.ToString());
             }
             else
             {
@@ -551,7 +551,7 @@ namespace EntitysCodeGenerate
             object tag = ((ToolStripMenuItem)sender).Tag;
             if (tag != null && tag.ToString().Length > 10)
             {
-                Process.Start(tag.ToString());
+                OpenWebLink(tag.ToString());
             }
             else
             {
@@ -569,7 +569,7 @@ namespace EntitysCodeGenerate
             object tag = ((ToolStripMenuItem)sender).Tag;
             if (tag != null && tag.ToString().Length > 10)
             {
-                Process.Start(tag.ToString());
+                OpenWebLink(tag.ToString());
             }
             else
             {
@@ -587,7 +587,7 @@ namespace EntitysCodeGenerate
             object tag = ((ToolStripMenuItem)sender).Tag;
             if (tag != null && tag.ToString().Length > 10)
             {
-                Process.Start(tag.ToString());
+                OpenWebLink(tag.ToString());
             }
             else
             {
@@ -605,7 +605,7 @@ namespace EntitysCodeGenerate
             object tag = ((ToolStripMenuItem)sender).Tag;
             if (tag != null && tag.ToString().Length > 10)
             {
-                Process.Start(tag.ToString());
+                OpenWebLink(tag.ToString());
             }
             else
             {
@@ -623,7 +623,7 @@ namespace EntitysCodeGenerate
             object tag = ((ToolStripMenuItem)sender).Tag;
             if (tag != null && tag.ToString().Length > 10)
             {
-                Process.Start(tag.ToString());
+                OpenWebLink(tag.ToString());
             }
             else
             {
@@ -641,7 +641,7 @@ namespace EntitysCodeGenerate
             object tag = ((ToolStripMenuItem)sender).Tag;
             if (tag != null && tag.ToString().Length > 10)
             {
-                Process.Start(tag.ToString());
+                OpenWebLink(tag.ToString());
             }
             else
             {
@@ -659,7 +659,7 @@ namespace EntitysCodeGenerate
             object tag = ((ToolStripMenuItem)sender).Tag;
             if (tag != null && tag.ToString().Length > 10)
             {
-                Process.Start(tag.ToString());
+                OpenWebLink(tag.ToString());
             }
             else
             {
@@ -765,7 +765,7 @@ namespace EntitysCodeGenerate
                 string url = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(url))
                 {
-                    System.Diagnostics.Process.Start(url);
+                    OpenWebLink(url);
                 }
                 else
                 {
@@ -792,7 +792,7 @@ namespace EntitysCodeGenerate
                 string url = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(url))
                 {
-                    System.Diagnostics.Process.Start(url);
+                    OpenWebLink(url);
                 }
                 else
                 {
@@ -819,7 +819,7 @@ namespace EntitysCodeGenerate
                 string url = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(url))
                 {
-                    System.Diagnostics.Process.Start(url);
+                    OpenWebLink(url);
                 }
                 else
                 {
@@ -846,7 +846,7 @@ namespace EntitysCodeGenerate
                 string url = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(url))
                 {
-                    System.Diagnostics.Process.Start(url);
+                    OpenWebLink(url);
                 }
                 else
                 {
@@ -873,7 +873,7 @@ namespace EntitysCodeGenerate
                 string url = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(url))
                 {
-                    System.Diagnostics.Process.Start(url);
+                    OpenWebLink(url);
                 }
                 else
                 {
@@ -900,7 +900,7 @@ namespace EntitysCodeGenerate
                 string url = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(url))
                 {
-                    System.Diagnostics.Process.Start(url);
+                    OpenWebLink(url);
                 }
                 else
                 {
@@ -927,7 +927,7 @@ namespace EntitysCodeGenerate
                 string url = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(url))
                 {
-                    System.Diagnostics.Process.Start(url);
+                    OpenWebLink(url);
                 }
                 else
                 {
@@ -954,7 +954,7 @@ namespace EntitysCodeGenerate
                 string url = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(url))
                 {
-                    System.Diagnostics.Process.Start(url);
+                    OpenWebLink(url);
                 }
                 else
                 {
@@ -981,7 +981,7 @@ namespace EntitysCodeGenerate
                 string url = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(url))
                 {
-                    System.Diagnostics.Process.Start(url);
+                    OpenWebLink(url);
                 }
                 else
                 {
@@ -1008,7 +1008,7 @@ namespace EntitysCodeGenerate
                 string url = e.Link.LinkData.ToString();
                 if (!string.IsNullOrEmpty(url))
                 {
-                    System.Diagnostics.Process.Start(url);
+                    OpenWebLink(url);
                 }
                 else
                 {
