@@ -208,6 +208,7 @@ namespace Tests
             Assert.Equal(DateTime.MinValue, new T_SYNCH_ECG(1).C_DATE);
 
             string page = Page("");
+            DateTime before = DateTime.Now.AddSeconds(-1);
             SaveNotices(page);
             FormDriver.Call(window, "ECGAddressAndSoftSynch", page);
             T_ADS ads = new T_ADS("C_XH", OrderDirection.Asc);
@@ -221,8 +222,8 @@ namespace Tests
             T_ADDRESS_SOFTS softs = new T_ADDRESS_SOFTS("C_XH", OrderDirection.Asc);
             Assert.Equal(9, softs.Count);
             Assert.Equal("https://notice.example/?n=9&v=2", softs[8].C_URL);
-            Assert.Equal(DateTime.Today, new T_SYNCH(1).C_DATE.Date);
-            Assert.Equal(DateTime.Today, new T_SYNCH_ECG(1).C_DATE.Date);
+            Assert.InRange(new T_SYNCH(1).C_DATE, before, DateTime.Now);
+            Assert.InRange(new T_SYNCH_ECG(1).C_DATE, before, DateTime.Now);
             // The window rebinds the bottom links and the 软件相关 menu at once.
             Assert.Equal("地址10", Get<LinkLabel>(window, "lnkLblDownloadFeifan").Text);
             Assert.Equal("https://notice.example/?n=10&v=2", Get<LinkLabel>(window, "lnkLblDownloadFeifan").Links[0].LinkData);
