@@ -121,6 +121,7 @@ namespace EntitysCodeGenerate
 
                     File.Copy(Directory.GetCurrentDirectory() + "\\System.Database.dll", strFristPathCph + "\\System.Database.dll", true);
                     File.Copy(Directory.GetCurrentDirectory() + "\\ORMap.dll", strFristPathCph + "\\ORMap.dll", true);
+                    File.Copy(Directory.GetCurrentDirectory() + "\\System.Database.ORMap.dll", strFristPathCph + "\\System.Database.ORMap.dll", true);
                 }
 
 
@@ -914,7 +915,7 @@ namespace EntitysCodeGenerate
         /// <returns>执行更新或插入数据操作并返回受影响的行数</returns>
         public int SaveAll()
         {
-            ORMap<BaseEntity> ormap = new ORMap<BaseEntity>(this);
+            ORMaping<" + strEntityTableName + @"> ormap = new ORMaping<" + strEntityTableName + @">(this);
             " + strEntityTableName + @" entityOld = GetEntity();
             return ormap.Save(entityOld);
         }

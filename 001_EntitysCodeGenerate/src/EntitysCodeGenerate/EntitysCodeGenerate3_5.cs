@@ -1774,6 +1774,7 @@ namespace EntitysCodeGenerate {
                 System.IO.File.Copy(System.IO.Directory.GetCurrentDirectory()+"\\System.Database.dll",outputDic+"\\System.Database.dll",true);
                 System.IO.File.Copy(System.IO.Directory.GetCurrentDirectory()+"\\System.Database.xml",outputDic+"\\System.Database.xml",true);
                 System.IO.File.Copy(System.IO.Directory.GetCurrentDirectory()+"\\ORMap.dll",outputDic+"\\ORMap.dll",true);
+                System.IO.File.Copy(System.IO.Directory.GetCurrentDirectory()+"\\System.Database.ORMap.dll",outputDic+"\\System.Database.ORMap.dll",true);
                 System.IO.File.Copy(System.IO.Directory.GetCurrentDirectory()+"\\AppendFiles3\\配置说明3.txt",outputDic+"\\配置说明3.txt",true);
 
                 // Only the driver for the chosen database is copied. Oracle, SQL Server, Access
@@ -1787,7 +1788,7 @@ namespace EntitysCodeGenerate {
                     System.IO.File.Copy(System.IO.Directory.GetCurrentDirectory()+"\\sybdrvssl.dll",outputDic+"\\sybdrvssl.dll",true);
                 }
                 else if(dbType==SelreVik.HelpClass.DataBaseType.SQLite) {
-                    System.IO.File.Copy(System.IO.Directory.GetCurrentDirectory()+"\\System.Data.SQLite.dll",outputDic+"\\System.Data.SQLite.dll",true);
+                    System.IO.File.Copy(System.IO.Directory.GetCurrentDirectory()+"\\Mono.Data.Sqlite.dll",outputDic+"\\Mono.Data.Sqlite.dll",true);
                 }
                 else if(dbType==SelreVik.HelpClass.DataBaseType.DB2) {
                     System.IO.File.Copy(System.IO.Directory.GetCurrentDirectory()+"\\IBM.Data.DB2.dll",outputDic+"\\IBM.Data.DB2.dll",true);

@@ -994,8 +994,8 @@ namespace EntitysCodeGenerate.HelpClass
                 File.Copy(sourceFileDirectory + "\\System.Database.dll", strEntityAppendFilesDirectory + "\\System.Database.dll", true);
                 File.Copy(sourceFileDirectory + "\\System.Database.xml", strEntityAppendFilesDirectory + "\\System.Database.xml", true);
                 File.Copy(sourceFileDirectory + "\\ORMap.dll", strEntityAppendFilesDirectory + "\\ORMap.dll", true);
-                // The instructions file is copied under a different name from its source.
-                File.Copy(sourceFileDirectory + "\\AppendFiles3\\配置说明3.txt", strEntityAppendFilesDirectory + "\\配置说明4.txt", true);
+                File.Copy(sourceFileDirectory + "\\System.Database.ORMap.dll", strEntityAppendFilesDirectory + "\\System.Database.ORMap.dll", true);
+                File.Copy(sourceFileDirectory + "\\AppendFiles3\\配置说明3.txt", strEntityAppendFilesDirectory + "\\配置说明3.txt", true);
 
                 // Only the client library for the chosen database type is copied next to the
                 // shared libraries.
@@ -1011,7 +1011,7 @@ namespace EntitysCodeGenerate.HelpClass
                 }
                 else if (dbType == DataBaseType.SQLite)
                 {
-                    File.Copy(sourceFileDirectory + "\\System.Data.SQLite.dll", strEntityAppendFilesDirectory + "\\System.Data.SQLite.dll", true);
+                    File.Copy(sourceFileDirectory + "\\Mono.Data.Sqlite.dll", strEntityAppendFilesDirectory + "\\Mono.Data.Sqlite.dll", true);
                 }
                 else if (dbType == DataBaseType.DB2)
                 {
