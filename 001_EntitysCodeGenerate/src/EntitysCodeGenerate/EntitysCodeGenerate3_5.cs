@@ -1777,15 +1777,10 @@ namespace EntitysCodeGenerate {
                 System.IO.File.Copy(System.IO.Directory.GetCurrentDirectory()+"\\System.Database.ORMap.dll",outputDic+"\\System.Database.ORMap.dll",true);
                 System.IO.File.Copy(System.IO.Directory.GetCurrentDirectory()+"\\AppendFiles3\\配置说明3.txt",outputDic+"\\配置说明3.txt",true);
 
-                // Only the driver for the chosen database is copied. Oracle, SQL Server, Access
-                // and OleDb get no extra file here.
+                // Only the driver for the chosen database is copied. Oracle, SQL Server, Access,
+                // OleDb and Sybase (reached through ODBC) get no extra file here.
                 if(dbType==SelreVik.HelpClass.DataBaseType.MySql) {
                     System.IO.File.Copy(System.IO.Directory.GetCurrentDirectory()+"\\MySql.Data.dll",outputDic+"\\MySql.Data.dll",true);
-                }
-                else if(dbType==SelreVik.HelpClass.DataBaseType.Sybase) {
-                    System.IO.File.Copy(System.IO.Directory.GetCurrentDirectory()+"\\Sybase.Data.AseClient.dll",outputDic+"\\Sybase.Data.AseClient.dll",true);
-                    System.IO.File.Copy(System.IO.Directory.GetCurrentDirectory()+"\\sybdrvado11.dll",outputDic+"\\sybdrvado11.dll",true);
-                    System.IO.File.Copy(System.IO.Directory.GetCurrentDirectory()+"\\sybdrvssl.dll",outputDic+"\\sybdrvssl.dll",true);
                 }
                 else if(dbType==SelreVik.HelpClass.DataBaseType.SQLite) {
                     System.IO.File.Copy(System.IO.Directory.GetCurrentDirectory()+"\\Mono.Data.Sqlite.dll",outputDic+"\\Mono.Data.Sqlite.dll",true);
@@ -2405,7 +2400,6 @@ namespace EntitysCodeGenerate {
             "    <year>int</year>\r\n"+
             "    <univarchar>string</univarchar>\r\n"+
             "    <unichar>string</unichar>\r\n"+
-            "    <numeric>decimal</numeric>\r\n"+
             "    <null>string</null>\r\n"+
             "    <CHARACTER>string</CHARACTER>\r\n"+
             "    <DBCLOB>byte[]</DBCLOB>\r\n"+

@@ -1322,7 +1322,6 @@ namespace EntitysCodeGenerate
     <year>Int32</year>
     <univarchar>string</univarchar>
     <unichar>string</unichar>
-    <numeric>decimal</numeric>
     <null>string</null>
     <CHARACTER>string</CHARACTER>
     <DBCLOB>byte()</DBCLOB>
@@ -2066,7 +2065,6 @@ namespace EntitysCodeGenerate
     <year>Int32</year>
     <univarchar>string</univarchar>
     <unichar>string</unichar>
-    <numeric>decimal</numeric>
     <null>string</null>
     <CHARACTER>string</CHARACTER>
     <DBCLOB>byte[]</DBCLOB>

@@ -526,7 +526,6 @@ namespace EntitysCodeGenerate
     <year>Int32</year>
     <univarchar>string</univarchar>
     <unichar>string</unichar>
-    <numeric>decimal</numeric>
     <null>string</null>
     <CHARACTER>string</CHARACTER>
     <DBCLOB>byte()</DBCLOB>
@@ -1340,7 +1339,6 @@ namespace EntitysCodeGenerate
     <year>Int32</year>
     <univarchar>string</univarchar>
     <unichar>string</unichar>
-    <numeric>decimal</numeric>
     <null>string</null>
     <CHARACTER>string</CHARACTER>
     <DBCLOB>byte[]</DBCLOB>

@@ -1003,12 +1003,6 @@ namespace EntitysCodeGenerate.HelpClass
                 {
                     File.Copy(sourceFileDirectory + "\\MySql.Data.dll", strEntityAppendFilesDirectory + "\\MySql.Data.dll", true);
                 }
-                else if (dbType == DataBaseType.Sybase)
-                {
-                    File.Copy(sourceFileDirectory + "\\Sybase.Data.AseClient.dll", strEntityAppendFilesDirectory + "\\Sybase.Data.AseClient.dll", true);
-                    File.Copy(sourceFileDirectory + "\\sybdrvado11.dll", strEntityAppendFilesDirectory + "\\sybdrvado11.dll", true);
-                    File.Copy(sourceFileDirectory + "\\sybdrvssl.dll", strEntityAppendFilesDirectory + "\\sybdrvssl.dll", true);
-                }
                 else if (dbType == DataBaseType.SQLite)
                 {
                     File.Copy(sourceFileDirectory + "\\Mono.Data.Sqlite.dll", strEntityAppendFilesDirectory + "\\Mono.Data.Sqlite.dll", true);
@@ -1020,7 +1014,6 @@ namespace EntitysCodeGenerate.HelpClass
                 else if (dbType == DataBaseType.PostgreSQL)
                 {
                     File.Copy(sourceFileDirectory + "\\Npgsql.dll", strEntityAppendFilesDirectory + "\\Npgsql.dll", true);
-                    File.Copy(sourceFileDirectory + "\\Mono.Security.dll", strEntityAppendFilesDirectory + "\\Mono.Security.dll", true);
                 }
 
             }

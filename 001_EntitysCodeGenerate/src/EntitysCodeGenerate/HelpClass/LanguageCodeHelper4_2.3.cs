@@ -50,22 +50,10 @@ namespace EntitysCodeGenerate.HelpClass
                 // just the common libraries.
                 if (dbType == DataBaseType.MySql)
                     System.IO.File.Copy(sourceFileDirectory + @"\MySql.Data.dll", strSaveDir + @"\MySql.Data.dll", true);
-                else if (dbType == DataBaseType.Sybase)
-                {
-                    // Sybase needs its managed client plus two native driver files next to it, so
-                    // all three are copied together.
-                    System.IO.File.Copy(sourceFileDirectory + @"\Sybase.Data.AseClient.dll", strSaveDir + @"\Sybase.Data.AseClient.dll", true);
-                    System.IO.File.Copy(sourceFileDirectory + @"\sybdrvado11.dll", strSaveDir + @"\sybdrvado11.dll", true);
-                    System.IO.File.Copy(sourceFileDirectory + @"\sybdrvssl.dll", strSaveDir + @"\sybdrvssl.dll", true);
-                }
-                else if (dbType == DataBaseType.SQLite) System.IO.File.Copy(sourceFileDirectory + @"\System.Data.SQLite.dll", strSaveDir + @"\System.Data.SQLite.dll", true);
+                else if (dbType == DataBaseType.SQLite) System.IO.File.Copy(sourceFileDirectory + @"\Mono.Data.Sqlite.dll", strSaveDir + @"\Mono.Data.Sqlite.dll", true);
                 else if (dbType == DataBaseType.DB2) System.IO.File.Copy(sourceFileDirectory + @"\IBM.Data.DB2.dll", strSaveDir + @"\IBM.Data.DB2.dll", true);
                 else if (dbType == DataBaseType.PostgreSQL)
-                {
-                    // Npgsql is shipped with Mono.Security, which it depends on.
                     System.IO.File.Copy(sourceFileDirectory + @"\Npgsql.dll", strSaveDir + @"\Npgsql.dll", true);
-                    System.IO.File.Copy(sourceFileDirectory + @"\Mono.Security.dll", strSaveDir + @"\Mono.Security.dll", true);
-                }
             }
             #endregion
 
