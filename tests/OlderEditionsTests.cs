@@ -169,6 +169,7 @@ namespace Tests
             Assert.True(File.Exists(Path.Combine(all, "相关配置", "配置说明3.txt")));
             Compiles(all, Copied(all, "System.Database.dll"), Copied(all, "ORMap.dll"), Copied(all, "System.Database.ORMap.dll"));
             Copied(all, "Mono.Data.Sqlite.dll");
+            Copied(all, "System.Database.Provider.dll");
             Assert.DoesNotContain("using ORMap;", File.ReadAllText(Path.Combine(part, "T_USER.cs")));
             Compiles(part);
         }

@@ -122,6 +122,7 @@ namespace EntitysCodeGenerate
                     File.Copy(Directory.GetCurrentDirectory() + "\\System.Database.dll", strFristPathCph + "\\System.Database.dll", true);
                     File.Copy(Directory.GetCurrentDirectory() + "\\ORMap.dll", strFristPathCph + "\\ORMap.dll", true);
                     File.Copy(Directory.GetCurrentDirectory() + "\\System.Database.ORMap.dll", strFristPathCph + "\\System.Database.ORMap.dll", true);
+                    File.Copy(Directory.GetCurrentDirectory() + "\\System.Database.Provider.dll", strFristPathCph + "\\System.Database.Provider.dll", true);
                 }
 
 

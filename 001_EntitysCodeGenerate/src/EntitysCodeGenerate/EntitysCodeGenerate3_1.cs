@@ -89,6 +89,7 @@ namespace EntitysCodeGenerate
                     File.Copy(Directory.GetCurrentDirectory() + "\\System.Database.dll", strOtherDir + "\\System.Database.dll", true);
                     File.Copy(Directory.GetCurrentDirectory() + "\\ORMap.dll", strOtherDir + "\\ORMap.dll", true);
                     File.Copy(Directory.GetCurrentDirectory() + "\\System.Database.ORMap.dll", strOtherDir + "\\System.Database.ORMap.dll", true);
+                    File.Copy(Directory.GetCurrentDirectory() + "\\System.Database.Provider.dll", strOtherDir + "\\System.Database.Provider.dll", true);
                 }
                 File.Copy(Directory.GetCurrentDirectory() + "\\AppendFiles3\\配置说明3.txt", strOtherDir + "\\配置说明3.txt", true);
                 #endregion 释放所有配置依赖文件

@@ -1775,6 +1775,7 @@ namespace EntitysCodeGenerate {
                 System.IO.File.Copy(System.IO.Directory.GetCurrentDirectory()+"\\System.Database.xml",outputDic+"\\System.Database.xml",true);
                 System.IO.File.Copy(System.IO.Directory.GetCurrentDirectory()+"\\ORMap.dll",outputDic+"\\ORMap.dll",true);
                 System.IO.File.Copy(System.IO.Directory.GetCurrentDirectory()+"\\System.Database.ORMap.dll",outputDic+"\\System.Database.ORMap.dll",true);
+                System.IO.File.Copy(System.IO.Directory.GetCurrentDirectory()+"\\System.Database.Provider.dll",outputDic+"\\System.Database.Provider.dll",true);
                 System.IO.File.Copy(System.IO.Directory.GetCurrentDirectory()+"\\AppendFiles3\\配置说明3.txt",outputDic+"\\配置说明3.txt",true);
 
                 // Only the driver for the chosen database is copied. Oracle, SQL Server, Access,

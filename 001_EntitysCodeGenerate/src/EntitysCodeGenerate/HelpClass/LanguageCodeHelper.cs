@@ -995,6 +995,7 @@ namespace EntitysCodeGenerate.HelpClass
                 File.Copy(sourceFileDirectory + "\\System.Database.xml", strEntityAppendFilesDirectory + "\\System.Database.xml", true);
                 File.Copy(sourceFileDirectory + "\\ORMap.dll", strEntityAppendFilesDirectory + "\\ORMap.dll", true);
                 File.Copy(sourceFileDirectory + "\\System.Database.ORMap.dll", strEntityAppendFilesDirectory + "\\System.Database.ORMap.dll", true);
+                File.Copy(sourceFileDirectory + "\\System.Database.Provider.dll", strEntityAppendFilesDirectory + "\\System.Database.Provider.dll", true);
                 File.Copy(sourceFileDirectory + "\\AppendFiles3\\配置说明3.txt", strEntityAppendFilesDirectory + "\\配置说明3.txt", true);
 
                 // Only the client library for the chosen database type is copied next to the
