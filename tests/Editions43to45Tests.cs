@@ -16,7 +16,8 @@ namespace Tests
     /// their own handlers: generate all, generate selected (part-select dialog), custom plug-in,
     /// config archive, help menus.
     /// </summary>
-    public class Editions43to45Tests
+    [Collection("WinForms")]
+    public class Editions43to45Tests : IDisposable
     {
         static readonly string Dir = Path.Combine(Path.GetTempPath(), "ecg_editions43to45");
 
@@ -49,12 +50,20 @@ namespace EcgTestPlugin { public class Helper : ECGHelper {
         }
 
         /// <summary>Opens an edition as the 4.6 window's history menu does.</summary>
-        static Form main;
-        static Form Open(string edition)
+        Form main;
+        Form Open(string edition)
         {
-            if (main == null) main = new EntitysCodeGenerate.EntitysCodeGenerate4_6();
+            if (main == null) main = (Form)FormDriver.Call(this, "NewMain"); // a first start shows the store's repair box
             FormDriver.Click(main, "版本" + edition.Replace("_", "") + "ToolStripMenuItem_Click");
             return Application.OpenForms.Cast<Form>().Last(f => f.GetType().Name == "EntitysCodeGenerate" + edition);
+        }
+
+        Form NewMain() { return new EntitysCodeGenerate.EntitysCodeGenerate4_6(); }
+
+        /// <summary>Closes every window the test left open.</summary>
+        public void Dispose()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
         }
 
         /// <summary>Picks a database type as the archive import does, so no file dialog opens.</summary>
