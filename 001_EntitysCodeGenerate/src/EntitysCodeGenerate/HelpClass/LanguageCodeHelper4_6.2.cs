@@ -171,30 +171,22 @@ namespace EntitysCodeGenerate.HelpClass
                 System.IO.File.Copy(sourceFileDirectory + "\\System.Database.ORMap.xml", strPathBaseEntity + "\\System.Database.ORMap.xml", true);
                 System.IO.File.Copy(sourceFileDirectory + "\\AppendFiles4\\配置说明4.txt", strPathBaseEntity + "\\配置说明4.txt", true);
 
-                //复制相关数据库访问类型提供组件 MySql Sybase SQLite DB2 PostgreSQL
+                //复制相关数据库访问类型提供组件 MySql SQLite DB2 PostgreSQL (Sybase、DM 经 ODBC，无需复制)
                 if (dbType == DataBaseType.MySql)
                 {
                     System.IO.File.Copy(sourceFileDirectory + "\\MySql.Data.dll", strPathBaseEntity + "\\MySql.Data.dll", true);
                 }
-                else if (dbType == DataBaseType.Sybase)
-                {
-                    System.IO.File.Copy(sourceFileDirectory + "\\Sybase.Data.AseClient.dll", strPathBaseEntity + "\\Sybase.Data.AseClient.dll", true);
-                    System.IO.File.Copy(sourceFileDirectory + "\\sybdrvado11.dll", strPathBaseEntity + "\\sybdrvado11.dll", true);
-                    System.IO.File.Copy(sourceFileDirectory + "\\sybdrvssl.dll", strPathBaseEntity + "\\sybdrvssl.dll", true);
-                }
                 else if (dbType == DataBaseType.SQLite)
                 {
-                    System.IO.File.Copy(sourceFileDirectory + "\\System.Data.SQLite.dll", strPathBaseEntity + "\\System.Data.SQLite.dll", true);
+                    System.IO.File.Copy(sourceFileDirectory + "\\Mono.Data.Sqlite.dll", strPathBaseEntity + "\\Mono.Data.Sqlite.dll", true);
                 }
                 else if (dbType == DataBaseType.DB2)
                 {
                     System.IO.File.Copy(sourceFileDirectory + "\\IBM.Data.DB2.dll", strPathBaseEntity + "\\IBM.Data.DB2.dll", true);
-                    System.IO.File.Copy(sourceFileDirectory + "\\IBM.Data.U2.Ucinet.dll", strPathBaseEntity + "\\IBM.Data.U2.Ucinet.dll", true);
                 }
                 else if (dbType == DataBaseType.PostgreSQL)
                 {
                     System.IO.File.Copy(sourceFileDirectory + "\\Npgsql.dll", strPathBaseEntity + "\\Npgsql.dll", true);
-                    System.IO.File.Copy(sourceFileDirectory + "\\Mono.Security.dll", strPathBaseEntity + "\\Mono.Security.dll", true);
                 }
             }
             // The log of unmapped database types is written only when something was logged, and
