@@ -1340,12 +1340,12 @@ namespace SelreVik.HelpClass
 
             // Each piece after the split is one column definition. Its first word is the name,
             // with square brackets stripped, and its second word is the type. A piece with no
-            // space gets an empty type. A leading space gives an empty name, because splitting on
-            // a space keeps empty entries.
+            // space gets an empty type. The piece is trimmed first, so the space after a comma
+            // does not give an empty name.
             string[] strArr = strCommonSql.Split(',');
             foreach (string strColInfo in strArr)
             {
-                string[] strArrColInfo = strColInfo.Split(' ');
+                string[] strArrColInfo = strColInfo.Trim().Split(' ');
                 string strColName = strArrColInfo[0].Trim().TrimStart('[').TrimEnd(']');
                 string strColType = string.Empty;
                 if (strArrColInfo.Length > 1)
