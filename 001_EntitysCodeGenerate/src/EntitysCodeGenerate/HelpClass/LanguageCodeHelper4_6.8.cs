@@ -189,6 +189,16 @@ namespace EntitysCodeGenerate.HelpClass
             Dim ormap As New ORMap(Of BaseEntity)(Me, New " + strEntityName + @"()) 
             Return TryCast(ormap.FromJSON(jsonString), " + strEntityName + @") 
         End Function
+        ''' <summary>
+        ''' 通过与持久化实体信息相对应的JSON格式信息实例化到该实体信息
+        ''' </summary>
+        ''' <param name=""jsonString"">JSON格式的实体信息</param>
+        ''' <param name=""formatting"">Json格式设置选项</param>
+        ''' <returns>返回实例化后的实体信息并与JSON格式信息保持一致</returns>
+        Public Function FromJson(ByVal jsonString As String, ByVal formatting As System.Database.Provider.JsonFormatting) As " + strEntityName + @"
+            Dim ormap As New ORMap(Of BaseEntity)(Me, New " + strEntityName + @"())
+            Return TryCast(ormap.FromJson(jsonString, formatting), " + strEntityName + @")
+        End Function
         #End Region
 
         #Region ""public TSTENTITY FromDataRow 通过与实体信息相对应的 DataRow 实例化到实体信息""
@@ -387,6 +397,17 @@ namespace EntitysCodeGenerate.HelpClass
         {
             ORMap<BaseEntity> ormap = new ORMap<BaseEntity>(this, new " + strEntityName + @"());
             return ormap.FromJSON(jsonString) as " + strEntityName + @";
+        }
+        /// <summary>
+        /// 通过与持久化实体信息相对应的JSON格式信息实例化到该实体信息
+        /// </summary>
+        /// <param name=""jsonString"">JSON格式的实体信息</param>
+        /// <param name=""formatting"">Json格式设置选项</param>
+        /// <returns>返回实例化后的实体信息并与JSON格式信息保持一致</returns>
+        public " + strEntityName + @" FromJson(string jsonString, System.Database.Provider.JsonFormatting formatting)
+        {
+            ORMap<BaseEntity> ormap = new ORMap<BaseEntity>(this, new " + strEntityName + @"());
+            return ormap.FromJson(jsonString, formatting) as " + strEntityName + @";
         }
         #endregion
 
