@@ -114,9 +114,9 @@ namespace Tests
         // Compiles the generated C# entities with their BaseEntity against System.Database*.dll.
         static void Compiles(string dir)
         {
-            string cfg = Path.Combine(dir, "相关配置"), args = "-target:library -nowarn:618,1591 -out:" + Path.Combine(dir, "entities.dll");
+            string args = "-target:library -nowarn:618,1591 -out:" + Path.Combine(dir, "entities.dll");
             foreach (string dll in new[] { "System.Database", "System.Database.Provider", "System.Database.ORMap" })
-                args += " -r:" + Path.Combine(cfg, dll + ".dll");
+                args += " -r:" + Path.Combine(Dir, dll + ".dll");
             args += " -r:System.Data.dll -r:System.Xml.dll";
             foreach (string f in Directory.GetFiles(dir, "*.cs", SearchOption.AllDirectories)) args += " \"" + f + "\"";
             ProcessStartInfo info = new ProcessStartInfo("mcs", args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
@@ -159,7 +159,106 @@ namespace Tests
             List<string> boxes = Generate("PowerDesigner", PdmFile(), dir);
             Console.WriteLine(string.Join("\n", boxes));
             foreach (string f in Directory.GetFiles(dir, "*", SearchOption.AllDirectories)) Console.WriteLine(f);
+            // For a model file the type and connection of BaseEntity are completed by hand.
+            string baseEntity = Path.Combine(dir, "相关配置", "BaseEntity.cs");
+            File.WriteAllText(baseEntity, File.ReadAllText(baseEntity).Replace("\"PowerDesigner选项：数据库连接类型和数据库连接字符串须手动完成(DatabaseType.)\"", "DatabaseType.Oracle"));
             Compiles(dir);
+        }
+
+        [Fact]
+        public void GenerateOptionsExplore()
+        {
+            string dir = Out("opt1");
+            List<string> boxes = Generate("PowerDesigner", PdmFile(), dir, form =>
+            {
+                Get(form, "chkORMap").Checked = false; Click(form, "chkORMap_Click");
+                Get(form, "txtEntityPrefix").Text = "E_"; Get(form, "txtEntityPostfix").Text = "Info";
+                Get(form, "txtColumnPrefix").Text = "F"; Get(form, "txtColumnPostfix").Text = "X";
+                Get(form, "chkPartial").Checked = false; Get(form, "chkSchema").Checked = true; Get(form, "chkEntityColumn").Checked = true;
+                Get(form, "radCodeComment").Checked = true; Click(form, "radCodeComment_CheckedChanged");
+                Get(form, "txtImpNamespace").Text = "using System.Xml.Serialization;";
+                Get(form, "txtImpAttributeEntity").Text = "    [XmlRoot(\"<%TableName%>\")]";
+                Get(form, "txtImpAttributeEntityColumn").Text = "        [XmlElement(\"<%TableColumnName%>\")]";
+                Get(form, "txtImpEntityMethod").Text = "        public string Tab() { return \"<%TableName%>/<%EntityName%>\"; }";
+                Get(form, "txtImpEntitysMethod").Text = "        public int N() { return Count; }";
+            });
+            Console.WriteLine(string.Join("\n", boxes));
+            foreach (string f in Directory.GetFiles(dir, "*", SearchOption.AllDirectories)) Console.WriteLine(f);
+            string dir2 = Out("opt2");
+            boxes = Generate("SQLite", "Data Source=" + Path.Combine(Path.GetTempPath(), "ecg46.db"), dir2, form =>
+            {
+                Get(form, "chkSchema").Checked = true; Get(form, "chkEntityColumn").Checked = true;
+                Get(form, "txtImpNamespace").Text = "using System.Xml.Serialization;";
+                Get(form, "txtImpAttributeEntity").Text = "    [XmlRoot(\"<%TableName%>\")]";
+                Get(form, "txtImpAttributeEntityColumn").Text = "        [XmlElement(\"<%TableColumnName%>\")]";
+                Get(form, "txtImpEntityMethod").Text = "        public string Tab() { return \"<%TableName%>/<%EntityName%>\"; }";
+                Get(form, "txtImpEntitysMethod").Text = "        public int N() { return Count; }";
+            });
+            Console.WriteLine(string.Join("\n", boxes));
+            string dir3 = Out("vb");
+            boxes = Generate("SQLite", "Data Source=" + Path.Combine(Path.GetTempPath(), "ecg46.db"), dir3, form =>
+            {
+                Get(form, "radLanguageTypeVB").Checked = true; Click(form, "radLanguageType_Click");
+                Get(form, "chkSchema").Checked = true; Get(form, "chkEntityColumn").Checked = true;
+            });
+            Console.WriteLine(string.Join("\n", boxes));
+            foreach (string f in Directory.GetFiles(dir3, "*", SearchOption.AllDirectories)) Console.WriteLine(f);
+            Compiles(dir2);
+            Compiles(dir);
+        }
+
+        public const string MySql = "Server=127.0.0.1;Port=3306;Database=ecgtest;User Id=ecg;Password=ecg";
+        public const string PostgreSql = "Server=127.0.0.1;Port=5432;Database=ecgtest;User Id=ecg;Password=ecg";
+
+        static void CreateOn(System.Database.DatabaseType type, string connect, string ddl)
+        {
+            System.Database.DbCore db = new System.Database.DbCore(type, connect);
+            db.Open();
+            try { db.ExecuteNonQuery("DROP TABLE T_E46_ITEM"); } catch { }
+            db.ExecuteNonQuery(ddl);
+            db.Close();
+        }
+
+        [Fact]
+        public void GenerateAllFromMariaDBAsMySQL()
+        {
+            CreateOn(System.Database.DatabaseType.MySql, MySql, "CREATE TABLE T_E46_ITEM (ITEM_ID int PRIMARY KEY, TITLE varchar(40) COMMENT '标题', PRICE decimal(10,2), MADE datetime) COMMENT='物品'");
+            string dir = Out("mysql");
+            List<string> boxes = Generate("MySQL", MySql, dir);
+            Console.WriteLine(string.Join("\n", boxes));
+            foreach (string f in Directory.GetFiles(dir, "*", SearchOption.AllDirectories)) Console.WriteLine(f);
+            Console.WriteLine(File.ReadAllText(Path.Combine(dir, "T_E46_ITEM.cs")).Substring(0, 3000));
+            Compiles(dir);
+        }
+
+        [Fact]
+        public void GenerateAllFromPostgreSQL()
+        {
+            CreateOn(System.Database.DatabaseType.PostgreSQL, PostgreSql, "CREATE TABLE T_E46_ITEM (ITEM_ID int PRIMARY KEY, TITLE varchar(40), PRICE numeric(10,2), MADE timestamp)");
+            string dir = Out("pgsql");
+            List<string> boxes = Generate("PostgreSQL", PostgreSql, dir);
+            Console.WriteLine(string.Join("\n", boxes));
+            foreach (string f in Directory.GetFiles(dir, "*", SearchOption.AllDirectories)) Console.WriteLine(f);
+            Compiles(dir);
+        }
+
+        [Fact]
+        public void GenerateAllFromCustomPlugin()
+        {
+            string dir = Out("custom");
+            List<string> boxes = Generate("Custom(自定义)", "EntitysCodeGenerate.Tests, Tests.DemoPlugin", dir);
+            Console.WriteLine(string.Join("\n", boxes));
+            foreach (string f in Directory.GetFiles(dir, "*", SearchOption.AllDirectories)) Console.WriteLine(f);
+        }
+
+        [Fact]
+        public void EmptyConnectionString()
+        {
+            foreach (string type in new[] { "MySQL", "PostgreSQL", "SQLite", "PowerDesigner", "Custom(自定义)", "Oracle", "SqlServer2000", "Sybase", "DB2", "OleDb", "DM(达梦)", "Access" })
+            {
+                List<string> boxes = Generate(type, "", Out("empty"));
+                Console.WriteLine(type + ": " + string.Join(" | ", boxes));
+            }
         }
 
         [Fact]
@@ -184,6 +283,25 @@ namespace Tests
                 Click(form, "btnViewXmlDefaultValue_Click");
             });
             Console.WriteLine(string.Join("\n", boxes));
+        }
+    }
+
+    // A Custom(自定义) plug-in: "程序集,命名空间.类名" of an ECGHelper subclass.
+    public class DemoPlugin : System.Database.ECGHelper
+    {
+        public override System.Data.DataSet GetAllTableAndComment()
+        {
+            System.Data.DataSet ds = base.GetAllTableAndComment();
+            ds.Tables[0].Rows.Add("T_PLUGIN", "TABLE", "插件表", "");
+            return ds;
+        }
+
+        public override System.Data.DataSet GetAllColumnAndCommentFromTable(string tableSchema, string tableName)
+        {
+            System.Data.DataSet ds = base.GetAllColumnAndCommentFromTable(tableSchema, tableName);
+            ds.Tables[0].Rows.Add(tableName, "PID", "编号", "NUMBER", "N", "", "", "", "1", "P");
+            ds.Tables[0].Rows.Add(tableName, "PNAME", "名称", "VARCHAR2", "Y", "", "", "", "2", "");
+            return ds;
         }
     }
 }

@@ -212,7 +212,7 @@ namespace EntitysCodeGenerate.HelpClass
                     "\r\n\r\nNamespace " + strNamespace +
                     "\r\n\t''' <summary>\r\n\t''' 实体 " + strTableComment.Replace("\n", "\n    ''' ").Replace("\t", "") +
                     "\r\n\t''' </summary>\r\n\t<" + strClassPrimaryFields + "> _ " +
-                    this.GetImpAttributeEntity(strEntityName, strEntityName) +
+                    this.GetImpAttributeEntity(strEntityTableName, strEntityName) +
                     "\r\n\tPublic " + strPartial + "Class " + strEntityName
                     + this.GetBaseEntityUsing() +
                     "\r\n        #Region \"构造函数\"\r\n        ''' <summary>\r\n        ''' 实体 " + strTableComment.Replace("\n", "\n    ''' ").Replace("\t", "") +
@@ -237,7 +237,7 @@ namespace EntitysCodeGenerate.HelpClass
                     "\r\n\r\nnamespace " + strNamespace +
                     "\r\n{\r\n\t/// <summary>\r\n\t/// 实体 " + strTableComment.Replace("\n", "\n    /// ").Replace("\t", "") +
                     "\r\n\t/// </summary>\r\n\t[" + strClassPrimaryFields + "]" +
-                    this.GetImpAttributeEntity(strEntityName, strEntityName) +
+                    this.GetImpAttributeEntity(strEntityTableName, strEntityName) +
                     "\r\n\tpublic " + strPartial + "class " + strEntityName
                     + this.GetBaseEntityUsing() +
                     "\r\n\t{\r\n        #region 构造函数\r\n        /// <summary>\r\n        /// 实体 " + strTableComment.Replace("\n", "\n    /// ").Replace("\t", "") +

@@ -864,7 +864,8 @@ namespace SelreVik.HelpClass
                     object oConrelid = ds.Tables[0].Rows[0]["relid"];
                     strSQL = "SELECT conkey FROM pg_constraint WHERE conrelid = :conrelid";
                     prams = dbc.GetSqlStringCommandWrapper(strSQL);
-                    prams.AddInParameter("conrelid", oConrelid);
+                    // The oid comes back as UInt32, which Npgsql does not send as a parameter; as bigint it compares with conrelid.
+                    prams.AddInParameter("conrelid", Convert.ToInt64(oConrelid));
                     // ExecuteScalar returns only the first row's conkey, from whichever constraint
                     // comes first, and the filter does not restrict it to primary keys. The cast
                     // to short[] assumes the provider returns the smallint array as that CLR type.
@@ -1227,7 +1228,8 @@ namespace SelreVik.HelpClass
                     object oConrelid = ds.Tables[0].Rows[0]["relid"];
                     strSQL = "SELECT conkey FROM pg_constraint WHERE conrelid = :conrelid";
                     prams = dbc.GetSqlStringCommandWrapper(strSQL);
-                    prams.AddInParameter("conrelid", oConrelid);
+                    // The oid comes back as UInt32, which Npgsql does not send as a parameter; as bigint it compares with conrelid.
+                    prams.AddInParameter("conrelid", Convert.ToInt64(oConrelid));
                     object oConkeys = dbc.ExecuteScalar(prams);
                     dbc.Close();
 
