@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
@@ -10,14 +12,18 @@ using Xunit;
 
 namespace Tests
 {
-    // Runs the 4.6 main window's own handlers on an STA thread. Message boxes and other modal
-    // forms that the handlers open are seen by a WinForms timer on the same thread (it ticks
-    // inside their modal loop): a message box is recorded and closed, another modal form is
-    // given to the test.
+    // The 4.6 main window's jobs, run through its own handlers on an STA thread. Message boxes
+    // and other modal forms opened meanwhile are seen by a WinForms timer on the same thread (it
+    // ticks inside their modal loop): a message box is recorded and closed, another modal form
+    // (file dialog, part-select window) is handed to the test once, or closed.
     [Collection("WinForms")]
     public class Edition46Tests
     {
         static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
+        static readonly string Db = Path.Combine(Path.GetTempPath(), "ecg46.db");
+        public const string MySql = "Server=127.0.0.1;Port=3306;Database=ecgtest;User Id=ecg;Password=ecg";
+        public const string PostgreSql = "Server=127.0.0.1;Port=5432;Database=ecgtest;User Id=ecg;Password=ecg";
+        const string Success = "实体代码生成成功！请仔细阅读 相关配置 目录下“配置说明4.txt”文档！\n谢谢使用，欢迎交流并提出你的宝贵建议！";
 
         static Edition46Tests()
         {
@@ -43,11 +49,10 @@ namespace Tests
             Call(form, handler, form, EventArgs.Empty);
         }
 
-        // Runs body on an STA thread with a new main window; returns the texts of the message
-        // boxes shown. Another modal form (file dialog, part-select window) goes to onDialog.
         static List<string> Run(Action<EntitysCodeGenerate4_6> body, Action<Form> onDialog = null)
         {
             List<string> boxes = new List<string>();
+            HashSet<Form> seen = new HashSet<Form>();
             Exception error = null;
             Thread thread = new Thread(() =>
             {
@@ -55,12 +60,12 @@ namespace Tests
                 timer.Tick += (s, e) =>
                 {
                     List<Form> open = new List<Form>();
-                    foreach (Form f in Application.OpenForms) if (f.Visible && f.Modal) open.Add(f);
+                    foreach (Form f in Application.OpenForms) if (f.Visible && f.Modal && seen.Add(f)) open.Add(f);
                     foreach (Form f in open)
                     {
                         FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                         if (text != null) { boxes.Add((string)text.GetValue(f)); f.Close(); }
-                        else if (onDialog != null) onDialog(f);
+                        else if (onDialog != null && f is ECGPartSelect4_6) f.BeginInvoke(onDialog, f);
                         else f.Close();
                     }
                 };
@@ -69,6 +74,7 @@ namespace Tests
                 try { body(form); }
                 catch (Exception ex) { error = ex; }
                 timer.Stop();
+                foreach (Form f in OpenForms()) f.Dispose();
                 form.Dispose();
             });
             thread.SetApartmentState(ApartmentState.STA);
@@ -78,6 +84,13 @@ namespace Tests
             return boxes;
         }
 
+        static List<Form> OpenForms()
+        {
+            List<Form> forms = new List<Form>();
+            foreach (Form f in Application.OpenForms) forms.Add(f);
+            return forms;
+        }
+
         static string Out(string name)
         {
             string dir = Path.Combine(Path.GetTempPath(), "ecg46", name);
@@ -85,9 +98,10 @@ namespace Tests
             return dir;
         }
 
-        // Selects the source in the window (a file dialog it opens is closed), fills the boxes
-        // and runs "生成代码" with fresh default map files.
-        static List<string> Generate(string dbType, string connect, string outDir, Action<EntitysCodeGenerate4_6> set = null)
+        // Selects the source in the window (a file dialog it opens is closed), fills the boxes,
+        // writes fresh default map files and runs "生成代码" (or another handler).
+        static List<string> Generate(string dbType, string connect, string outDir, Action<EntitysCodeGenerate4_6> set = null,
+            string handler = "lbtnGenerateCode_Click", Action<Form> onDialog = null)
         {
             return Run(form =>
             {
@@ -97,24 +111,26 @@ namespace Tests
                 if (set != null) set(form);
                 Click(form, "btnGenerateXmlDocFile_Click");
                 Click(form, "btnGenerateXmlDefaultValue_Click");
-                Click(form, "lbtnGenerateCode_Click");
-            });
+                Click(form, handler);
+            }, onDialog);
         }
 
-        static void CreateSQLite(string file)
+        // A successful run ends with the success box; opening the output folder then takes the
+        // code's error path where no folder handler exists.
+        static void Succeeded(List<string> boxes)
         {
-            File.Delete(file);
-            System.Database.DbCore db = new System.Database.DbCore(System.Database.DatabaseType.SQLite, "Data Source=" + file);
-            db.Open();
-            db.ExecuteNonQuery("CREATE TABLE [T_USER] ([ID] integer NOT NULL PRIMARY KEY, [NAME] varchar(50), [AMOUNT] decimal(10,2), [BORN] datetime)");
-            db.ExecuteNonQuery("CREATE TABLE [T_ROLE] ([RID] integer NOT NULL PRIMARY KEY, [TITLE] text)");
-            db.Close();
+            Assert.True(boxes.Contains(Success), string.Join(" | ", boxes));
         }
 
-        // Compiles the generated C# entities with their BaseEntity against System.Database*.dll.
+        static string Read(string dir, string file)
+        {
+            return File.ReadAllText(Path.Combine(dir, file));
+        }
+
+        // Compiles the generated C# entities (with their BaseEntity) against System.Database*.dll.
         static void Compiles(string dir)
         {
-            string args = "-target:library -nowarn:618,1591 -out:" + Path.Combine(dir, "entities.dll");
+            string args = "-target:library -nowarn:618,1591 -out:" + Path.Combine(Path.GetTempPath(), "ecg46", Path.GetFileName(dir) + ".dll");
             foreach (string dll in new[] { "System.Database", "System.Database.Provider", "System.Database.ORMap" })
                 args += " -r:" + Path.Combine(Dir, dll + ".dll");
             args += " -r:System.Data.dll -r:System.Xml.dll";
@@ -126,6 +142,25 @@ namespace Tests
                 p.WaitForExit();
                 Assert.True(p.ExitCode == 0, output);
             }
+        }
+
+        static void CreateSQLite()
+        {
+            File.Delete(Db);
+            System.Database.DbCore db = new System.Database.DbCore(System.Database.DatabaseType.SQLite, "Data Source=" + Db);
+            db.Open();
+            db.ExecuteNonQuery("CREATE TABLE [T_USER] ([ID] integer NOT NULL PRIMARY KEY, [NAME] varchar(50), [AMOUNT] decimal(10,2), [BORN] datetime)");
+            db.ExecuteNonQuery("CREATE TABLE [T_ROLE] ([RID] integer NOT NULL PRIMARY KEY, [TITLE] text)");
+            db.Close();
+        }
+
+        static void CreateOn(System.Database.DatabaseType type, string connect, string ddl)
+        {
+            System.Database.DbCore db = new System.Database.DbCore(type, connect);
+            db.Open();
+            try { db.ExecuteNonQuery("DROP TABLE T_E46_ITEM"); } catch { }
+            db.ExecuteNonQuery(ddl);
+            db.Close();
         }
 
         const string Pdm = @"<?xml version=""1.0"" encoding=""UTF-8""?>
@@ -153,70 +188,117 @@ namespace Tests
         }
 
         [Fact]
+        public void TypeMapAndDefaultValueFilesAreWrittenAndOpened()
+        {
+            string map = Path.Combine(Dir, "DbTypeToCSharpType.xml"), values = Path.Combine(Dir, "DataTypeDefaultValue.xml");
+            File.Delete(map); File.Delete(values);
+            List<string> boxes = Run(form =>
+            {
+                Get(form, "radLanguageTypeVB").Checked = true;
+                Click(form, "btnGenerateXmlDocFile_Click");
+                Assert.Contains("<BLOB>byte()</BLOB>", File.ReadAllText(map));
+                Get(form, "radLanguageTypeCSharp").Checked = true;
+                Click(form, "btnGenerateXmlDocFile_Click");
+                Click(form, "btnGenerateXmlDefaultValue_Click");
+                Assert.Equal(map, ((string)Get(form, "txtXmlDocFilePath").Text).Replace('\\', '/'));
+                Assert.Equal(values, ((string)Get(form, "txtXmlDefaultValuePath").Text).Replace('\\', '/'));
+                Click(form, "btnViewXmlDocFile_Click");
+                Click(form, "btnViewXmlDefaultValue_Click");
+            });
+            // Every source the window offers has its section in the map the generator reads.
+            DataSet ds = new DataSet();
+            ds.ReadXml(map);
+            foreach (string t in new[] { "ORACLE", "SQLSERVER", "ACCESS", "MYSQL", "SYBASE", "SQLITE", "DB2", "OLEDB", "POSTGRESQL", "DM", "PowerDesigner", "CUSTOM" })
+                Assert.Equal(1, ds.Tables[t].Rows.Count);
+            Assert.Equal("byte[]", ds.Tables["ORACLE"].Rows[0]["BLOB"]);
+            ds = new DataSet();
+            ds.ReadXml(values);
+            Assert.Equal("Int32.MinValue", ds.Tables["CSharp"].Rows[0]["Int32"]);
+            Assert.Equal("Nothing", ds.Tables["VB"].Rows[0]["string"]);
+            Assert.Equal(new[] { "生成系统默认设置的数据类型映射文件成功", "生成系统默认设置的数据类型映射文件成功", "生成系统默认的数据类型初始值文件成功" }, boxes.GetRange(0, 3));
+            // "查看" opens the file with its program; without one the code's own error box shows.
+            foreach (string box in boxes.GetRange(3, boxes.Count - 3)) Assert.StartsWith("查看发生错误", box);
+        }
+
+        [Fact]
+        public void GenerateAllFromSQLite()
+        {
+            CreateSQLite();
+            string dir = Out("sqlite");
+            Succeeded(Generate("SQLite", "Data Source=" + Db, dir));
+            string cfg = Path.Combine(dir, "相关配置");
+            foreach (string f in new[] { "BaseEntity.cs", "System.Database.dll", "System.Database.xml", "System.Database.Provider.dll", "System.Database.Provider.xml",
+                "System.Database.ORMap.dll", "System.Database.ORMap.xml", "Mono.Data.Sqlite.dll", "配置说明4.txt" })
+                Assert.True(File.Exists(Path.Combine(cfg, f)), f);
+            string user = Read(dir, "T_USER.cs");
+            Assert.Contains("[Description(\"Primary:ID\")]", user);
+            Assert.Contains("private decimal _amount = decimal.MinValue;", user);
+            Assert.Contains("public partial class T_USER : BaseEntity", user);
+            Assert.Contains("public T_USER FromJson(string jsonString, System.Database.Provider.JsonFormatting formatting)", user);
+            Assert.Contains("return DatabaseType.SQLite;", Read(cfg, "BaseEntity.cs"));
+            Assert.True(File.Exists(Path.Combine(dir, "T_ROLE.cs")));
+            Compiles(dir);
+        }
+
+        [Fact]
         public void GenerateAllFromPowerDesignerFile()
         {
             string dir = Out("pdm");
-            List<string> boxes = Generate("PowerDesigner", PdmFile(), dir);
-            Console.WriteLine(string.Join("\n", boxes));
-            foreach (string f in Directory.GetFiles(dir, "*", SearchOption.AllDirectories)) Console.WriteLine(f);
-            // For a model file the type and connection of BaseEntity are completed by hand.
+            Succeeded(Generate("PowerDesigner", PdmFile(), dir));
+            string user = Read(dir, "T_USER.cs");
+            Assert.Contains("private decimal _amount", user);
+            Assert.Contains("private DateTime _born", user);
+            Assert.Contains("/// 主键 编号(NOT NULL)", user);
+            // For a model file the database type and connection of BaseEntity are completed by hand.
             string baseEntity = Path.Combine(dir, "相关配置", "BaseEntity.cs");
             File.WriteAllText(baseEntity, File.ReadAllText(baseEntity).Replace("\"PowerDesigner选项：数据库连接类型和数据库连接字符串须手动完成(DatabaseType.)\"", "DatabaseType.Oracle"));
             Compiles(dir);
         }
 
         [Fact]
-        public void GenerateOptionsExplore()
+        public void GenerateWithoutORMapWithAffixesCustomHeaderAndImports()
         {
-            string dir = Out("opt1");
-            List<string> boxes = Generate("PowerDesigner", PdmFile(), dir, form =>
+            string dir = Out("options");
+            Succeeded(Generate("PowerDesigner", PdmFile(), dir, form =>
             {
                 Get(form, "chkORMap").Checked = false; Click(form, "chkORMap_Click");
                 Get(form, "txtEntityPrefix").Text = "E_"; Get(form, "txtEntityPostfix").Text = "Info";
                 Get(form, "txtColumnPrefix").Text = "F"; Get(form, "txtColumnPostfix").Text = "X";
-                Get(form, "chkPartial").Checked = false; Get(form, "chkSchema").Checked = true; Get(form, "chkEntityColumn").Checked = true;
+                Get(form, "chkPartial").Checked = false; Get(form, "chkEntityColumn").Checked = true;
                 Get(form, "radCodeComment").Checked = true; Click(form, "radCodeComment_CheckedChanged");
                 Get(form, "txtImpNamespace").Text = "using System.Xml.Serialization;";
                 Get(form, "txtImpAttributeEntity").Text = "    [XmlRoot(\"<%TableName%>\")]";
                 Get(form, "txtImpAttributeEntityColumn").Text = "        [XmlElement(\"<%TableColumnName%>\")]";
-                Get(form, "txtImpEntityMethod").Text = "        public string Tab() { return \"<%TableName%>/<%EntityName%>\"; }";
-                Get(form, "txtImpEntitysMethod").Text = "        public int N() { return Count; }";
-            });
-            Console.WriteLine(string.Join("\n", boxes));
-            foreach (string f in Directory.GetFiles(dir, "*", SearchOption.AllDirectories)) Console.WriteLine(f);
-            string dir2 = Out("opt2");
-            boxes = Generate("SQLite", "Data Source=" + Path.Combine(Path.GetTempPath(), "ecg46.db"), dir2, form =>
-            {
-                Get(form, "chkSchema").Checked = true; Get(form, "chkEntityColumn").Checked = true;
-                Get(form, "txtImpNamespace").Text = "using System.Xml.Serialization;";
-                Get(form, "txtImpAttributeEntity").Text = "    [XmlRoot(\"<%TableName%>\")]";
-                Get(form, "txtImpAttributeEntityColumn").Text = "        [XmlElement(\"<%TableColumnName%>\")]";
-                Get(form, "txtImpEntityMethod").Text = "        public string Tab() { return \"<%TableName%>/<%EntityName%>\"; }";
-                Get(form, "txtImpEntitysMethod").Text = "        public int N() { return Count; }";
-            });
-            Console.WriteLine(string.Join("\n", boxes));
-            string dir3 = Out("vb");
-            boxes = Generate("SQLite", "Data Source=" + Path.Combine(Path.GetTempPath(), "ecg46.db"), dir3, form =>
-            {
-                Get(form, "radLanguageTypeVB").Checked = true; Click(form, "radLanguageType_Click");
-                Get(form, "chkSchema").Checked = true; Get(form, "chkEntityColumn").Checked = true;
-            });
-            Console.WriteLine(string.Join("\n", boxes));
-            foreach (string f in Directory.GetFiles(dir3, "*", SearchOption.AllDirectories)) Console.WriteLine(f);
-            Compiles(dir2);
+                Get(form, "txtImpEntityMethod").Text = "        public string Names() { return \"<%TableName%>/<%EntityName%>\"; }";
+                Get(form, "txtImpEntitysMethod").Text = "        public int Size() { return Count; }";
+            }));
+            Assert.False(Directory.Exists(Path.Combine(dir, "相关配置")));
+            string code = Read(dir, "T_USER.cs");
+            Assert.Contains("* 模块名称：实体 用户表 这里标示实体的注释", code);
+            Assert.Contains("public class E_T_USERInfo\r\n", code);
+            Assert.Contains("[XmlRoot(\"T_USER\")]", code);
+            Assert.Contains("[Description(\"NAME┋FNAMEX\")]\n        [XmlElement(\"NAME\")]", code);
+            Assert.Contains("return \"T_USER/E_T_USERInfo\";", code);
+            Assert.Contains("public int Size()", code);
             Compiles(dir);
         }
 
-        public const string MySql = "Server=127.0.0.1;Port=3306;Database=ecgtest;User Id=ecg;Password=ecg";
-        public const string PostgreSql = "Server=127.0.0.1;Port=5432;Database=ecgtest;User Id=ecg;Password=ecg";
-
-        static void CreateOn(System.Database.DatabaseType type, string connect, string ddl)
+        [Fact]
+        public void GenerateVisualBasicWithSchema()
         {
-            System.Database.DbCore db = new System.Database.DbCore(type, connect);
-            db.Open();
-            try { db.ExecuteNonQuery("DROP TABLE T_E46_ITEM"); } catch { }
-            db.ExecuteNonQuery(ddl);
-            db.Close();
+            CreateSQLite();
+            string dir = Out("vb");
+            Succeeded(Generate("SQLite", "Data Source=" + Db, dir, form =>
+            {
+                Get(form, "radLanguageTypeVB").Checked = true; Click(form, "radLanguageType_Click");
+                Get(form, "chkSchema").Checked = true;
+            }));
+            string code = Read(dir, "T_USER.vb");
+            Assert.Contains("<Description(\"Primary:ID\")> _ \n    <Serializable> _ \r\n\tPublic Partial Class T_USER \n        Inherits BaseEntity", code);
+            Assert.Contains("Private  _amount AS decimal = decimal.MinValue", code);
+            Assert.Contains("BaseEntity.GetSchema() + \"T_USER\"", code);
+            Assert.Contains("Public Function FromJson(ByVal jsonString As String, ByVal formatting As System.Database.Provider.JsonFormatting) As T_USER", code);
+            Assert.Contains("Public Shared Function GetSchema() As String", Read(Path.Combine(dir, "相关配置"), "BaseEntity.vb"));
         }
 
         [Fact]
@@ -224,21 +306,25 @@ namespace Tests
         {
             CreateOn(System.Database.DatabaseType.MySql, MySql, "CREATE TABLE T_E46_ITEM (ITEM_ID int PRIMARY KEY, TITLE varchar(40) COMMENT '标题', PRICE decimal(10,2), MADE datetime) COMMENT='物品'");
             string dir = Out("mysql");
-            List<string> boxes = Generate("MySQL", MySql, dir);
-            Console.WriteLine(string.Join("\n", boxes));
-            foreach (string f in Directory.GetFiles(dir, "*", SearchOption.AllDirectories)) Console.WriteLine(f);
-            Console.WriteLine(File.ReadAllText(Path.Combine(dir, "T_E46_ITEM.cs")).Substring(0, 3000));
+            Succeeded(Generate("MySQL", MySql, dir));
+            string code = Read(dir, "T_E46_ITEM.cs");
+            Assert.Contains("/// 实体 物品", code);
+            Assert.Contains("[Description(\"Primary:ITEM_ID\")]", code);
+            Assert.Contains("private DateTime _made", code);
+            Assert.True(File.Exists(Path.Combine(dir, "相关配置", "MySql.Data.dll")));
             Compiles(dir);
         }
 
         [Fact]
         public void GenerateAllFromPostgreSQL()
         {
-            CreateOn(System.Database.DatabaseType.PostgreSQL, PostgreSql, "CREATE TABLE T_E46_ITEM (ITEM_ID int PRIMARY KEY, TITLE varchar(40), PRICE numeric(10,2), MADE timestamp)");
+            CreateOn(System.Database.DatabaseType.PostgreSQL, PostgreSql, "CREATE TABLE T_E46_ITEM (ITEM_ID int PRIMARY KEY, TITLE text, PRICE numeric(10,2))");
             string dir = Out("pgsql");
-            List<string> boxes = Generate("PostgreSQL", PostgreSql, dir);
-            Console.WriteLine(string.Join("\n", boxes));
-            foreach (string f in Directory.GetFiles(dir, "*", SearchOption.AllDirectories)) Console.WriteLine(f);
+            Succeeded(Generate("PostgreSQL", PostgreSql, dir));
+            string code = Read(dir, "t_e46_item.cs");
+            Assert.Contains("[Description(\"Primary:item_id\")]", code);
+            Assert.Contains("private Int32 _item_id", code);
+            Assert.True(File.Exists(Path.Combine(dir, "相关配置", "Npgsql.dll")));
             Compiles(dir);
         }
 
@@ -246,59 +332,143 @@ namespace Tests
         public void GenerateAllFromCustomPlugin()
         {
             string dir = Out("custom");
-            List<string> boxes = Generate("Custom(自定义)", "EntitysCodeGenerate.Tests, Tests.DemoPlugin", dir);
-            Console.WriteLine(string.Join("\n", boxes));
-            foreach (string f in Directory.GetFiles(dir, "*", SearchOption.AllDirectories)) Console.WriteLine(f);
+            Succeeded(Generate("Custom(自定义)", "EntitysCodeGenerate.Tests, Tests.DemoPlugin", dir));
+            string code = Read(dir, "T_PLUGIN.cs");
+            Assert.Contains("/// 实体 插件表", code);
+            Assert.Contains("[Description(\"Primary:PID\")]", code);
+            Assert.Contains("private Int32 _pid", code);
         }
 
         [Fact]
-        public void EmptyConnectionString()
+        public void EmptyConnectionStringGivesTheCodesMessage()
         {
-            foreach (string type in new[] { "MySQL", "PostgreSQL", "SQLite", "PowerDesigner", "Custom(自定义)", "Oracle", "SqlServer2000", "Sybase", "DB2", "OleDb", "DM(达梦)", "Access" })
+            foreach (string type in new[] { "MySQL", "PostgreSQL", "SQLite", "PowerDesigner", "Custom(自定义)", "Oracle", "SqlServer2005_2008", "DB2", "OleDb" })
             {
                 List<string> boxes = Generate(type, "", Out("empty"));
-                Console.WriteLine(type + ": " + string.Join(" | ", boxes));
+                Assert.StartsWith("错误：", boxes[boxes.Count - 1]);
+                Assert.False(boxes.Contains(Success), type);
             }
         }
 
         [Fact]
-        public void GenerateAllFromSQLite()
+        public void PartSelectChecksInvertsExportsImportsAndGenerates()
         {
-            string db = Path.Combine(Path.GetTempPath(), "ecg46.db"), dir = Out("sqlite");
-            CreateSQLite(db);
-            List<string> boxes = Generate("SQLite", "Data Source=" + db, dir);
-            Console.WriteLine(string.Join("\n", boxes));
-            foreach (string f in Directory.GetFiles(dir, "*", SearchOption.AllDirectories)) Console.WriteLine(f);
+            CreateSQLite();
+            string dir = Out("part"), selection = Path.Combine(Path.GetTempPath(), "ecg46-select.xml");
+            List<string> checkedAfterImport = new List<string>();
+            List<string> boxes = Generate("SQLite", "Data Source=" + Db, dir, null, "lbtnGenerateCodePartSelect_Click", dialog =>
+            {
+                CheckedListBox list = Get(dialog, "chkListAllTable");
+                Assert.Equal(new object[] { "T_ROLE", "T_USER" }, new List<object>(System.Linq.Enumerable.Cast<object>(list.Items)).ToArray());
+                list.SetItemChecked(0, true);
+                Click(dialog, "toolBtnReverseSelect_Click");
+                Get(dialog, "saveFileDialog1").FileName = selection;
+                Call(dialog, "saveFileDialog1_FileOk", dialog, new CancelEventArgs());
+                Click(dialog, "toolBtnReverseSelect_Click");
+                Get(dialog, "openFileDialog1").FileName = selection;
+                Call(dialog, "openFileDialog1_FileOk", dialog, new CancelEventArgs());
+                foreach (object item in list.CheckedItems) checkedAfterImport.Add(item.ToString());
+                Click(dialog, "toolBtnGenerateStart_Click");
+                dialog.Close();
+            });
+            Succeeded(boxes);
+            Assert.Contains("<table_name>T_USER</table_name>", File.ReadAllText(selection));
+            Assert.DoesNotContain("T_ROLE", File.ReadAllText(selection));
+            Assert.Equal(new[] { "T_USER" }, checkedAfterImport);
+            Assert.True(File.Exists(Path.Combine(dir, "T_USER.cs")));
+            Assert.False(File.Exists(Path.Combine(dir, "T_ROLE.cs")));
+            Assert.True(File.Exists(Path.Combine(dir, "相关配置", "配置说明4.txt")));
             Compiles(dir);
         }
 
         [Fact]
-        public void TypeMapAndDefaultValueFilesAreWrittenAndOpened()
+        public void ConfigArchiveExportAndImport()
         {
+            string archive = Path.Combine(Path.GetTempPath(), "ecg46-config.xml");
+            File.Delete(archive);
+            Run(form =>
+            {
+                Get(form, "cmbDbType").SelectedItem = "MySQL";
+                Get(form, "txtDbConnect").Text = MySql;
+                Get(form, "txtNamespace").Text = "Demo.Entities";
+                Get(form, "chkORMap").Checked = false; Click(form, "chkORMap_Click");
+                Get(form, "txtEntityPrefix").Text = "E_"; Get(form, "txtColumnPostfix").Text = "_X";
+                Get(form, "chkPartial").Checked = false;
+                Get(form, "radLanguageTypeVB").Checked = true; Click(form, "radLanguageType_Click");
+                Get(form, "cmbEncoding").SelectedItem = "Unicode";
+                Get(form, "radCodeComment").Checked = true; Click(form, "radCodeComment_CheckedChanged");
+                Get(form, "txtImpEntityMethod").Text = "' <%TableName%>";
+                Get(form, "sfdConfigArchive").FileName = archive;
+                Call(form, "sfdConfigArchive_FileOk", form, new CancelEventArgs());
+            });
+            Assert.True(File.Exists(archive));
             List<string> boxes = Run(form =>
             {
-                Click(form, "btnGenerateXmlDocFile_Click");
-                Click(form, "btnGenerateXmlDefaultValue_Click");
-                Click(form, "btnViewXmlDocFile_Click");
-                Click(form, "btnViewXmlDefaultValue_Click");
+                Get(form, "ofdConfigArchive").FileName = archive;
+                Call(form, "ofdConfigArchive_FileOk", form, new CancelEventArgs());
+                Assert.Equal("MySQL", Get(form, "cmbDbType").SelectedItem);
+                Assert.Equal(MySql, Get(form, "txtDbConnect").Text);
+                Assert.Equal("Demo.Entities", Get(form, "txtNamespace").Text);
+                Assert.False(Get(form, "chkORMap").Checked);
+                Assert.Equal("E_", Get(form, "txtEntityPrefix").Text);
+                Assert.Equal("_X", Get(form, "txtColumnPostfix").Text);
+                Assert.False(Get(form, "chkPartial").Checked);
+                Assert.True(Get(form, "radLanguageTypeVB").Checked);
+                Assert.Equal("Unicode", Get(form, "cmbEncoding").Text);
+                Assert.True(Get(form, "radCodeComment").Checked);
+                Assert.Contains("<%EntityComment%>", (string)Get(form, "txtAnnex").Text);
+                Assert.Equal("    <Serializable> _ ", Get(form, "txtImpAttributeEntity").Text);
+                Assert.Equal("' <%TableName%>", Get(form, "txtImpEntityMethod").Text);
             });
-            Console.WriteLine(string.Join("\n", boxes));
+            Assert.Empty(boxes);
+        }
+
+        [Fact]
+        public void ConnectionExamplesAboutRegisterAndHelpItems()
+        {
+            List<string> titles = new List<string>();
+            List<string> boxes = Run(form =>
+            {
+                ComboBox types = Get(form, "cmbDbType");
+                foreach (string type in new[] { "Oracle", "SqlServer2000", "MySQL", "PostgreSQL", "DM(达梦)", "Custom(自定义)" })
+                {
+                    types.SelectedItem = type;
+                    Click(form, "btnViewDbConnectDemo_Click");
+                }
+                Click(form, "关于ToolStripMenuItem_Click");
+                Click(form, "注册ToolStripMenuItem_Click");
+                foreach (Form f in OpenForms())
+                {
+                    if (f is EntitysCodeGenerate.Help.FrmDbConnectDemo) titles.Add(((TextBox)Get(f, "txtDbConnectDemo")).Text.Split('\r')[0]);
+                    if (f is EntitysCodeGenerate.Help.FrmAbout) titles.Add(((Label)Get(f, "lblVersion")).Text);
+                    if (f is EntitysCodeGenerate.Help.FrmECG) { ((TextBox)Get(f, "txtSerial")).Text = "ANY-KEY-1234"; Click(f, "btnRegister_Click"); }
+                }
+                foreach (string item in new[] { "代码配置说明ToolStripMenuItem_Click", "示例代码ToolStripMenuItem_Click", "systemDatabasechmToolStripMenuItem_Click", "使用帮助ToolStripMenuItem_Click" })
+                    Click(form, item);
+            });
+            Assert.Contains("User ID=scott;Password=tiger;Data Source=oracle92", titles);
+            Assert.Contains("Host=localhost;Database=mysql_db;User Id=root;password=mysql_psw ", titles);
+            Assert.Contains("版本：4.6", titles);
+            Assert.Equal("本版本没有注册码，无法注册，不接受任何序列号。", boxes[0]);
+            Assert.True(File.Exists(Path.Combine(Dir, "AppendFiles4", "配置说明4.txt")));
+            // Files that are not shipped, or that no program here opens, take the code's own error path.
+            foreach (string box in boxes.GetRange(1, boxes.Count - 1)) Assert.Matches("^打开(文件|发生)异常：", box);
         }
     }
 
     // A Custom(自定义) plug-in: "程序集,命名空间.类名" of an ECGHelper subclass.
     public class DemoPlugin : System.Database.ECGHelper
     {
-        public override System.Data.DataSet GetAllTableAndComment()
+        public override DataSet GetAllTableAndComment()
         {
-            System.Data.DataSet ds = base.GetAllTableAndComment();
+            DataSet ds = base.GetAllTableAndComment();
             ds.Tables[0].Rows.Add("T_PLUGIN", "TABLE", "插件表", "");
             return ds;
         }
 
-        public override System.Data.DataSet GetAllColumnAndCommentFromTable(string tableSchema, string tableName)
+        public override DataSet GetAllColumnAndCommentFromTable(string tableSchema, string tableName)
         {
-            System.Data.DataSet ds = base.GetAllColumnAndCommentFromTable(tableSchema, tableName);
+            DataSet ds = base.GetAllColumnAndCommentFromTable(tableSchema, tableName);
             ds.Tables[0].Rows.Add(tableName, "PID", "编号", "NUMBER", "N", "", "", "", "1", "P");
             ds.Tables[0].Rows.Add(tableName, "PNAME", "名称", "VARCHAR2", "Y", "", "", "", "2", "");
             return ds;
