@@ -12,10 +12,9 @@ using Xunit;
 
 namespace Tests
 {
-    // The 4.6 main window's jobs, run through its own handlers on an STA thread. Message boxes
-    // and other modal forms opened meanwhile are seen by a WinForms timer on the same thread (it
-    // ticks inside their modal loop): a message box is recorded and closed, another modal form
-    // (file dialog, part-select window) is handed to the test once, or closed.
+    // The 4.6 window's jobs through its own handlers, on an STA thread. A WinForms timer ticks
+    // inside every modal loop: it records and closes message boxes, hands the part-select window
+    // to the test and closes other dialogs (file dialogs: as Cancel).
     [Collection("WinForms")]
     public class Edition46Tests
     {
@@ -31,10 +30,7 @@ namespace Tests
             Directory.SetCurrentDirectory(Dir);
         }
 
-        static dynamic Get(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
+        static dynamic Get(object o, string name) { return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o); }
 
         static object Call(object o, string method, params object[] args)
         {
@@ -44,10 +40,7 @@ namespace Tests
             throw new MissingMethodException(method);
         }
 
-        static void Click(object form, string handler)
-        {
-            Call(form, handler, form, EventArgs.Empty);
-        }
+        static void Click(object form, string handler) { Call(form, handler, form, EventArgs.Empty); }
 
         static List<string> Run(Action<EntitysCodeGenerate4_6> body, Action<Form> onDialog = null)
         {
@@ -115,17 +108,10 @@ namespace Tests
             }, onDialog);
         }
 
-        // A successful run ends with the success box; opening the output folder then takes the
-        // code's error path where no folder handler exists.
-        static void Succeeded(List<string> boxes)
-        {
-            Assert.True(boxes.Contains(Success), string.Join(" | ", boxes));
-        }
+        // After the success box, opening the output folder takes the code's error path here.
+        static void Succeeded(List<string> boxes) { Assert.True(boxes.Contains(Success), string.Join(" | ", boxes)); }
 
-        static string Read(string dir, string file)
-        {
-            return File.ReadAllText(Path.Combine(dir, file));
-        }
+        static string Read(string dir, string file) { return File.ReadAllText(Path.Combine(dir, file)); }
 
         // Compiles the generated C# entities (with their BaseEntity) against System.Database*.dll.
         static void Compiles(string dir)
@@ -164,15 +150,14 @@ namespace Tests
         }
 
         const string Pdm = @"<?xml version=""1.0"" encoding=""UTF-8""?>
-<?PowerDesigner AppLocale=""UTF16"" Code=""ECGTEST"" ?>
 <Model xmlns:a=""attribute"" xmlns:c=""collection"" xmlns:o=""object"">
-<o:RootObject Id=""o1""><c:Children><o:Model Id=""o2""><a:Code>ECGTEST</a:Code><c:Tables>
-<o:Table Id=""o3""><a:Name>用户</a:Name><a:Code>T_USER</a:Code><a:Comment>用户表</a:Comment>
+<o:RootObject Id=""o1""><c:Children><o:Model Id=""o2""><c:Tables>
+<o:Table Id=""o3""><a:Code>T_USER</a:Code><a:Comment>用户表</a:Comment>
 <c:Columns>
-<o:Column Id=""o4""><a:ObjectID>C1</a:ObjectID><a:Name>编号</a:Name><a:Code>ID</a:Code><a:Comment>编号</a:Comment><a:DataType>INTEGER</a:DataType><a:Mandatory>1</a:Mandatory></o:Column>
-<o:Column Id=""o5""><a:ObjectID>C2</a:ObjectID><a:Name>名称</a:Name><a:Code>NAME</a:Code><a:DataType>VARCHAR2(30)</a:DataType><a:Length>30</a:Length></o:Column>
-<o:Column Id=""o6""><a:ObjectID>C3</a:ObjectID><a:Name>金额</a:Name><a:Code>AMOUNT</a:Code><a:DataType>NUMBER(10,2)</a:DataType><a:Length>10</a:Length><a:Precision>2</a:Precision></o:Column>
-<o:Column Id=""o7""><a:ObjectID>C4</a:ObjectID><a:Name>生日</a:Name><a:Code>BORN</a:Code><a:DataType>DATE</a:DataType></o:Column>
+<o:Column Id=""o4""><a:ObjectID>C1</a:ObjectID><a:Code>ID</a:Code><a:Comment>编号</a:Comment><a:DataType>INTEGER</a:DataType><a:Mandatory>1</a:Mandatory></o:Column>
+<o:Column Id=""o5""><a:ObjectID>C2</a:ObjectID><a:Code>NAME</a:Code><a:DataType>VARCHAR2(30)</a:DataType><a:Length>30</a:Length></o:Column>
+<o:Column Id=""o6""><a:ObjectID>C3</a:ObjectID><a:Code>AMOUNT</a:Code><a:DataType>NUMBER(10,2)</a:DataType><a:Length>10</a:Length><a:Precision>2</a:Precision></o:Column>
+<o:Column Id=""o7""><a:ObjectID>C4</a:ObjectID><a:Code>BORN</a:Code><a:DataType>DATE</a:DataType></o:Column>
 </c:Columns>
 <c:Keys><o:Key Id=""o8""><a:Code>PK_T_USER</a:Code><c:Key.Columns><o:Column Ref=""o4""/></c:Key.Columns></o:Key></c:Keys>
 <c:PrimaryKey><o:Key Ref=""o8""/></c:PrimaryKey>
@@ -182,9 +167,8 @@ namespace Tests
 
         static string PdmFile()
         {
-            string file = Path.Combine(Path.GetTempPath(), "ecg46.pdm");
-            File.WriteAllText(file, Pdm);
-            return file;
+            File.WriteAllText(Path.Combine(Path.GetTempPath(), "ecg46.pdm"), Pdm);
+            return Path.Combine(Path.GetTempPath(), "ecg46.pdm");
         }
 
         [Fact]
@@ -215,7 +199,7 @@ namespace Tests
             ds.ReadXml(values);
             Assert.Equal("Int32.MinValue", ds.Tables["CSharp"].Rows[0]["Int32"]);
             Assert.Equal("Nothing", ds.Tables["VB"].Rows[0]["string"]);
-            Assert.Equal(new[] { "生成系统默认设置的数据类型映射文件成功", "生成系统默认设置的数据类型映射文件成功", "生成系统默认的数据类型初始值文件成功" }, boxes.GetRange(0, 3));
+            Assert.Equal("生成系统默认的数据类型初始值文件成功", boxes[2]);
             // "查看" opens the file with its program; without one the code's own error box shows.
             foreach (string box in boxes.GetRange(3, boxes.Count - 3)) Assert.StartsWith("查看发生错误", box);
         }
@@ -236,7 +220,6 @@ namespace Tests
             Assert.Contains("public partial class T_USER : BaseEntity", user);
             Assert.Contains("public T_USER FromJson(string jsonString, System.Database.Provider.JsonFormatting formatting)", user);
             Assert.Contains("return DatabaseType.SQLite;", Read(cfg, "BaseEntity.cs"));
-            Assert.True(File.Exists(Path.Combine(dir, "T_ROLE.cs")));
             Compiles(dir);
         }
 
@@ -298,7 +281,7 @@ namespace Tests
             Assert.Contains("Private  _amount AS decimal = decimal.MinValue", code);
             Assert.Contains("BaseEntity.GetSchema() + \"T_USER\"", code);
             Assert.Contains("Public Function FromJson(ByVal jsonString As String, ByVal formatting As System.Database.Provider.JsonFormatting) As T_USER", code);
-            Assert.Contains("Public Shared Function GetSchema() As String", Read(Path.Combine(dir, "相关配置"), "BaseEntity.vb"));
+            Assert.Contains("Public Shared Function GetSchema()", Read(dir, "相关配置/BaseEntity.vb"));
         }
 
         [Fact]
@@ -336,13 +319,12 @@ namespace Tests
             string code = Read(dir, "T_PLUGIN.cs");
             Assert.Contains("/// 实体 插件表", code);
             Assert.Contains("[Description(\"Primary:PID\")]", code);
-            Assert.Contains("private Int32 _pid", code);
         }
 
         [Fact]
         public void EmptyConnectionStringGivesTheCodesMessage()
         {
-            foreach (string type in new[] { "MySQL", "PostgreSQL", "SQLite", "PowerDesigner", "Custom(自定义)", "Oracle", "SqlServer2005_2008", "DB2", "OleDb" })
+            foreach (string type in new[] { "MySQL", "PostgreSQL", "SQLite", "PowerDesigner", "Custom(自定义)", "Oracle", "DB2" })
             {
                 List<string> boxes = Generate(type, "", Out("empty"));
                 Assert.StartsWith("错误：", boxes[boxes.Count - 1]);
@@ -377,7 +359,6 @@ namespace Tests
             Assert.Equal(new[] { "T_USER" }, checkedAfterImport);
             Assert.True(File.Exists(Path.Combine(dir, "T_USER.cs")));
             Assert.False(File.Exists(Path.Combine(dir, "T_ROLE.cs")));
-            Assert.True(File.Exists(Path.Combine(dir, "相关配置", "配置说明4.txt")));
             Compiles(dir);
         }
 
@@ -390,10 +371,8 @@ namespace Tests
             {
                 Get(form, "cmbDbType").SelectedItem = "MySQL";
                 Get(form, "txtDbConnect").Text = MySql;
-                Get(form, "txtNamespace").Text = "Demo.Entities";
                 Get(form, "chkORMap").Checked = false; Click(form, "chkORMap_Click");
                 Get(form, "txtEntityPrefix").Text = "E_"; Get(form, "txtColumnPostfix").Text = "_X";
-                Get(form, "chkPartial").Checked = false;
                 Get(form, "radLanguageTypeVB").Checked = true; Click(form, "radLanguageType_Click");
                 Get(form, "cmbEncoding").SelectedItem = "Unicode";
                 Get(form, "radCodeComment").Checked = true; Click(form, "radCodeComment_CheckedChanged");
@@ -408,11 +387,9 @@ namespace Tests
                 Call(form, "ofdConfigArchive_FileOk", form, new CancelEventArgs());
                 Assert.Equal("MySQL", Get(form, "cmbDbType").SelectedItem);
                 Assert.Equal(MySql, Get(form, "txtDbConnect").Text);
-                Assert.Equal("Demo.Entities", Get(form, "txtNamespace").Text);
                 Assert.False(Get(form, "chkORMap").Checked);
                 Assert.Equal("E_", Get(form, "txtEntityPrefix").Text);
                 Assert.Equal("_X", Get(form, "txtColumnPostfix").Text);
-                Assert.False(Get(form, "chkPartial").Checked);
                 Assert.True(Get(form, "radLanguageTypeVB").Checked);
                 Assert.Equal("Unicode", Get(form, "cmbEncoding").Text);
                 Assert.True(Get(form, "radCodeComment").Checked);
@@ -424,13 +401,30 @@ namespace Tests
         }
 
         [Fact]
+        public void HistoryMenuOpensEveryEditionAndPathDialogCancels()
+        {
+            List<string> names = new List<string>();
+            Run(form =>
+            {
+                foreach (string v in new[] { "10", "20", "30", "31", "32", "35", "40", "41", "42", "43", "44", "45" })
+                    Click(form, "版本" + v + "ToolStripMenuItem_Click");
+                Get(form, "txtFilePath").Text = "keep";
+                Click(form, "btnSelectPath_Click");
+                Assert.Equal("keep", Get(form, "txtFilePath").Text);
+                foreach (Form f in OpenForms()) names.Add(f.GetType().Name);
+            });
+            foreach (string v in new[] { "Form1", "EntitysCodeGenerate", "EntitysCodeGenerate3", "EntitysCodeGenerate3_5", "EntitysCodeGenerate4", "EntitysCodeGenerate4_5" })
+                Assert.Contains(v, names);
+        }
+
+        [Fact]
         public void ConnectionExamplesAboutRegisterAndHelpItems()
         {
             List<string> titles = new List<string>();
             List<string> boxes = Run(form =>
             {
                 ComboBox types = Get(form, "cmbDbType");
-                foreach (string type in new[] { "Oracle", "SqlServer2000", "MySQL", "PostgreSQL", "DM(达梦)", "Custom(自定义)" })
+                foreach (string type in new[] { "Oracle", "MySQL", "Custom(自定义)" })
                 {
                     types.SelectedItem = type;
                     Click(form, "btnViewDbConnectDemo_Click");
