@@ -391,7 +391,7 @@ namespace Tests
                 Assert.Equal("E_", Get(form, "txtEntityPrefix").Text);
                 Assert.Equal("_X", Get(form, "txtColumnPostfix").Text);
                 Assert.True(Get(form, "radLanguageTypeVB").Checked);
-                Assert.Equal("Unicode", Get(form, "cmbEncoding").Text);
+                Assert.Equal("Unicode", Get(form, "cmbEncoding").SelectedItem);
                 Assert.True(Get(form, "radCodeComment").Checked);
                 Assert.Contains("<%EntityComment%>", (string)Get(form, "txtAnnex").Text);
                 Assert.Equal("    <Serializable> _ ", Get(form, "txtImpAttributeEntity").Text);

@@ -202,9 +202,8 @@ namespace EntitysCodeGenerate.HelpClass
                     strPartial = "Partial ";
                 }
                 // The caller's header template is used as given, with only the <%EntityComment%>
-                // placeholder replaced; the comment text inserted there uses the C# "///" prefix
-                // on continued lines even in the VB branch.
-                strHeader = strCustomCodeCommentHeader.Replace("<%EntityComment%>", "实体 " + strTableComment.Replace("\n", "\n    /// ").Replace("\t", "")) +
+                // placeholder replaced; continued lines of the comment text get the VB "'''" prefix.
+                strHeader = strCustomCodeCommentHeader.Replace("<%EntityComment%>", "实体 " + strTableComment.Replace("\n", "\n    ''' ").Replace("\t", "")) +
                     "\r\n'此代码由 " + this.p_strECGChineseName + "(EntitysCodeGenerate " + this.p_strECGVersion +
                     ")自动生成。\r\n\r\nImports System\r\nImports System.Collections\r\nImports System.Collections.Specialized\r\nImports System.ComponentModel"
                     + this.GetORMapUsing()
