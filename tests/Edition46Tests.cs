@@ -113,21 +113,36 @@ namespace Tests
 
         static string Read(string dir, string file) { return File.ReadAllText(Path.Combine(dir, file)); }
 
-        // Compiles the generated C# entities (with their BaseEntity) against System.Database*.dll.
-        static void Compiles(string dir)
+        static string Exec(string exe, string args, out int code)
         {
-            string args = "-target:library -nowarn:618,1591 -out:" + Path.Combine(Path.GetTempPath(), "ecg46", Path.GetFileName(dir) + ".dll");
-            foreach (string dll in new[] { "System.Database", "System.Database.Provider", "System.Database.ORMap" })
-                args += " -r:" + Path.Combine(Dir, dll + ".dll");
-            args += " -r:System.Data.dll -r:System.Xml.dll";
-            foreach (string f in Directory.GetFiles(dir, "*.cs", SearchOption.AllDirectories)) args += " \"" + f + "\"";
-            ProcessStartInfo info = new ProcessStartInfo("mcs", args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            ProcessStartInfo info = new ProcessStartInfo(exe, args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
             using (Process p = Process.Start(info))
             {
                 string output = p.StandardOutput.ReadToEnd() + p.StandardError.ReadToEnd();
                 p.WaitForExit();
-                Assert.True(p.ExitCode == 0, output);
+                code = p.ExitCode;
+                return output;
             }
+        }
+
+        // Compiles the generated entities (with their BaseEntity) against System.Database*.dll:
+        // C# with Mono's mcs, VB with the .NET SDK's vbc on Mono's framework assemblies.
+        static void Compiles(string dir, bool vb = false)
+        {
+            int code;
+            string args = "-target:library -out:" + dir + ".dll -r:System.Data.dll -r:System.Xml.dll", exe = "mcs";
+            foreach (string dll in new[] { "System.Database", "System.Database.Provider", "System.Database.ORMap" })
+                args += " -r:" + Path.Combine(Dir, dll + ".dll");
+            foreach (string f in Directory.GetFiles(dir, vb ? "*.vb" : "*.cs", SearchOption.AllDirectories)) args += " \"" + f + "\"";
+            if (vb)
+            {
+                string[] sdk = Exec("dotnet", "--list-sdks", out code).Trim().Split('\n');
+                string[] last = sdk[sdk.Length - 1].Trim().TrimEnd(']').Split(new[] { " [" }, StringSplitOptions.None);
+                exe = "dotnet";
+                args = Path.Combine(last[1], last[0], "Roslyn", "bincore", "vbc.dll") + " -nologo -sdkpath:/usr/lib/mono/4.5 -imports:Microsoft.VisualBasic,System " + args;
+            }
+            string output = Exec(exe, args, out code);
+            Assert.True(code == 0, output);
         }
 
         static void CreateSQLite()
@@ -152,7 +167,7 @@ namespace Tests
         const string Pdm = @"<?xml version=""1.0"" encoding=""UTF-8""?>
 <Model xmlns:a=""attribute"" xmlns:c=""collection"" xmlns:o=""object"">
 <o:RootObject Id=""o1""><c:Children><o:Model Id=""o2""><c:Tables>
-<o:Table Id=""o3""><a:Code>T_USER</a:Code><a:Comment>用户表</a:Comment>
+<o:Table Id=""o3""><a:Code>T_USER</a:Code><a:Comment>用户表&#10;第二行</a:Comment>
 <c:Columns>
 <o:Column Id=""o4""><a:ObjectID>C1</a:ObjectID><a:Code>ID</a:Code><a:Comment>编号</a:Comment><a:DataType>INTEGER</a:DataType><a:Mandatory>1</a:Mandatory></o:Column>
 <o:Column Id=""o5""><a:ObjectID>C2</a:ObjectID><a:Code>NAME</a:Code><a:DataType>VARCHAR2(30)</a:DataType><a:Length>30</a:Length></o:Column>
@@ -164,6 +179,12 @@ namespace Tests
 </o:Table>
 </c:Tables></o:Model></c:Children></o:RootObject>
 </Model>";
+
+        // For a model file the database type of BaseEntity is completed by hand.
+        static void Complete(string baseEntity)
+        {
+            File.WriteAllText(baseEntity, File.ReadAllText(baseEntity).Replace("\"PowerDesigner选项：数据库连接类型和数据库连接字符串须手动完成(DatabaseType.)\"", "DatabaseType.Oracle"));
+        }
 
         static string PdmFile()
         {
@@ -232,9 +253,7 @@ namespace Tests
             Assert.Contains("private decimal _amount", user);
             Assert.Contains("private DateTime _born", user);
             Assert.Contains("/// 主键 编号(NOT NULL)", user);
-            // For a model file the database type and connection of BaseEntity are completed by hand.
-            string baseEntity = Path.Combine(dir, "相关配置", "BaseEntity.cs");
-            File.WriteAllText(baseEntity, File.ReadAllText(baseEntity).Replace("\"PowerDesigner选项：数据库连接类型和数据库连接字符串须手动完成(DatabaseType.)\"", "DatabaseType.Oracle"));
+            Complete(Path.Combine(dir, "相关配置", "BaseEntity.cs"));
             Compiles(dir);
         }
 
@@ -257,7 +276,7 @@ namespace Tests
             }));
             Assert.False(Directory.Exists(Path.Combine(dir, "相关配置")));
             string code = Read(dir, "T_USER.cs");
-            Assert.Contains("* 模块名称：实体 用户表 这里标示实体的注释", code);
+            Assert.Contains("* 模块名称：实体 用户表\n    /// 第二行 这里标示实体的注释", code);
             Assert.Contains("public class E_T_USERInfo\r\n", code);
             Assert.Contains("[XmlRoot(\"T_USER\")]", code);
             Assert.Contains("[Description(\"NAME┋FNAMEX\")]\n        [XmlElement(\"NAME\")]", code);
@@ -267,21 +286,22 @@ namespace Tests
         }
 
         [Fact]
-        public void GenerateVisualBasicWithSchema()
+        public void GenerateVisualBasicWithSchemaAndCustomHeader()
         {
-            CreateSQLite();
             string dir = Out("vb");
-            Succeeded(Generate("SQLite", "Data Source=" + Db, dir, form =>
+            Succeeded(Generate("PowerDesigner", PdmFile(), dir, form =>
             {
                 Get(form, "radLanguageTypeVB").Checked = true; Click(form, "radLanguageType_Click");
-                Get(form, "chkSchema").Checked = true;
+                Get(form, "chkSchema").Checked = true; Get(form, "chkEntityColumn").Checked = true;
+                Get(form, "radCodeComment").Checked = true; Click(form, "radCodeComment_CheckedChanged");
+                Get(form, "txtAnnex").Text = "' 模块：<%EntityComment%>";
             }));
             string code = Read(dir, "T_USER.vb");
-            Assert.Contains("<Description(\"Primary:ID\")> _ \n    <Serializable> _ \r\n\tPublic Partial Class T_USER \n        Inherits BaseEntity", code);
-            Assert.Contains("Private  _amount AS decimal = decimal.MinValue", code);
+            Assert.Contains("' 模块：实体 用户表\n    \'\'\' 第二行", code);
+            Assert.Contains("Public Partial Class T_USER \n        Inherits BaseEntity", code);
             Assert.Contains("BaseEntity.GetSchema() + \"T_USER\"", code);
-            Assert.Contains("Public Function FromJson(ByVal jsonString As String, ByVal formatting As System.Database.Provider.JsonFormatting) As T_USER", code);
-            Assert.Contains("Public Shared Function GetSchema()", Read(dir, "相关配置/BaseEntity.vb"));
+            Complete(Path.Combine(dir, "相关配置", "BaseEntity.vb"));
+            Compiles(dir, true);
         }
 
         [Fact]
