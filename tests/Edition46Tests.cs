@@ -206,6 +206,7 @@ namespace Tests
             foreach (string t in new[] { "ORACLE", "SQLSERVER", "ACCESS", "MYSQL", "SYBASE", "SQLITE", "DB2", "OLEDB", "POSTGRESQL", "DM", "PowerDesigner", "CUSTOM" })
                 Assert.Equal(1, ds.Tables[t].Rows.Count);
             Assert.Equal("byte[]", ds.Tables["ORACLE"].Rows[0]["BLOB"]);
+            Assert.Equal("Int32", ds.Tables["OLEDB"].Rows[0]["numeric"]);
             ds = new DataSet();
             ds.ReadXml(values);
             Assert.Equal("Int32.MinValue", ds.Tables["CSharp"].Rows[0]["Int32"]);

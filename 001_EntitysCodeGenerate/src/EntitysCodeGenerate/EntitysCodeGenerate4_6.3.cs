@@ -543,7 +543,6 @@ namespace EntitysCodeGenerate
     <year>Int32</year>
     <univarchar>string</univarchar>
     <unichar>string</unichar>
-    <numeric>decimal</numeric>
     <null>string</null>
     <CHARACTER>string</CHARACTER>
     <DBCLOB>byte()</DBCLOB>
@@ -1490,7 +1489,6 @@ namespace EntitysCodeGenerate
     <year>Int32</year>
     <univarchar>string</univarchar>
     <unichar>string</unichar>
-    <numeric>decimal</numeric>
     <null>string</null>
     <CHARACTER>string</CHARACTER>
     <DBCLOB>byte[]</DBCLOB>
