@@ -202,9 +202,8 @@ namespace EntitysCodeGenerate.HelpClass
                     strPartial = "Partial ";
                 }
                 // The caller's header template is used as given, with only the <%EntityComment%>
-                // placeholder replaced; the comment text inserted there uses the C# "///" prefix
-                // on continued lines even in the VB branch.
-                strHeader = strCustomCodeCommentHeader.Replace("<%EntityComment%>", "实体 " + strTableComment.Replace("\n", "\n    /// ").Replace("\t", "")) +
+                // placeholder replaced; continued lines of the comment text get the VB "'''" prefix.
+                strHeader = strCustomCodeCommentHeader.Replace("<%EntityComment%>", "实体 " + strTableComment.Replace("\n", "\n    ''' ").Replace("\t", "")) +
                     "\r\n'此代码由 " + this.p_strECGChineseName + "(EntitysCodeGenerate " + this.p_strECGVersion +
                     ")自动生成。\r\n\r\nImports System\r\nImports System.Collections\r\nImports System.Collections.Specialized\r\nImports System.ComponentModel"
                     + this.GetORMapUsing()
@@ -212,7 +211,7 @@ namespace EntitysCodeGenerate.HelpClass
                     "\r\n\r\nNamespace " + strNamespace +
                     "\r\n\t''' <summary>\r\n\t''' 实体 " + strTableComment.Replace("\n", "\n    ''' ").Replace("\t", "") +
                     "\r\n\t''' </summary>\r\n\t<" + strClassPrimaryFields + "> _ " +
-                    this.GetImpAttributeEntity(strEntityName, strEntityName) +
+                    this.GetImpAttributeEntity(strEntityTableName, strEntityName) +
                     "\r\n\tPublic " + strPartial + "Class " + strEntityName
                     + this.GetBaseEntityUsing() +
                     "\r\n        #Region \"构造函数\"\r\n        ''' <summary>\r\n        ''' 实体 " + strTableComment.Replace("\n", "\n    ''' ").Replace("\t", "") +
@@ -237,7 +236,7 @@ namespace EntitysCodeGenerate.HelpClass
                     "\r\n\r\nnamespace " + strNamespace +
                     "\r\n{\r\n\t/// <summary>\r\n\t/// 实体 " + strTableComment.Replace("\n", "\n    /// ").Replace("\t", "") +
                     "\r\n\t/// </summary>\r\n\t[" + strClassPrimaryFields + "]" +
-                    this.GetImpAttributeEntity(strEntityName, strEntityName) +
+                    this.GetImpAttributeEntity(strEntityTableName, strEntityName) +
                     "\r\n\tpublic " + strPartial + "class " + strEntityName
                     + this.GetBaseEntityUsing() +
                     "\r\n\t{\r\n        #region 构造函数\r\n        /// <summary>\r\n        /// 实体 " + strTableComment.Replace("\n", "\n    /// ").Replace("\t", "") +
