@@ -170,15 +170,6 @@ namespace EntitysCodeGenerate.HelpClass
                     System.IO.File.Copy(sourceFileDirectory + "\\MySql.Data.dll",
                         strPath + "\\MySql.Data.dll", true);
                 }
-                else if (dbType == DataBaseType.Sybase)
-                {
-                    System.IO.File.Copy(sourceFileDirectory + "\\Sybase.Data.AseClient.dll",
-                        strPath + "\\Sybase.Data.AseClient.dll", true);
-                    System.IO.File.Copy(sourceFileDirectory + "\\sybdrvado11.dll",
-                        strPath + "\\sybdrvado11.dll", true);
-                    System.IO.File.Copy(sourceFileDirectory + "\\sybdrvssl.dll",
-                        strPath + "\\sybdrvssl.dll", true);
-                }
                 else if (dbType == DataBaseType.SQLite)
                 {
                     System.IO.File.Copy(sourceFileDirectory + "\\Mono.Data.Sqlite.dll",
@@ -188,15 +179,11 @@ namespace EntitysCodeGenerate.HelpClass
                 {
                     System.IO.File.Copy(sourceFileDirectory + "\\IBM.Data.DB2.dll",
                         strPath + "\\IBM.Data.DB2.dll", true);
-                    System.IO.File.Copy(sourceFileDirectory + "\\IBM.Data.U2.Ucinet.dll",
-                        strPath + "\\IBM.Data.U2.Ucinet.dll", true);
                 }
                 else if (dbType == DataBaseType.PostgreSQL)
                 {
                     System.IO.File.Copy(sourceFileDirectory + "\\Npgsql.dll",
                         strPath + "\\Npgsql.dll", true);
-                    System.IO.File.Copy(sourceFileDirectory + "\\Mono.Security.dll",
-                        strPath + "\\Mono.Security.dll", true);
                 }
             }
 

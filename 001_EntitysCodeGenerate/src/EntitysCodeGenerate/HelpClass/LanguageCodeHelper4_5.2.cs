@@ -133,12 +133,6 @@ namespace EntitysCodeGenerate.HelpClass
                 {
                     File.Copy(sourceFileDirectory + "\\MySql.Data.dll", relateDllPath + "\\MySql.Data.dll", true);
                 }
-                else if (dbType == DataBaseType.Sybase)
-                {
-                    File.Copy(sourceFileDirectory + "\\Sybase.Data.AseClient.dll", relateDllPath + "\\Sybase.Data.AseClient.dll", true);
-                    File.Copy(sourceFileDirectory + "\\sybdrvado11.dll", relateDllPath + "\\sybdrvado11.dll", true);
-                    File.Copy(sourceFileDirectory + "\\sybdrvssl.dll", relateDllPath + "\\sybdrvssl.dll", true);
-                }
                 else if (dbType == DataBaseType.SQLite)
                 {
                     File.Copy(sourceFileDirectory + "\\Mono.Data.Sqlite.dll", relateDllPath + "\\Mono.Data.Sqlite.dll", true);
@@ -146,12 +140,10 @@ namespace EntitysCodeGenerate.HelpClass
                 else if (dbType == DataBaseType.DB2)
                 {
                     File.Copy(sourceFileDirectory + "\\IBM.Data.DB2.dll", relateDllPath + "\\IBM.Data.DB2.dll", true);
-                    File.Copy(sourceFileDirectory + "\\IBM.Data.U2.Ucinet.dll", relateDllPath + "\\IBM.Data.U2.Ucinet.dll", true);
                 }
                 else if (dbType == DataBaseType.PostgreSQL)
                 {
                     File.Copy(sourceFileDirectory + "\\Npgsql.dll", relateDllPath + "\\Npgsql.dll", true);
-                    File.Copy(sourceFileDirectory + "\\Mono.Security.dll", relateDllPath + "\\Mono.Security.dll", true);
                 }
             }
             // The unmapped-type log is written even when ORMap output is off, and then reset so

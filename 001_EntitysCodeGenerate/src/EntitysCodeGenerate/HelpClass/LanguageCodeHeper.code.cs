@@ -172,12 +172,6 @@ namespace EntitysCodeGenerate.HelpClass
                 {
                     File.Copy(sourceFileDirectory + "\\MySql.Data.dll", configPath + "\\MySql.Data.dll", true);
                 }
-                else if (dbType == DataBaseType.Sybase)
-                {
-                    File.Copy(sourceFileDirectory + "\\Sybase.Data.AseClient.dll", configPath + "\\Sybase.Data.AseClient.dll", true);
-                    File.Copy(sourceFileDirectory + "\\sybdrvado11.dll", configPath + "\\sybdrvado11.dll", true);
-                    File.Copy(sourceFileDirectory + "\\sybdrvssl.dll", configPath + "\\sybdrvssl.dll", true);
-                }
                 else if (dbType == DataBaseType.SQLite)
                 {
                     File.Copy(sourceFileDirectory + "\\Mono.Data.Sqlite.dll", configPath + "\\Mono.Data.Sqlite.dll", true);
@@ -185,12 +179,10 @@ namespace EntitysCodeGenerate.HelpClass
                 else if (dbType == DataBaseType.DB2)
                 {
                     File.Copy(sourceFileDirectory + "\\IBM.Data.DB2.dll", configPath + "\\IBM.Data.DB2.dll", true);
-                    File.Copy(sourceFileDirectory + "\\IBM.Data.U2.Ucinet.dll", configPath + "\\IBM.Data.U2.Ucinet.dll", true);
                 }
                 else if (dbType == DataBaseType.PostgreSQL)
                 {
                     File.Copy(sourceFileDirectory + "\\Npgsql.dll", configPath + "\\Npgsql.dll", true);
-                    File.Copy(sourceFileDirectory + "\\Mono.Security.dll", configPath + "\\Mono.Security.dll", true);
                 }
             }
             #endregion
