@@ -18,7 +18,7 @@ namespace EntitysCodeGenerate
         /// <summary>
         /// 获取数据库列类型对应的数据类型文本内容
         /// </summary>
-        private string GetDbTypeToCodeDataType(LanguageType languageType)
+        internal static string GetDbTypeToCodeDataType(LanguageType languageType)
         {
             #region
 

@@ -247,7 +247,7 @@ namespace EntitysCodeGenerate
             {
                 // The mapping content depends on the selected language. It is always written under
                 // the fixed name in the tool directory, replacing any earlier file there.
-                string strFileContent = this.GetDbTypeToCodeDataType(this.GetCodeLanguageType());
+                string strFileContent = GetDbTypeToCodeDataType(this.GetCodeLanguageType());
                 OtherClass.WriteFile(p_s_ECG_CurrentDirectory, "DbTypeToCSharpType.xml", strFileContent, Encoding.UTF8);
 
                 string strCodeFilePath = p_s_ECG_CurrentDirectory + "\\DbTypeToCSharpType.xml";
