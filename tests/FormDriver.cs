@@ -66,7 +66,7 @@ namespace Tests
             throw new MissingMethodException(type.Name, name);
         }
 
-        private static void CloseMessageBoxes()
+        internal static void CloseMessageBoxes()
         {
             List<Form> boxes = new List<Form>();
             foreach (Form f in Application.OpenForms)

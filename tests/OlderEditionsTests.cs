@@ -44,6 +44,7 @@ namespace Tests
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
                 timer.Tick += (s, e) =>
                 {
+                    FormDriver.CloseMessageBoxes(); // a first start of the 4.6 window shows the store's repair box
                     foreach (Form f in Application.OpenForms)
                     {
                         if (partTables == null || !f.Modal || !f.GetType().Name.StartsWith("ECGPartSelect")) continue;
