@@ -1,4 +1,4 @@
-// Stand-in for ORMap.dll, the older name of the entity-mapping library: editions 2.0 to 4.0 copy
+// ORMap.dll, the entity-mapping library under its older name: editions 2.0 to 4.0 copy
 // it beside the code they generate, which says `using ORMap;` and calls ORMap<Entity>,
 // ORMaping<Entity> (2.0) and ORMaps<Entity, Entitys>. Each is a thin subclass of its
 // System.Database.ORMap namesake and adds only the constructors that code calls.
