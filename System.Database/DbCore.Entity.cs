@@ -92,15 +92,7 @@ namespace System.Database
         /// <returns>影响的行数</returns>
         public int Save(object entityDefault, object entity)
         {
-            string[] keys = GetKeys(entity);
-            string[] changed = ChangedColumns(entityDefault, entity, Except(GetColumns(entity), keys));
-            if (Exists(entity, keys))
-            {
-                return UpdateColumns(entity, keys, changed);
-            }
-            List<string> columns = new List<string>(keys);
-            columns.AddRange(changed);
-            return InsertColumns(entity, columns.ToArray());
+            return SaveChanged(entityDefault, entity, false);
         }
 
         /// <summary>
@@ -109,8 +101,17 @@ namespace System.Database
         /// <returns>影响的行数</returns>
         public int SaveEx(object entityDefault, object entity)
         {
+            return SaveChanged(entityDefault, entity, true);
+        }
+
+        private int SaveChanged(object entityDefault, object entity, bool tableColumnsOnly)
+        {
             string[] keys = GetKeys(entity);
-            string[] changed = TableColumns(entity, ChangedColumns(entityDefault, entity, Except(GetColumns(entity), keys)));
+            string[] changed = ChangedColumns(entityDefault, entity, Except(GetColumns(entity), keys));
+            if (tableColumnsOnly)
+            {
+                changed = TableColumns(entity, changed);
+            }
             if (Exists(entity, keys))
             {
                 return UpdateColumns(entity, keys, changed);
@@ -329,29 +330,18 @@ namespace System.Database
 
         private string[] TableColumns(object entity, string[] columns)
         {
-            List<string> tableColumns = new List<string>();
-            bool opened = Connection.State != ConnectionState.Open;
-            if (opened)
+            List<string> tableColumns = WithOpenConnection(() =>
             {
-                Open();
-            }
-            try
-            {
+                List<string> names = new List<string>();
                 using (IDataReader reader = ExecuteReader(GetSqlStringCommandWrapper("SELECT * FROM " + TableName(entity) + " WHERE 1=0")))
                 {
                     for (int i = 0; i < reader.FieldCount; i++)
                     {
-                        tableColumns.Add(reader.GetName(i).ToLower());
+                        names.Add(reader.GetName(i).ToLower());
                     }
                 }
-            }
-            finally
-            {
-                if (opened)
-                {
-                    Close();
-                }
-            }
+                return names;
+            });
             List<string> result = new List<string>();
             foreach (string column in columns)
             {
@@ -391,34 +381,26 @@ namespace System.Database
             return sb.ToString();
         }
 
-        private int Run(string sql, object entity, string[] columns)
+        private DBCommandWrapper Command(string sql, object entity, string[] columns)
         {
             DBCommandWrapper command = GetSqlStringCommandWrapper(StandardSqlWithParameters(sql));
             foreach (string column in columns)
             {
                 AddParameter(command, entity, column);
             }
-            bool opened = Connection.State != ConnectionState.Open;
-            if (opened)
-            {
-                Open();
-            }
-            try
-            {
-                return sql.StartsWith("SELECT COUNT") ? Convert.ToInt32(ExecuteScalar(command)) : ExecuteNonQuery(command);
-            }
-            finally
-            {
-                if (opened)
-                {
-                    Close();
-                }
-            }
+            return command;
+        }
+
+        private int Run(string sql, object entity, string[] columns)
+        {
+            DBCommandWrapper command = Command(sql, entity, columns);
+            return WithOpenConnection(() => ExecuteNonQuery(command));
         }
 
         private bool Exists(object entity, string[] keys)
         {
-            return Run("SELECT COUNT(*) FROM " + TableName(entity) + " WHERE " + Condition(keys), entity, keys) > 0;
+            DBCommandWrapper command = Command("SELECT COUNT(*) FROM " + TableName(entity) + " WHERE " + Condition(keys), entity, keys);
+            return WithOpenConnection(() => Convert.ToInt64(ExecuteScalar(command))) > 0;
         }
 
         private int InsertColumns(object entity, string[] columns)

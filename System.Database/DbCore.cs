@@ -1,12 +1,9 @@
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data;
 using System.Data.Common;
 using System.Data.Odbc;
 using System.Data.OleDb;
 using System.Data.SqlClient;
-using System.Reflection;
-using System.Text;
 using System.Text.RegularExpressions;
 
 namespace System.Database
@@ -267,19 +264,30 @@ namespace System.Database
         public DataSet ExecuteDataSet(DBCommandWrapper commandWrapper)
         {
             DbCommand command = Prepare(commandWrapper);
-            bool opened = _connection.State != ConnectionState.Open;
-            try
+            return WithOpenConnection(() =>
             {
-                if (opened)
-                {
-                    _connection.Open();
-                }
                 DataSet dataSet = new DataSet();
                 using (DbDataAdapter adapter = CreateDataAdapter(command))
                 {
                     adapter.Fill(dataSet);
                 }
                 return dataSet;
+            });
+        }
+
+        /// <summary>
+        /// Runs work on the connection, opening it first and closing it after when nobody had opened it.
+        /// </summary>
+        private T WithOpenConnection<T>(Func<T> work)
+        {
+            bool opened = _connection.State != ConnectionState.Open;
+            if (opened)
+            {
+                _connection.Open();
+            }
+            try
+            {
+                return work();
             }
             finally
             {
