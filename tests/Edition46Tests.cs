@@ -27,15 +27,9 @@ namespace Tests
         // The program takes its own folder from the current directory at start.
         static Edition46Tests() { Directory.SetCurrentDirectory(Dir); }
 
-        static dynamic Get(object o, string name) { return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o); }
+        static dynamic Get(object o, string name) { return FormDriver.Get<object>(o, name); }
 
-        static object Call(object o, string method, params object[] args)
-        {
-            foreach (MethodInfo m in o.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
-                if (m.Name == method && m.GetParameters().Length == args.Length)
-                    return m.Invoke(o, args);
-            throw new MissingMethodException(method);
-        }
+        static object Call(object o, string method, params object[] args) { return FormDriver.Invoke(o, method, args); }
 
         static void Click(object form, string handler) { Call(form, handler, form, EventArgs.Empty); }
 

@@ -24,17 +24,25 @@ namespace Tests
             timer.Start();
             try
             {
-                MethodInfo info = FindMethod(target.GetType(), method, args.Length);
-                return info.Invoke(target, args);
-            }
-            catch (TargetInvocationException e)
-            {
-                throw e.InnerException;
+                return Invoke(target, method, args);
             }
             finally
             {
                 timer.Stop();
                 timer.Dispose();
+            }
+        }
+
+        /// <summary>Calls a member by name and nothing else: the caller answers any message box.</summary>
+        public static object Invoke(object target, string method, params object[] args)
+        {
+            try
+            {
+                return FindMethod(target.GetType(), method, args.Length).Invoke(target, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
             }
         }
 
