@@ -107,18 +107,35 @@ namespace System.Database
         private int SaveChanged(object entityDefault, object entity, bool tableColumnsOnly)
         {
             string[] keys = GetKeys(entity);
-            string[] changed = ChangedColumns(entityDefault, entity, Except(GetColumns(entity), keys));
-            if (tableColumnsOnly)
-            {
-                changed = TableColumns(entity, changed);
-            }
+            string[] changed = ChangedColumns(entityDefault, entity, keys, tableColumnsOnly);
             if (Exists(entity, keys))
             {
                 return UpdateColumns(entity, keys, changed);
             }
+            return InsertChanged(entity, keys, changed);
+        }
+
+        /// <summary>
+        /// 删除 entity 主键对应的数据, 再插入主键列与值和 entityDefault 不同的列
+        /// </summary>
+        private int DelInsertChanged(object entityDefault, object entity, bool tableColumnsOnly)
+        {
+            string[] keys = GetKeys(entity);
+            DeleteWhere(entity, keys);
+            return InsertChanged(entity, keys, ChangedColumns(entityDefault, entity, keys, tableColumnsOnly));
+        }
+
+        private int InsertChanged(object entity, string[] keys, string[] changed)
+        {
             List<string> columns = new List<string>(keys);
             columns.AddRange(changed);
             return InsertColumns(entity, columns.ToArray());
+        }
+
+        private string[] ChangedColumns(object entityDefault, object entity, string[] keys, bool tableColumnsOnly)
+        {
+            string[] changed = ChangedColumns(entityDefault, entity, Except(GetColumns(entity), keys));
+            return tableColumnsOnly ? TableColumns(entity, changed) : changed;
         }
 
         private static string[] ChangedColumns(object entityDefault, object entity, string[] columns)
@@ -168,11 +185,10 @@ namespace System.Database
             return Insert(entity);
         }
 
-        /// <summary>删除与 entityCondition 值非空的各列相同的数据, 再插入 entity 值非空的列</summary>
-        public int DelInsert(object entity, object entityCondition)
+        /// <summary>以 entityDefault 为默认值: 删除 entity 主键对应的数据, 再插入主键列与值和默认值不同的列</summary>
+        public int DelInsert(object entityDefault, object entity)
         {
-            DeleteWhere(entityCondition, NotNullColumns(entityCondition, GetColumns(entityCondition)));
-            return Insert(entity);
+            return DelInsertChanged(entityDefault, entity, false);
         }
 
         /// <summary>删除主键对应的数据, 再仅插入数据表中存在的、值非空的列</summary>
@@ -194,11 +210,10 @@ namespace System.Database
             return InsertEx(entity);
         }
 
-        /// <summary>删除与 entityCondition 值非空的各列相同的数据, 再仅插入 entity 在数据表中存在的、值非空的列</summary>
-        public int DelInsertEx(object entity, object entityCondition)
+        /// <summary>同 DelInsert(entityDefault, entity), 但只插入数据表中存在的列</summary>
+        public int DelInsertEx(object entityDefault, object entity)
         {
-            DeleteWhere(entityCondition, NotNullColumns(entityCondition, GetColumns(entityCondition)));
-            return InsertEx(entity);
+            return DelInsertChanged(entityDefault, entity, true);
         }
 
         /// <summary>删除主键对应的数据, 再插入所有列</summary>

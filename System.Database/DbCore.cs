@@ -4,6 +4,7 @@ using System.Data.Common;
 using System.Data.Odbc;
 using System.Data.OleDb;
 using System.Data.SqlClient;
+using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
 
 namespace System.Database
@@ -78,20 +79,20 @@ namespace System.Database
             switch (databaseType)
             {
                 case DatabaseType.Oracle:
-                    return new System.Data.OracleClient.OracleConnection(connectionString);
+                    return OracleConnection(connectionString);
                 case DatabaseType.SqlServer:
                     return new SqlConnection(connectionString);
                 case DatabaseType.Access:
                 case DatabaseType.OleDb:
                     return new OleDbConnection(connectionString);
                 case DatabaseType.MySql:
-                    return new MySql.Data.MySqlClient.MySqlConnection(connectionString);
+                    return MySqlConnection(connectionString);
                 case DatabaseType.SQLite:
-                    return new Mono.Data.Sqlite.SqliteConnection(connectionString);
+                    return SQLiteConnection(connectionString);
                 case DatabaseType.DB2:
-                    return new IBM.Data.DB2.DB2Connection(connectionString);
+                    return DB2Connection(connectionString);
                 case DatabaseType.PostgreSQL:
-                    return new Npgsql.NpgsqlConnection(connectionString);
+                    return PostgreSQLConnection(connectionString);
                 default:
                     // Sybase, DM and plain ODBC go through the vendor's ODBC driver.
                     return new OdbcConnection(connectionString);
@@ -104,7 +105,7 @@ namespace System.Database
             switch (_databaseType)
             {
                 case DatabaseType.Oracle:
-                    adapter = new System.Data.OracleClient.OracleDataAdapter();
+                    adapter = OracleDataAdapter();
                     break;
                 case DatabaseType.SqlServer:
                     adapter = new SqlDataAdapter();
@@ -114,13 +115,13 @@ namespace System.Database
                     adapter = new OleDbDataAdapter();
                     break;
                 case DatabaseType.MySql:
-                    adapter = new MySql.Data.MySqlClient.MySqlDataAdapter();
+                    adapter = MySqlDataAdapter();
                     break;
                 case DatabaseType.SQLite:
-                    adapter = new Mono.Data.Sqlite.SqliteDataAdapter();
+                    adapter = SQLiteDataAdapter();
                     break;
                 case DatabaseType.PostgreSQL:
-                    adapter = new Npgsql.NpgsqlDataAdapter();
+                    adapter = PostgreSQLDataAdapter();
                     break;
                 default:
                     adapter = new OdbcDataAdapter();
@@ -129,6 +130,28 @@ namespace System.Database
             adapter.SelectCommand = command;
             return adapter;
         }
+
+        // One method per provider outside the framework's core, kept out of line, so that the
+        // runtime loads a provider's assembly only when that provider is used: a program needs
+        // only the chosen provider's DLL beside it.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static DbConnection OracleConnection(string connectionString) { return new System.Data.OracleClient.OracleConnection(connectionString); }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static DbDataAdapter OracleDataAdapter() { return new System.Data.OracleClient.OracleDataAdapter(); }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static DbConnection MySqlConnection(string connectionString) { return new MySql.Data.MySqlClient.MySqlConnection(connectionString); }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static DbDataAdapter MySqlDataAdapter() { return new MySql.Data.MySqlClient.MySqlDataAdapter(); }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static DbConnection SQLiteConnection(string connectionString) { return new Mono.Data.Sqlite.SqliteConnection(connectionString); }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static DbDataAdapter SQLiteDataAdapter() { return new Mono.Data.Sqlite.SqliteDataAdapter(); }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static DbConnection DB2Connection(string connectionString) { return new IBM.Data.DB2.DB2Connection(connectionString); }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static DbConnection PostgreSQLConnection(string connectionString) { return new Npgsql.NpgsqlConnection(connectionString); }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static DbDataAdapter PostgreSQLDataAdapter() { return new Npgsql.NpgsqlDataAdapter(); }
 
         #region 连接与事务
         /// <summary>

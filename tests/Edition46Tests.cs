@@ -129,6 +129,32 @@ namespace Tests
             Assert.True(code == 0, output);
         }
 
+        // A console program on the generated entities: insert, read, update, DelInsert, list, delete.
+        const string Driver = @"using System; using SampleCorp.Entity.Common;
+class Driver { static void Main() {
+    ENTITY e = new ENTITY(); e.KEY = 1; e.TEXT = ""a""; int inserted = e.Insert();
+    ENTITY read = new ENTITY(""KEY"", 1); string before = read.TEXT;
+    read.TEXT = ""b""; read.Update(); string updated = new ENTITY(1).TEXT;
+    ENTITY replace = new ENTITY(); replace.KEY = 1; replace.TEXT = ""c""; replace.DelInsert();
+    Console.Write(inserted + "" "" + before + "" "" + updated + "" "" + new ENTITY(1).TEXT + "" "" + new ENTITYS(true).Count);
+    Console.Write("" "" + replace.Delete() + "" "" + new ENTITYS(true).Count); } }";
+
+        // Builds the driver with the generated entities and 相关配置's BaseEntity into 相关配置, against
+        // the DLLs there alone, and runs it there under Mono.
+        static void RunsWithItsConfigFolderOnly(string dir, string entity, string key, string text)
+        {
+            int code;
+            string cfg = Path.Combine(dir, "相关配置"), exe = Path.Combine(cfg, "Driver.exe"), driver = Path.Combine(dir, "Driver.txt");
+            File.WriteAllText(driver, Driver.Replace("ENTITY", entity).Replace("KEY", key).Replace("TEXT", text));
+            string args = "-out:" + exe + " -r:System.Data.dll -r:System.Xml.dll \"" + driver + "\" \"" + Path.Combine(cfg, "BaseEntity.cs") + "\"";
+            foreach (string dll in new[] { "System.Database", "System.Database.Provider", "System.Database.ORMap" })
+                args += " -r:\"" + Path.Combine(cfg, dll + ".dll") + "\"";
+            foreach (string f in Directory.GetFiles(dir, "*.cs")) args += " \"" + f + "\"";
+            string output = Exec("mcs", args, out code);
+            Assert.True(code == 0, output);
+            Assert.Equal("1 a b c 1 1 0", Exec("mono", "\"" + exe + "\"", out code));
+        }
+
         static void CreateSQLite()
         {
             File.Delete(Db);
@@ -226,7 +252,7 @@ namespace Tests
             Assert.Contains("public partial class T_USER : BaseEntity", user);
             Assert.Contains("public T_USER FromJson(string jsonString, System.Database.Provider.JsonFormatting formatting)", user);
             Assert.Contains("return DatabaseType.SQLite;", Read(cfg, "BaseEntity.cs"));
-            Compiles(dir);
+            RunsWithItsConfigFolderOnly(dir, "T_USER", "ID", "NAME");
         }
 
         [Fact]
@@ -312,8 +338,7 @@ namespace Tests
             string code = Read(dir, "t_e46_item.cs");
             Assert.Contains("[Description(\"Primary:item_id\")]", code);
             Assert.Contains("private Int32 _item_id", code);
-            Assert.True(File.Exists(Path.Combine(dir, "相关配置", "Npgsql.dll")));
-            Compiles(dir);
+            RunsWithItsConfigFolderOnly(dir, "t_e46_item", "item_id", "title");
         }
 
         [Fact]

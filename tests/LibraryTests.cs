@@ -98,6 +98,21 @@ namespace Tests
             Assert.Equal(0, dbCore.SelectAll().From("T_USER").OrderBy().Desc("ID").ExecuteDataSet().Tables[0].Rows.Count);
         }
 
+        // The generated DelInsert() hands ORMap a default entity: the row is replaced, not doubled.
+        [Fact]
+        public void DelInsertWithADefaultEntityReplacesTheRow()
+        {
+            File.Delete(SQLiteFile);
+            CreateTable(DatabaseType.SQLite, SQLiteEntity.BaseEntity.GetConnectionString());
+            SQLiteEntity.T_USER user = new SQLiteEntity.T_USER { ID = 3, NAME = "a", AMOUNT = 1m };
+            new ORMap<SQLiteEntity.BaseEntity>(user).Insert();
+            user.NAME = "b";
+            Assert.Equal(1, new ORMap<SQLiteEntity.BaseEntity>(user).DelInsert(new SQLiteEntity.T_USER()));
+            DataTable table = new ORMap<SQLiteEntity.BaseEntity>(new SQLiteEntity.T_USER()).GetDataTable("ID", OrderDirection.Asc);
+            Assert.Equal(1, table.Rows.Count);
+            Assert.Equal("b", table.Rows[0]["NAME"]);
+        }
+
         [Fact]
         public void ParameterTokensAndPositionalRewrite()
         {

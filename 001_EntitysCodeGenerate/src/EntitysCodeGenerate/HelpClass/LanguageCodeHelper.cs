@@ -13,6 +13,12 @@ namespace EntitysCodeGenerate.HelpClass
 {
     public class LanguageCodeHelper
     {
+        /// <summary>
+        /// PostgreSQL 提供组件 Npgsql.dll 运行时所需的组件, 随 Npgsql.dll 一同复制
+        /// </summary>
+        public static readonly string[] NpgsqlCompanionFiles = { "Microsoft.Bcl.AsyncInterfaces.dll", "System.Memory.dll",
+            "System.Runtime.CompilerServices.Unsafe.dll", "System.Text.Encodings.Web.dll", "System.Text.Json.dll", "System.Threading.Tasks.Extensions.dll" };
+
         #region LanguageCodeHelper - 构造函数
         /// <summary>
         /// The log builder and the type-mapping DataSet are stored as references, not copies. The
@@ -1015,6 +1021,8 @@ namespace EntitysCodeGenerate.HelpClass
                 else if (dbType == DataBaseType.PostgreSQL)
                 {
                     File.Copy(sourceFileDirectory + "\\Npgsql.dll", strEntityAppendFilesDirectory + "\\Npgsql.dll", true);
+                    foreach (string file in NpgsqlCompanionFiles)
+                        File.Copy(sourceFileDirectory + "\\" + file, strEntityAppendFilesDirectory + "\\" + file, true);
                 }
 
             }

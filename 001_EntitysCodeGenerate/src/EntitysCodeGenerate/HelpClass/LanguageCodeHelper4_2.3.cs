@@ -53,7 +53,11 @@ namespace EntitysCodeGenerate.HelpClass
                 else if (dbType == DataBaseType.SQLite) System.IO.File.Copy(sourceFileDirectory + @"\Mono.Data.Sqlite.dll", strSaveDir + @"\Mono.Data.Sqlite.dll", true);
                 else if (dbType == DataBaseType.DB2) System.IO.File.Copy(sourceFileDirectory + @"\IBM.Data.DB2.dll", strSaveDir + @"\IBM.Data.DB2.dll", true);
                 else if (dbType == DataBaseType.PostgreSQL)
+                {
                     System.IO.File.Copy(sourceFileDirectory + @"\Npgsql.dll", strSaveDir + @"\Npgsql.dll", true);
+                    foreach (string file in LanguageCodeHelper.NpgsqlCompanionFiles)
+                        System.IO.File.Copy(sourceFileDirectory + @"\" + file, strSaveDir + @"\" + file, true);
+                }
             }
             #endregion
 

@@ -184,6 +184,8 @@ namespace EntitysCodeGenerate.HelpClass
                 {
                     System.IO.File.Copy(sourceFileDirectory + "\\Npgsql.dll",
                         strPath + "\\Npgsql.dll", true);
+                    foreach (string file in LanguageCodeHelper.NpgsqlCompanionFiles)
+                        System.IO.File.Copy(sourceFileDirectory + "\\" + file, strPath + "\\" + file, true);
                 }
             }
 

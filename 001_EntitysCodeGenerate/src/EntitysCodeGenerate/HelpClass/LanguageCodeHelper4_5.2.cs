@@ -144,6 +144,8 @@ namespace EntitysCodeGenerate.HelpClass
                 else if (dbType == DataBaseType.PostgreSQL)
                 {
                     File.Copy(sourceFileDirectory + "\\Npgsql.dll", relateDllPath + "\\Npgsql.dll", true);
+                    foreach (string file in LanguageCodeHelper.NpgsqlCompanionFiles)
+                        File.Copy(sourceFileDirectory + "\\" + file, relateDllPath + "\\" + file, true);
                 }
             }
             // The unmapped-type log is written even when ORMap output is off, and then reset so

@@ -187,6 +187,8 @@ namespace EntitysCodeGenerate.HelpClass
                 else if (dbType == DataBaseType.PostgreSQL)
                 {
                     System.IO.File.Copy(sourceFileDirectory + "\\Npgsql.dll", strPathBaseEntity + "\\Npgsql.dll", true);
+                    foreach (string file in LanguageCodeHelper.NpgsqlCompanionFiles)
+                        System.IO.File.Copy(sourceFileDirectory + "\\" + file, strPathBaseEntity + "\\" + file, true);
                 }
             }
             // The log of unmapped database types is written only when something was logged, and

@@ -183,6 +183,8 @@ namespace EntitysCodeGenerate.HelpClass
                 else if (dbType == DataBaseType.PostgreSQL)
                 {
                     File.Copy(sourceFileDirectory + "\\Npgsql.dll", configPath + "\\Npgsql.dll", true);
+                    foreach (string file in LanguageCodeHelper.NpgsqlCompanionFiles)
+                        File.Copy(sourceFileDirectory + "\\" + file, configPath + "\\" + file, true);
                 }
             }
             #endregion
