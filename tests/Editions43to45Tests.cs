@@ -42,7 +42,7 @@ namespace EcgTestPlugin { public class Helper : ECGHelper {
             Directory.CreateDirectory(Dir);
             File.WriteAllText(Path.Combine(Dir, "t.pdm"), Pdm);
             File.Delete(Path.Combine(Dir, "t.db"));
-            // Spaces after the commas; the key and the lower-case types as the generator and its type map read them.
+            // Spaces after the commas, an inline key and lower-case types.
             System.Database.DbCore db = new System.Database.DbCore(System.Database.DatabaseType.SQLite, SQLiteConnection);
             db.Open();
             db.ExecuteNonQuery("CREATE TABLE T_USER ([ID] integer NOT NULL PRIMARY KEY, NAME varchar(50), AGE int); CREATE TABLE T_ROLE (RID int, TITLE text)");
@@ -237,14 +237,17 @@ namespace EcgTestPlugin { public class Helper : ECGHelper {
             f.Close();
         }
 
-        [Fact]
-        public void SQLiteColumnsAfterCommaAndSpaceKeepTheirNames()
+        // Column names, lower-case types and keys from the three ways a SQLite DDL writes a key.
+        [Theory]
+        [InlineData("CREATE TABLE T ([ID] INTEGER NOT NULL PRIMARY KEY, NAME VARCHAR(50), AGE int)", "ID,NAME,AGE", "integer,varchar,int", "ID")]
+        [InlineData("CREATE TABLE T ([NAME] TEXT, ID integer PRIMARY KEY)", "NAME,ID", "text,integer", "ID")]
+        [InlineData("CREATE TABLE T (A INTEGER, B TEXT, MADE DATETIME, PRIMARY KEY (A, [B]))", "A,B,MADE", "integer,text,datetime", "A,B")]
+        public void SQLiteColumnsTypesAndKeys(string ddl, string names, string types, string keys)
         {
-            DataTable cols = new SelreVik.HelpClass.PublicDatabaseAccess().GetSQLiteColumnInfoFromCreateTableSQL("T",
-                "CREATE TABLE T ([ID] INTEGER NOT NULL PRIMARY KEY, NAME varchar(50), AGE int)");
-            Assert.Equal(new[] { "ID", "NAME", "AGE" }, cols.Rows.Cast<DataRow>().Select(r => r["column_name"].ToString()));
-            Assert.Equal(new[] { "INTEGER", "varchar", "int" }, cols.Rows.Cast<DataRow>().Select(r => r["data_type"].ToString()));
-            Assert.Equal("P", cols.Rows[0]["constraint_type"]);
+            DataRow[] cols = new SelreVik.HelpClass.PublicDatabaseAccess().GetSQLiteColumnInfoFromCreateTableSQL("T", ddl).Rows.Cast<DataRow>().ToArray();
+            Assert.Equal(names, string.Join(",", cols.Select(r => r["column_name"])));
+            Assert.Equal(types, string.Join(",", cols.Select(r => r["data_type"])));
+            Assert.Equal(keys, string.Join(",", cols.Where(r => r["constraint_type"].ToString() == "P").Select(r => r["column_name"])));
         }
     }
 }

@@ -1308,7 +1308,7 @@ namespace SelreVik.HelpClass
             // removed, the table-level definition can no longer be found.
             System.Collections.ArrayList PKs = GetSQLitePrimaryKeysFromCreateTableSQL(strSql);
             //消除主键定义语句,否则分割时会影响
-            int nPPID = strSql.IndexOf("Primary Key", 0);
+            int nPPID = TableKeyClauseIndex(strSql);
             if (nPPID > 0)
             {
                 int nLastComma = strSql.LastIndexOf(",", nPPID);
@@ -1341,9 +1341,10 @@ namespace SelreVik.HelpClass
 
 
             // Each piece after the split is one column definition. Its first word is the name,
-            // with square brackets stripped, and its second word is the type. A piece with no
-            // space gets an empty type. The piece is trimmed first, so the space after a comma
-            // does not give an empty name.
+            // with square brackets stripped, and its second word is the type, in lower case as the
+            // type map writes SQLite's case-insensitive type names. A piece with no space gets an
+            // empty type. The piece is trimmed first, so the space after a comma does not give an
+            // empty name.
             string[] strArr = strCommonSql.Split(',');
             foreach (string strColInfo in strArr)
             {
@@ -1352,7 +1353,7 @@ namespace SelreVik.HelpClass
                 string strColType = string.Empty;
                 if (strArrColInfo.Length > 1)
                 {
-                    strColType = strArrColInfo[1];
+                    strColType = strArrColInfo[1].ToLower();
                 }
                 //===
                 DataRow drNew = dtResult.NewRow();
@@ -1360,10 +1361,9 @@ namespace SelreVik.HelpClass
                 drNew["column_name"] = strColName;
                 drNew["data_type"] = strColType;
                 drNew["comments"] = strColName;
-                // Matching is exact and case-sensitive against the names collected from the key
-                // clause. Names taken from a "Primary Key(...)" list keep their brackets and
-                // spaces, so such a column only matches when the list used bare names.
-                if (PKs.Contains(strColName))
+                //Primary Key位于行内的情况例如:[ID] INTEGER NOT NULL PRIMARY KEY, 或 ID integer PRIMARY KEY
+                // Otherwise the name must stand in the table-level key clause.
+                if (PKs.Contains(strColName) || strColInfo.ToUpper().Contains("PRIMARY KEY"))
                 {
                     drNew["constraint_type"] = "P";
                 }
@@ -1537,30 +1537,11 @@ namespace SelreVik.HelpClass
         private System.Collections.ArrayList GetSQLitePrimaryKeysFromCreateTableSQL(string strCreateTableSQL)
         {
             System.Collections.ArrayList PrimaryKeys = new System.Collections.ArrayList();
-            //Primary Key位于行内的情况例如:[ID] INTEGER NOT NULL PRIMARY KEY,
             int nSLitPos = 0;
             int nELitPos = 0;
             int nCLitCount = 0;
-            // The inline form is found by its upper-case spelling. The column name is the text
-            // between the last "[" and the last "]" before it, so only the first inline key is
-            // taken, and only when its name is in brackets.
-            int nPPID = strCreateTableSQL.IndexOf("PRIMARY KEY", 0);
-            if (nPPID > 0)
-            {
-                nSLitPos = strCreateTableSQL.LastIndexOf("[", nPPID);
-                nELitPos = strCreateTableSQL.LastIndexOf("]", nPPID);
-                // The count is the number of characters between the brackets. For example, "[ID]
-                // INTEGER" with "[" at 10 and "]" at 13 gives 13 - 10 - 1 = 2 characters. A zero
-                // or negative count means no bracketed name, and nothing is added.
-                nCLitCount = nELitPos - nSLitPos - 1;
-                if (nCLitCount > 0)
-                {
-                    string strColName = strCreateTableSQL.Substring(nSLitPos + 1, nCLitCount);
-                    PrimaryKeys.Add(strColName);
-                }
-            }
             //Primary Key定义语句示例: Primary Key([ID]) FROM IconData
-            nPPID = strCreateTableSQL.IndexOf("Primary Key", 0);
+            int nPPID = TableKeyClauseIndex(strCreateTableSQL);
             if (nPPID > 0)
             {
                 nSLitPos = strCreateTableSQL.IndexOf("(", nPPID);
@@ -1572,14 +1553,22 @@ namespace SelreVik.HelpClass
                     string[] strPKList = strPKs.Split(',');
                     for (int i = 0; i < strPKList.Length; i++)
                     {
-                        // Entries are added as they appear, untrimmed and possibly with brackets.
-                        // The same column can therefore appear twice, once from each form.
-                        PrimaryKeys.Add(strPKList[i]);
+                        PrimaryKeys.Add(strPKList[i].Trim().TrimStart('[').TrimEnd(']'));
                     }
                 }
             }
             return PrimaryKeys;
-        }  
+        }
+
+        /// <summary>
+        /// 表级主键定义语句 Primary Key(...) 的位置(大小写均可), 没有为 -1
+        /// </summary>
+        private static int TableKeyClauseIndex(string strCreateTableSQL)
+        {
+            System.Text.RegularExpressions.Match match = System.Text.RegularExpressions.Regex.Match(strCreateTableSQL,
+                @"PRIMARY\s+KEY\s*\(", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            return match.Success ? match.Index : -1;
+        }
         #endregion
         
         /// <summary>
