@@ -19,7 +19,8 @@ namespace Tests
     /// <summary>
     /// The tool's own notices and links: the store DB/ECG_AD.db beside the program, what the 4.6
     /// window shows from it, and how ECG_AD fills it from the notice page. Every test starts on a
-    /// clean install (no DB folder); no test reaches the network or opens a browser.
+    /// fresh install (the store the build put beside the program); no test reaches the network or
+    /// opens a browser.
     /// </summary>
     [Collection("NoticeStore")]
     public class NoticeTests : IDisposable
@@ -27,6 +28,7 @@ namespace Tests
         const string AD = "{F07635B5-B691-4d54-B47E-DDDE9A7C212B}", STATUS = "{4DF3320B-B600-49e7-9E36-B237A1859728}",
             ADDRESS = "{AC0C530D-9978-44bc-B003-288C9B2A9221}", SOFT = "{EB6BD82B-4E47-4c6d-92BA-CE3A10F5C75D}";
         static readonly string DbDir = Path.Combine(ECGConsts.m_ECG_CurrentDirectory, "DB");
+        static readonly byte[] Shipped = File.ReadAllBytes(Path.Combine(DbDir, "ECG_AD.db"));
         // ECG_AD's methods are internal static; FormDriver reaches them through an instance.
         static readonly ECG_AD Notices = new ECG_AD();
         readonly List<Form> windows = new List<Form>();
@@ -34,6 +36,8 @@ namespace Tests
         public NoticeTests()
         {
             if (Directory.Exists(DbDir)) Directory.Delete(DbDir, true);
+            Directory.CreateDirectory(DbDir);
+            File.WriteAllBytes(Path.Combine(DbDir, "ECG_AD.db"), Shipped);
             FormDriver.Messages.Clear();
         }
 
@@ -98,13 +102,12 @@ namespace Tests
         }
 
         [Fact]
-        public void FirstStartCreatesAndSeedsTheStoreBesideTheProgramAndTheSecondReadsIt()
+        public void FirstStartReadsTheShippedStoreAndAMissingStoreIsRepaired()
         {
             Assert.Equal("Data Source=" + Path.Combine(DbDir, "ECG_AD.db"), BaseEntity.GetConnectionString());
 
             EntitysCodeGenerate4_6 first = Start();
-            Assert.Contains(FormDriver.Messages, m => m.Contains("系统已尝试自动自我修复"));
-            Assert.True(File.Exists(Path.Combine(DbDir, "ECG_AD.db")));
+            Assert.Empty(FormDriver.Messages);
             // The seed rows, newest first, not the built-in fallback links (which end in /works and /).
             Assert.Equal(new[] {
                 "所有作品 http://blog.example/works.aspx", "作者博客 http://blog.example/home",
@@ -112,9 +115,11 @@ namespace Tests
                 "作者所有作品 http://blog.example/works.aspx", "| ", "作者博客 http://blog.example/home",
                 "所有作品 http://blog.example/works.aspx", "作者博客 http://blog.example/home" }, Shown(first));
 
-            FormDriver.Messages.Clear();
+            // Without the store the window tells that it repaired itself and creates and seeds it.
+            Directory.Delete(DbDir, true);
             EntitysCodeGenerate4_6 second = Start();
-            Assert.Empty(FormDriver.Messages);
+            Assert.Contains(FormDriver.Messages, m => m.Contains("系统已尝试自动自我修复"));
+            Assert.True(File.Exists(Path.Combine(DbDir, "ECG_AD.db")));
             Assert.Equal(Shown(first), Shown(second));
 
             // The store is found from any working directory, not only from the one the program started in.
