@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
@@ -276,7 +278,28 @@ namespace Tests
             });
             Assert.Contains("using ORMap;", File.ReadAllText(Path.Combine(dir, "T_USER.cs")));
             Assert.True(File.Exists(Path.Combine(Dir, edition == "2.0" ? "AppendFiles2.0/配置说明2.0.txt" : "AppendFiles3/配置说明3.txt")));
+            string db = Path.Combine(dir, "t.db"), connect = Path.Combine(dir, "DbConnectString.cs");
+            if (edition == "2.0")
+            {
+                // The two lines DbConnectString.cs invites a user to edit, pointed at a SQLite file.
+                string text = Regex.Replace(File.ReadAllText(connect), "(?<!//)return \"[^\"]*\";//修改后记得重新生成", "return \"Data Source=" + db + "\";//修改后记得重新生成");
+                File.WriteAllText(connect, Regex.Replace(text, "(?<!//)return DatabaseType\\.\\w*; //修改后记得重新生成", "return DatabaseType.SQLite; //修改后记得重新生成"));
+            }
             Compiles(dir, Path.Combine(Dir, "System.Database.dll"), Path.Combine(Dir, "ORMap.dll"), Path.Combine(Dir, "System.Database.ORMap.dll"));
+            if (edition == "2.0")
+            {
+                // A 2.0 entity reaches that database through ORMap.dll: it inserts a row and reads it back.
+                System.Database.DbCore dbCore = new System.Database.DbCore(System.Database.DatabaseType.SQLite, "Data Source=" + db);
+                dbCore.Open();
+                dbCore.ExecuteNonQuery("CREATE TABLE T_USER (ID int PRIMARY KEY, NAME varchar(50), SCORE numeric)");
+                dbCore.Close();
+                Type type = System.Reflection.Assembly.Load(File.ReadAllBytes(dir + ".dll")).GetTypes().Single(t => t.Name == "T_USER");
+                dynamic user = Activator.CreateInstance(type), key = Activator.CreateInstance(type);
+                user.ID = 5; user.NAME = "二";
+                Assert.Equal(1, user.Insert());
+                key.ID = 5;
+                Assert.Equal("二", key.GetEntity().NAME);
+            }
         }
 
         [Fact]

@@ -836,7 +836,7 @@ namespace EntitysCodeGenerate
         /// <returns>执行更新数据并返回受影响的行数</returns>
         public int UpdateAll()
         {
-            ORMap<" + strEntityTableName + @"> ormap = new ORMap<" + strEntityTableName + @">(this);
+            ORMaping<" + strEntityTableName + @"> ormap = new ORMaping<" + strEntityTableName + @">(this);
             return ormap.Update();
         }
         /// <summary>

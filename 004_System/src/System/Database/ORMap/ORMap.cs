@@ -22,7 +22,7 @@ namespace System.Database.ORMap
         internal DatabaseType CurrentDatabaseType;
         internal string CurrentConnectionString;
 
-        internal DatabaseType GetCurrentDatabaseType()
+        protected internal virtual DatabaseType GetCurrentDatabaseType()
         {
             Type entityType = typeof(Entity);
             // The entity type must declare a static GetDatabaseType method. InvokeMember is given
@@ -33,7 +33,7 @@ namespace System.Database.ORMap
             return databaseType;
         }
 
-        internal string GetCurrentConnectionString()
+        protected internal virtual string GetCurrentConnectionString()
         {
             Type entityType = typeof(Entity);
             // The entity type must declare a static GetConnectionString method. A null result
@@ -71,7 +71,7 @@ namespace System.Database.ORMap
             _namespace = new System.Diagnostics.StackTrace().GetFrame(2).GetMethod().DeclaringType.FullName;
         }
 
-        internal System.Data.DbType GetDBTypeByFullName(string strTypeFullName)
+        protected internal virtual System.Data.DbType GetDBTypeByFullName(string strTypeFullName)
         {
             Type entityType = typeof(Entity);
             // The entity type decides the DbType for each C# type name. AddInParameter relies on
