@@ -551,6 +551,9 @@ namespace EntitysCodeGenerate
             string strCodeCommentHeader = strCustomCodeCommentHeader.Replace("<%EntityComment%>", "实体 " + strTableComment.Replace("\n", "\n    /// ").Replace("\t", ""))
             + "\r\n//此代码由代码生成工具(EntitysCodeGenerate 2.0)自动生成。\r\n"
             + "\r\nusing System;\r\n"
+            + "using System.Data;\r\n"
+            + "using System.Collections;\r\n"
+            + "using System.Collections.Specialized;\r\n"
             + "using System.ComponentModel;" + GetORMapUsing() + "\r\n"
             + "\r\n"
             + "namespace " + strNamespace + "\r\n"
@@ -1162,7 +1165,7 @@ namespace EntitysCodeGenerate
                 + "                //return node.InnerText;\r\n"
                 + "\r\n"
                 + "                //return \"Server=(local);User id=sa;Pwd=sa;Database=test\";//修改后记得重新生成\r\r\n"
-                + "                return \"" + strConnect + "\";//修改后记得重新生成\r"
+                + "                return \"" + strConnect.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\";//修改后记得重新生成\r"
                 + "            }\r\n"
                 + "        }\r\n"
                 + "        #endregion\r\n"
