@@ -292,7 +292,7 @@ namespace EntitysCodeGenerate
     <!-- 小BLOB -->
     <blob>byte[]</blob>
     <!-- 定长字符串 -->
-    <char>byte[]</char>
+    <char>string</char>
     <!-- “YYYY-MM-DD”格式表示的日期值 -->
     <date>DateTime</date>
     <!-- “YYYY-MM-DD hh:mm:ss”格式 -->
@@ -1416,6 +1416,10 @@ namespace DbConnect
         private string GetBaseEntityFile()
         {
             string strNamespace = this.txtNamespace.Text;
+            if (strNamespace == null || strNamespace.Trim() == string.Empty)
+            {
+                strNamespace = "Entity";
+            }
             string strDbType = "";
             string strDbConnect = this.txtDbConnect.Text.Trim();
             if (cmbDbType.SelectedItem.ToString() == "Oracle")
@@ -1463,7 +1467,7 @@ namespace " + strNamespace + @"
         /// <returns>数据库连接字符串</returns>
         public static string GetConnectionString()
         {
-            return """ + strDbConnect + @""";//修改后记得重新生成
+            return @""" + strDbConnect.Replace("\"", "\"\"") + @""";//修改后记得重新生成
         }
         #endregion
 
