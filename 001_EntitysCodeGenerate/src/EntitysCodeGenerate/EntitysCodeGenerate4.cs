@@ -1406,12 +1406,12 @@ namespace EntitysCodeGenerate
                             // default file maps to Int32.
                             strCurDataType = strCurDataType + "_" + drCol["data_scale"].ToString();
                         }
-                        if (dbType == DataBaseType.SqlServer && strCurDataType.ToLower() == "numeric"
+                        if ((dbType == DataBaseType.SqlServer || dbType == DataBaseType.SqlServer2005_2008) && strCurDataType.ToLower() == "numeric"
                             && drCol["data_scale"] != null && drCol["data_scale"].ToString().Trim() != ""
                             && System.Convert.ToInt32(drCol["data_scale"].ToString()) >= 0)
                         {
-                            // Only DataBaseType.SqlServer takes this branch, not
-                            // SqlServer2005_2008. The match ignores case, but the suffix is added
+                            // Both DataBaseType.SqlServer and SqlServer2005_2008 take this
+                            // branch. The match ignores case, but the suffix is added
                             // to the type as reported. For example, "numeric" with scale 3 becomes
                             // "numeric_3".
                             strCurDataType = strCurDataType + "_" + drCol["data_scale"].ToString();
