@@ -181,7 +181,7 @@ namespace EntitysCodeGenerate.HelpClass
                 // Only the "<%EntityComment%>" placeholder in the custom header is replaced. Any
                 // other text in it is copied into the output unchanged.
                 strHeader =
-                    strCustomCodeCommentHeader.Replace("<%EntityComment%>", "实体 " + strTableComment.Replace("\n", "\n    /// ").Replace("\t", "")) +
+                    strCustomCodeCommentHeader.Replace("<%EntityComment%>", "实体 " + strTableComment.Replace("\n", "\n    ''' ").Replace("\t", "")) +
                     "\r\n'此代码由 " + this.p_strECGChineseName + "(EntitysCodeGenerate " + this.p_strECGVersion + ")自动生成。" +
                     "\r\n" +
                     "\r\nImports System" +
@@ -431,7 +431,7 @@ namespace EntitysCodeGenerate.HelpClass
                 }
 
                 strtemp =
-                "\t\t''' <summary>\r\n\t\t''' " + strICODataObjectFieldIsKey + strColComments.Replace("\n", "\n        /// ") + "\r\n\t\t''' </summary>" +
+                "\t\t''' <summary>\r\n\t\t''' " + strICODataObjectFieldIsKey + strColComments.Replace("\n", "\n        ''' ") + "\r\n\t\t''' </summary>" +
                 strOrmap +
                 "\r\n\t\tPublic Property  " + strColName + "() As " + GetCSharpTypeFromDbType(strColType) + "" +
                 "\r\n\t\t\tSet(ByVal value As " + GetCSharpTypeFromDbType(strColType) + ")" +
@@ -479,7 +479,7 @@ namespace EntitysCodeGenerate.HelpClass
                 strtemp =
                     "\r\n" +
                     "\r\n    ''' <summary>" +
-                    "\r\n    ''' " + strTableComment.Replace("\n", "\n    /// ").Replace("\t", "") + "实体集" +
+                    "\r\n    ''' " + strTableComment.Replace("\n", "\n    ''' ").Replace("\t", "") + "实体集" +
                     "\r\n    ''' </summary>" +
                     "\r\n    <Serializable> _" +
                     "\r\n    Public Class " + strEntityTableName + "S " +
@@ -487,7 +487,7 @@ namespace EntitysCodeGenerate.HelpClass
                     "\r\n        #Region \"构造函数\" " +
 
                     "\r\n        ''' <summary>" +
-                    "\r\n        ''' " + strTableComment.Replace("\n", "\n    /// ").Replace("\t", "") + "实体集" +
+                    "\r\n        ''' " + strTableComment.Replace("\n", "\n    ''' ").Replace("\t", "") + "实体集" +
                     "\r\n        ''' </summary>" +
                     "\r\n        Public Sub New() " +
                     "\r\n        End Sub " +
@@ -499,14 +499,14 @@ namespace EntitysCodeGenerate.HelpClass
                     "\r\n        #Region \"属性方法\"" +
 
                     "\r\n        ''' <summary>" +
-                    "\r\n        ''' " + strTableComment.Replace("\n", "\n        /// ").Replace("\t", "") + "集合 增加方法" +
+                    "\r\n        ''' " + strTableComment.Replace("\n", "\n        ''' ").Replace("\t", "") + "集合 增加方法" +
                     "\r\n        ''' </summary>" +
                     "\r\n        Public Sub Add(ByVal entity As " + strEntityTableName + ")" +
                     "\r\n            Me.List.Add(entity)" +
                     "\r\n        End Sub " +
 
                     "\r\n        ''' <summary>" +
-                    "\r\n        ''' " + strTableComment.Replace("\n", "\n        /// ").Replace("\t", "") + "集合 索引" +
+                    "\r\n        ''' " + strTableComment.Replace("\n", "\n        ''' ").Replace("\t", "") + "集合 索引" +
                     "\r\n        ''' </summary>" +
                     "\r\n        Public Default Property Item(ByVal index As Integer) As " + strEntityTableName +
                     "\r\n            Get " +
