@@ -623,7 +623,7 @@ Namespace " + p_strEntityNamespace + @"
         ''' <param name=""colName2"">排序字段2</param>
         ''' <param name=""order2"">排序方向2</param>
         ''' <returns>返回符合排序条件数据表的信息</returns>
-        Public Function GetDataTable(ByVal colName1 AS String,ByVal order1 AS OrderDirection, ByVal colName2 AS String,ByVal order2 AS OrderDirection)" + @"
+        Public Function GetDataTable(ByVal colName1 AS String,ByVal order1 AS OrderDirection, ByVal colName2 AS String,ByVal order2 AS OrderDirection) AS DataTable" + @"
             Dim ormap As New ORMap(Of BaseEntity)(Me) " + @"
             Return ormap.GetDataTable(colName1, order1, colName2, order2)
         End Function " + @"
