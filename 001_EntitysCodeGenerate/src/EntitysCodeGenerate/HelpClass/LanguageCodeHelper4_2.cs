@@ -179,10 +179,9 @@ namespace EntitysCodeGenerate.HelpClass
             string strTempHeader = "";
             if (this.p_languageType == SelreVik.HelpClass.LanguageType.VB)
             {
-                // In the VB branch the placeholder comment lines are continued with the C# "///"
-                // prefix, not "'''", so a multi-line entity comment in the custom header keeps
-                // that prefix.
-                strTempHeader = strCustomCodeCommentHeader.Replace("<%EntityComment%>", "实体 " + strTableComment.Replace("\n", "\n    /// ").Replace("\t", "")) + "\r\n'此代码由 " + this.p_strECGChineseName
+                // In the VB branch the placeholder comment lines are continued with the VB "'''"
+                // prefix, so a multi-line entity comment in the custom header stays a comment.
+                strTempHeader = strCustomCodeCommentHeader.Replace("<%EntityComment%>", "实体 " + strTableComment.Replace("\n", "\n    ''' ").Replace("\t", "")) + "\r\n'此代码由 " + this.p_strECGChineseName
                         + "(EntitysCodeGenerate " + this.p_strECGVersion + ")自动生成。\r\n\r\nImports System\r\nImports System.Data\r\nImports System.Collections\r\nImports System.Collections.Specialized\r\nImports System.ComponentModel" + GetORMapUsing()
                         + "\r\n\r\nNamespace " + strNamespace + "\r\n\t''' <summary>\r\n\t''' 实体 " + strTableComment.Replace("\n", "\n    ''' ").Replace("\t", "") + "\r\n\t''' </summary>\r\n\t<Serializable()," + strClassPrimaryFields + "> _ \r\n\tPublic Class " + strEntityTableName + GetBaseEntityUsing()
                         + "\r\n        #Region \"构造函数\"\r\n        ''' <summary>\r\n        ''' 实体 " + strTableComment.Replace("\n", "\n    ''' ").Replace("\t", "")
@@ -405,9 +404,8 @@ namespace EntitysCodeGenerate.HelpClass
                     // with a bare "\n" where other lines use "\r\n".
                     tmpUsing = "\n        <" + strAttribute + "> _";
                 }
-                // Continuation lines of a multi-line column comment get the C# "///" prefix even
-                // in VB output.
-                strTemp = "        ''' <summary>\r\n        ''' " + tmpIsPrimaryKey + strColComments.Replace("\n", "\n        /// ") + "\r\n        ''' </summary>" + tmpUsing
+                // Continuation lines of a multi-line column comment get the VB "'''" prefix.
+                strTemp = "        ''' <summary>\r\n        ''' " + tmpIsPrimaryKey + strColComments.Replace("\n", "\n        ''' ") + "\r\n        ''' </summary>" + tmpUsing
                         + "\r\n        Public Property  " + strColName + "() As " + GetCSharpTypeFromDbType(strColType)
                         + "\r\n            Set(ByVal value As " + GetCSharpTypeFromDbType(strColType) + ")\r\n                _" + strColName.ToLower()
                         + "=value\r\n            End Set \r\n            Get\r\n                Return  _" + strColName.ToLower()
@@ -448,17 +446,17 @@ namespace EntitysCodeGenerate.HelpClass
             {
                 // The collection class name is the entity name plus an upper-case "S", so the
                 // entity name must not already produce a clashing type name.
-                strCEntitys = "\r\n\r\n    ''' <summary>\r\n    ''' " + strTableComment.Replace("\n", "\n    /// ").Replace("\t", "") + "实体集\r\n    ''' </summary>\r\n    <Serializable> _\r\n    " + "Public Class " + strEntityTableName + "S " + "\r\n        Inherits System.Collections.CollectionBase " +
+                strCEntitys = "\r\n\r\n    ''' <summary>\r\n    ''' " + strTableComment.Replace("\n", "\n    ''' ").Replace("\t", "") + "实体集\r\n    ''' </summary>\r\n    <Serializable> _\r\n    " + "Public Class " + strEntityTableName + "S " + "\r\n        Inherits System.Collections.CollectionBase " +
                               "\r\n        #Region \"构造函数\" " +
-                              "\r\n        ''' <summary>\r\n        ''' " + strTableComment.Replace("\n", "\n    /// ").Replace("\t", "") + "实体集\r\n        ''' </summary>" +
+                              "\r\n        ''' <summary>\r\n        ''' " + strTableComment.Replace("\n", "\n    ''' ").Replace("\t", "") + "实体集\r\n        ''' </summary>" +
                               "\r\n        Public Sub New() " + "\r\n        End Sub " +
                     GetEntitysConstructWithPama(strEntityTableName, strTableComment) +
                               "\r\n        #End Region \r\n\r\n        #Region \"属性方法\"\r\n        ''' <summary>\r\n        ''' " +
-                              strTableComment.Replace("\n", "\n        /// ").Replace("\t", "") + "集合 增加方法\r\n        ''' </summary>" +
+                              strTableComment.Replace("\n", "\n        ''' ").Replace("\t", "") + "集合 增加方法\r\n        ''' </summary>" +
                               "\r\n        Public Sub Add(ByVal entity As " + strEntityTableName + ")" +
 
                     "\r\n            Me.List.Add(entity)\r\n        End Sub \r\n        ''' <summary>\r\n        ''' " +
-                              strTableComment.Replace("\n", "\n        /// ").Replace("\t", "") + "集合 索引\r\n        ''' </summary>" +
+                              strTableComment.Replace("\n", "\n        ''' ").Replace("\t", "") + "集合 索引\r\n        ''' </summary>" +
                               "\r\n        Public Default Property Item(ByVal index As Integer) As " + strEntityTableName + "\r\n            " +
                               "Get " +
                               "\r\n                Return DirectCast(Me.List(index), " + strEntityTableName + ") \r\n            " +
