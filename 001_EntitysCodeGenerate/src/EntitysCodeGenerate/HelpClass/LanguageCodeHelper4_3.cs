@@ -151,9 +151,9 @@ namespace EntitysCodeGenerate.HelpClass
                 // DefaultProperty("User┋TUserInfo"), so the original table name can be recovered
                 // from the generated class.
                 strDefaultProperty = ", DefaultProperty(\"" + strEntityTableName + "" + p_chrEntityColumnSplit + "" + strDescriptionEntityName + "\")";
-                // Appended with its own leading comma, so the class attribute list stays well
-                // formed whether or not the caller passed primary key fields; the key constructor
-                // below receives this extended list too.
+                // Appended with its own leading comma after the caller's Description("Primary:...")
+                // entry, which every caller passes even for a table without keys; the key
+                // constructor below receives this extended list too.
                 strClassPrimaryFields += strDefaultProperty;
                 // From here on the decorated name is used for the class name and constructors; the
                 // raw name survives only inside the DefaultProperty text.
@@ -282,9 +282,9 @@ namespace EntitysCodeGenerate.HelpClass
                 {
                     strAPartial = "Partial ";
                 }
-                // The placeholder is filled with "///" continuation markers even in VB output, so
-                // a multi-line table comment in the template carries C# style markers.
-                strHeaderString = strCustomCodeCommentHeader.Replace("<%EntityComment%>", "实体 " + strTableComment.Replace("\n", "\n    /// ").Replace("\t", ""))
+                // The placeholder is filled with "'''" continuation markers in VB output, so
+                // a multi-line table comment in the template stays a VB comment.
+                strHeaderString = strCustomCodeCommentHeader.Replace("<%EntityComment%>", "实体 " + strTableComment.Replace("\n", "\n    ''' ").Replace("\t", ""))
                     + "\r\n'此代码由 " + p_strECGChineseName + "(EntitysCodeGenerate " + p_strECGVersion + ")自动生成。\r\n" +
                     "\r\n" +
                     "Imports System" + "\r\n" +
@@ -600,7 +600,7 @@ namespace EntitysCodeGenerate.HelpClass
                     }
                 }
                 strPublicContent = ("        ''' <summary>" + "\r\n" +
-                    "        ''' " + strAIsPrimary + strColComments.Replace("\n", "\n        /// ") + "\r\n" +
+                    "        ''' " + strAIsPrimary + strColComments.Replace("\n", "\n        ''' ") + "\r\n" +
                     "        ''' </summary>" + strAttributePublic + GetImpAttributeEntityColumn() + "\r\n" +
                     "        Public Property  " + strColName + "() As " + GetCSharpTypeFromDbType(strColType) + "\r\n" +
                     "            Set(ByVal value As " + GetCSharpTypeFromDbType(strColType) + ")" + "\r\n" +
@@ -675,7 +675,7 @@ namespace EntitysCodeGenerate.HelpClass
                 strAEntitys =
                     "\r\n\r\n    ''' <summary>" +
                     "\r\n" +
-                    "    ''' " + strTableComment.Replace("\n", "\n    /// ").Replace("\t", "") + "实体集" +
+                    "    ''' " + strTableComment.Replace("\n", "\n    ''' ").Replace("\t", "") + "实体集" +
                     "\r\n" +
                     "    ''' </summary>" +
                     "\r\n" +
@@ -689,7 +689,7 @@ namespace EntitysCodeGenerate.HelpClass
                     "\r\n" +
                     "        ''' <summary>" +
                     "\r\n" +
-                    "        ''' " + strTableComment.Replace("\n", "\n    /// ").Replace("\t", "") + "实体集" +
+                    "        ''' " + strTableComment.Replace("\n", "\n    ''' ").Replace("\t", "") + "实体集" +
                     "\r\n" +
                     "        ''' </summary>" +
                     "\r\n" +
@@ -704,7 +704,7 @@ namespace EntitysCodeGenerate.HelpClass
                     "\r\n" +
                     "        ''' <summary>" +
                     "\r\n" +
-                    "        ''' " + strTableComment.Replace("\n", "\n        /// ").Replace("\t", "") + "集合 增加方法" +
+                    "        ''' " + strTableComment.Replace("\n", "\n        ''' ").Replace("\t", "") + "集合 增加方法" +
                     "\r\n" +
                     "        ''' </summary>" +
                     "\r\n" +
@@ -716,7 +716,7 @@ namespace EntitysCodeGenerate.HelpClass
                     "\r\n" +
                     "        ''' <summary>" +
                     "\r\n" +
-                    "        ''' " + strTableComment.Replace("\n", "\n        /// ").Replace("\t", "") + "集合 索引" +
+                    "        ''' " + strTableComment.Replace("\n", "\n        ''' ").Replace("\t", "") + "集合 索引" +
                     "\r\n" +
                     "        ''' </summary>" +
                     "\r\n" +
