@@ -249,7 +249,7 @@ namespace " + strNamespace + @"
             if (p_languageType == LanguageType.VB)
             {
                 if (p_blnPartial) { strPartial = "Partial "; }
-                strFileHeaderDefinition = strCustomCodeCommentHeader.Replace("<%EntityComment%>", "实体 " + strTableComment.Replace("\n", "\n    /// ").Replace("\t", "")) + @"
+                strFileHeaderDefinition = strCustomCodeCommentHeader.Replace("<%EntityComment%>", "实体 " + strTableComment.Replace("\n", "\n    ''' ").Replace("\t", "")) + @"
 '此代码由 " + p_strECGChineseName + "(EntitysCodeGenerate " + p_strECGVersion + @")自动生成。
 
 Imports System
