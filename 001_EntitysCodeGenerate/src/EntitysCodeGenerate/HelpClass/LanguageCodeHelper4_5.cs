@@ -219,8 +219,8 @@ namespace EntitysCodeGenerate.HelpClass
                 }
                 // The custom header template must contain the <%EntityComment%> placeholder for
                 // the table comment to appear in it. In the VB branch, continuation lines of that
-                // comment get C#-style "///" markers, unlike the rest of the VB output.
-                strHeader = p_strCustomCodeCommentHeader.Replace("<%EntityComment%>", "实体 " + p_strTableComment.Replace("\n", "\n    /// ").Replace("\t", ""))
+                // comment get VB-style "'''" markers, like the rest of the VB output.
+                strHeader = p_strCustomCodeCommentHeader.Replace("<%EntityComment%>", "实体 " + p_strTableComment.Replace("\n", "\n    ''' ").Replace("\t", ""))
                     + "\r\n'此代码由 " + this.p_strECGChineseName + "(EntitysCodeGenerate " + this.p_strECGVersion
                     + ")自动生成。\r\n\r\nImports System\r\nImports System.Collections\r\nImports System.Collections.Specialized\r\nImports System.ComponentModel"
                     + GetORMapUsing() + GetImpNamespace()
