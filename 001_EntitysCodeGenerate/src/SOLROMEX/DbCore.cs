@@ -25,8 +25,7 @@ namespace SOLROMEX
         internal bool blnTransactionCreated = false;//是否事务开始创建
         /// <summary>
         /// Records the name of every parameter that CreateParameter built with DbType.Guid.
-        /// Hashtable.Add throws ArgumentException on a duplicate key, so one DbCore instance can
-        /// create a Guid parameter under a given name only once.
+        /// A name that is created again simply keeps its single entry.
         /// </summary>
         private Hashtable guidParameters = new Hashtable();//guid参数表
         #endregion 变量定义
@@ -44,9 +43,9 @@ namespace SOLROMEX
 
             // This single command is shared by every method that takes no OracleCommand argument.
             // CommandText, CommandType, Transaction and Parameters keep their values from one call
-            // to the next. For example, ExecuteScalar(string) does not set CommandType, so it runs
-            // with whatever type the previous call left. Parameters added by AddInParameter,
-            // AddOutParameter or AddCommandParameters also stay on comm until they are removed.
+            // to the next, so every Execute method sets CommandText and CommandType itself.
+            // Parameters added by AddInParameter or AddOutParameter stay on comm until they are
+            // removed; a parameter array passed to a method is removed from comm after the call.
             comm = conn.CreateCommand();
             // A new instance starts outside any transaction.
             blnTransactionCreated = false;
@@ -148,7 +147,7 @@ namespace SOLROMEX
             string strSql = "SELECT " + strSeqName + ".NEXTVAL FROM dual";
             try
             {
-                // This runs on the shared command, so it uses the CommandType and any parameters
+                // This runs on the shared command as Text, so it uses any parameters
                 // left there by an earlier call.
                 return Convert.ToInt64(this.ExecuteScalar(strSql));
             }
@@ -229,7 +228,7 @@ namespace SOLROMEX
         [Description("判断记录是否存在，返回true存在，false不存在")]
         public bool Exists(string strSql, params OracleParameter[] cmdParms)
         {
-            // The parameters are added to the shared command and stay there after this call.
+            // The parameters are added to the shared command and removed again after this call.
             object obj = this.ExecuteScalar(strSql, cmdParms);
             // ExecuteScalar returns null only when the query produces no rows. A row whose first
             // column is NULL comes back as DBNull, and that still counts as existing.
@@ -255,9 +254,9 @@ namespace SOLROMEX
         [Description("不使用Commond新实例直接用DbCore执行的方法，执行不带参数的返回单个结果值(第一行第一列的值)")]
         public object ExecuteScalar(string strSqlSelect)
         {
-            // CommandType is not set here, so it keeps its last value. That value is Text for a
-            // new command, but it becomes StoredProcedure after an ExecuteStoredProcedure call.
+            // CommandType is always set to Text here, whatever an earlier call left on comm.
             comm.CommandText = strSqlSelect;
+            comm.CommandType = CommandType.Text;
             // comm.Transaction is assigned only while a transaction is open, and it is not reset
             // when the flag becomes false.
             if (blnTransactionCreated)
@@ -310,14 +309,22 @@ namespace SOLROMEX
             // The text is set before the parameters are added, and each value is bound by name
             // when the command runs.
             comm.CommandText = strSql;
+            comm.CommandType = CommandType.Text;
             if (blnTransactionCreated)
             {
                 comm.Transaction = tx;
             }
             // A null array adds nothing. The passed parameters are appended to whatever
-            // comm.Parameters already holds.
+            // comm.Parameters already holds, and removed again once the statement has run.
             AddCommandParameters(comm, parameterValues);
-            return comm.ExecuteScalar();
+            try
+            {
+                return comm.ExecuteScalar();
+            }
+            finally
+            {
+                RemoveCommandParameters(comm, parameterValues);
+            }
         }
         /// <summary>
         /// 不使用Commond新实例直接用DbCore执行的方法，根据命令类型和带参数的命令文本，执行一个命令并返回第一行第一列的值。)
@@ -342,7 +349,14 @@ namespace SOLROMEX
             comm.CommandText = strSql;
             comm.CommandType = commandType;
             AddCommandParameters(comm, parameterValues);
-            return comm.ExecuteScalar();
+            try
+            {
+                return comm.ExecuteScalar();
+            }
+            finally
+            {
+                RemoveCommandParameters(comm, parameterValues);
+            }
         }
         /// <summary>
         /// 不使用Commond新实例直接用DbCore执行的方法，执行不带参数语句返回只读向前的数据结果集，性能比较快)
@@ -362,7 +376,7 @@ namespace SOLROMEX
                     comm.Transaction = tx;
                 }
                 comm.CommandText = strSqlSelect;
-                // CommandType is not set here, so it is inherited from the previous call on comm.
+                comm.CommandType = CommandType.Text;
                 return comm.ExecuteReader();
             }
             catch (Exception ex)
@@ -412,13 +426,21 @@ namespace SOLROMEX
             // The returned reader is open. The caller must close it, and closing it does not close
             // the connection.
             comm.CommandText = strSql;
+            comm.CommandType = CommandType.Text;
             if (blnTransactionCreated)
             {
                 comm.Transaction = tx;
             }
-            // The parameters remain on comm after the reader is returned.
+            // The parameters are removed from comm again before the reader is returned.
             AddCommandParameters(comm, parameterValues);
-            return comm.ExecuteReader();
+            try
+            {
+                return comm.ExecuteReader();
+            }
+            finally
+            {
+                RemoveCommandParameters(comm, parameterValues);
+            }
         }
         /// <summary>
         /// 不使用Commond新实例直接用DbCore执行的方法，根据命令类型和带参数的命令文本，执行一个命令并返回只读向前的数据结果集，性能比较快)
@@ -443,7 +465,14 @@ namespace SOLROMEX
             comm.CommandText = strSql;
             comm.CommandType = commandType;
             AddCommandParameters(comm, parameterValues);
-            return comm.ExecuteReader();
+            try
+            {
+                return comm.ExecuteReader();
+            }
+            finally
+            {
+                RemoveCommandParameters(comm, parameterValues);
+            }
         }
         /// <summary>
         /// 不使用Commond新实例直接用DbCore执行的方法,根据命令文本和命令文本执行一个查询，并返回一个DataSet结果集。
@@ -463,8 +492,7 @@ namespace SOLROMEX
                     comm.Transaction = tx;
                 }
                 comm.CommandText = strSql;
-                // CommandType is forced to Text here. Unlike the reader and scalar overloads, it
-                // is not inherited from the previous call.
+                // CommandType is forced to Text here, so it is not inherited from the previous call.
                 comm.CommandType = CommandType.Text;
                 OracleDataAdapter adapter = new OracleDataAdapter(comm);
                 DataSet ds = new DataSet();
@@ -496,7 +524,7 @@ namespace SOLROMEX
                 }
                 comm.CommandText = strSql;
                 comm.CommandType = CommandType.Text;
-                // The parameters are appended to comm and stay there for later calls.
+                // The parameters are appended to comm and removed again after the call.
                 AddCommandParameters(comm, parameterValues);
                 OracleDataAdapter adapter = new OracleDataAdapter(comm);
                 DataSet ds = new DataSet();
@@ -506,6 +534,10 @@ namespace SOLROMEX
             catch (Exception ex)
             {
                 throw ex;
+            }
+            finally
+            {
+                RemoveCommandParameters(comm, parameterValues);
             }
         }
         /// <summary>
@@ -578,6 +610,10 @@ namespace SOLROMEX
             {
                 throw ex;
             }
+            finally
+            {
+                RemoveCommandParameters(comm, parameterValues);
+            }
         }
         /// <summary>
         /// 不使用Commond新实例直接用DbCore执行的方法,执行不带参数返回受影响的行数，默认SQL文本命令
@@ -588,7 +624,6 @@ namespace SOLROMEX
         [Description("不使用Commond新实例直接用DbCore执行的方法,执行不带参数返回受影响的行数，默认SQL文本命令")]
         public int ExecuteNonQuery(string strSql)
         {
-            // CommandType is not set here, so it carries over from the previous call on comm.
             try
             {
                 if (blnTransactionCreated)
@@ -596,6 +631,7 @@ namespace SOLROMEX
                     comm.Transaction = tx;
                 }
                 comm.CommandText = strSql;
+                comm.CommandType = CommandType.Text;
                 // This returns the number of rows affected by DML. Some statement kinds, such as
                 // DDL, may not report a row count.
                 return comm.ExecuteNonQuery();
@@ -622,13 +658,18 @@ namespace SOLROMEX
                     comm.Transaction = tx;
                 }
                 comm.CommandText = strSql;
-                // The parameters are appended to comm and stay there after the call.
+                comm.CommandType = CommandType.Text;
+                // The parameters are appended to comm and removed again after the call.
                 AddCommandParameters(comm, parameterValues);
                 return comm.ExecuteNonQuery();
             }
             catch (Exception ex)
             {
                 throw ex;
+            }
+            finally
+            {
+                RemoveCommandParameters(comm, parameterValues);
             }
         }
         /// <summary>
@@ -692,6 +733,10 @@ namespace SOLROMEX
             {
                 throw ex;
             }
+            finally
+            {
+                RemoveCommandParameters(comm, parameterValues);
+            }
         }
 
         #region 存储过程和参数添加的方法默认的地方是DataBase.DAAB一致，当前的实现是基本的功能实现
@@ -752,6 +797,10 @@ namespace SOLROMEX
             catch (Exception ex)
             {
                 throw ex;
+            }
+            finally
+            {
+                RemoveCommandParameters(comm, parameterValues);
             }
         }
         #endregion 存储过程方法
@@ -1768,7 +1817,7 @@ namespace SOLROMEX
             string sourceColumn, DataRowVersion sourceVersion, object value)
         {
             // The size is 0 and nullable is false. A DbType.Guid here is recorded in
-            // guidParameters, so the same name can be used only once per DbCore instance.
+            // guidParameters.
             command.Parameters.Add(CreateParameter(command, name, dbType,
                 0, direction, false, 0, 0, sourceColumn, sourceVersion, value));
         }
@@ -1803,9 +1852,8 @@ namespace SOLROMEX
             switch (dbType)
             {
                 case DbType.Guid:
-                    // Adding the same parameter name twice throws ArgumentException here, before
-                    // the parameter is returned.
-                    guidParameters.Add(parameter.ParameterName, "System.Guid");
+                    // The same parameter name may be recorded more than once; it keeps one entry.
+                    guidParameters[parameter.ParameterName] = "System.Guid";
                     // Guids are stored as Oracle RAW. The byte array from ToByteArray is 16 bytes
                     // long, which is why Size is set to 16.
                     parameter.OracleType = OracleType.Raw;
@@ -1849,6 +1897,25 @@ namespace SOLROMEX
                     cmd.Parameters.Add(parameter);
                 }
 
+            }
+        }
+        /// <summary>
+        /// 从命令中移除先前加入的参数
+        /// </summary>
+        /// <param name="cmd"></param>
+        /// <param name="cmdParms"></param>
+        private void RemoveCommandParameters(OracleCommand cmd, OracleParameter[] cmdParms)
+        {
+            // A null array removes nothing. Parameters that were never added are skipped.
+            if (cmdParms != null)
+            {
+                foreach (OracleParameter parameter in cmdParms)
+                {
+                    if (cmd.Parameters.Contains(parameter))
+                    {
+                        cmd.Parameters.Remove(parameter);
+                    }
+                }
             }
         }
         #endregion AddParameter为command增加参数
