@@ -25,6 +25,17 @@ namespace Tests.SQLiteEntity
         [DataObjectField(false)] public string NAME { get { return _name; } set { _name = value; } }
         [DataObjectField(false)] public decimal AMOUNT { get { return _amount; } set { _amount = value; } }
     }
+
+    // A numeric column the generator writes as a nullable ("带?") field.
+    [Serializable]
+    [Description("Primary:ID")]
+    public class T_SCORE : BaseEntity
+    {
+        private int _id = int.MinValue;
+        private int? _score;
+        [DataObjectField(true)] public int ID { get { return _id; } set { _id = value; } }
+        [DataObjectField(false)] public int? SCORE { get { return _score; } set { _score = value; } }
+    }
 }
 
 namespace Tests.MySqlEntity

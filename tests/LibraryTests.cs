@@ -113,6 +113,38 @@ namespace Tests
             Assert.Equal("b", table.Rows[0]["NAME"]);
         }
 
+        // Save on the caller's connection sees the row its own open transaction inserted.
+        [Fact]
+        public void SaveTwiceInOneTransactionUpdatesTheRow()
+        {
+            File.Delete(SQLiteFile);
+            CreateTable(DatabaseType.SQLite, SQLiteEntity.BaseEntity.GetConnectionString());
+            DbCore dbCore = new DbCore(DatabaseType.SQLite, SQLiteEntity.BaseEntity.GetConnectionString());
+            dbCore.Open();
+            dbCore.BeginTransaction();
+            SQLiteEntity.T_USER user = new SQLiteEntity.T_USER { ID = 4, NAME = "a" };
+            Assert.Equal(1, new ORMap<SQLiteEntity.BaseEntity>(user).Save(dbCore));
+            user.NAME = "b";
+            Assert.Equal(1, new ORMap<SQLiteEntity.BaseEntity>(user).Save(dbCore));
+            dbCore.CommitTransaction();
+            Assert.Equal("b", dbCore.ExecuteScalar("SELECT NAME FROM T_USER WHERE ID = 4"));
+            dbCore.Close();
+        }
+
+        [Fact]
+        public void GetEntityFillsNullableFields()
+        {
+            File.Delete(SQLiteFile);
+            DbCore dbCore = new DbCore(DatabaseType.SQLite, SQLiteEntity.BaseEntity.GetConnectionString());
+            dbCore.Open();
+            dbCore.ExecuteNonQuery("CREATE TABLE T_SCORE (ID int PRIMARY KEY, SCORE int)");
+            dbCore.ExecuteNonQuery("INSERT INTO T_SCORE VALUES (1, 5)");
+            dbCore.Close();
+            SQLiteEntity.T_SCORE score = new SQLiteEntity.T_SCORE { ID = 1 };
+            new ORMap<SQLiteEntity.BaseEntity>(score, score).GetEntity();
+            Assert.Equal(5, score.SCORE);
+        }
+
         [Fact]
         public void ParameterTokensAndPositionalRewrite()
         {
@@ -145,6 +177,16 @@ namespace Tests
             new ORMap<SQLiteEntity.BaseEntity>(back, back).FromJSON(json);
             Assert.Equal("O'Brien, Pat", back.NAME);
             Assert.Equal(3, back.ID);
+        }
+
+        [Fact]
+        public void XmlRoundTripKeepsMarkupCharacters()
+        {
+            SQLiteEntity.T_USER user = new SQLiteEntity.T_USER { ID = 3, NAME = "Tom & <Jerry>" };
+            string xml = new ORMap<SQLiteEntity.BaseEntity>(user).ToXml(System.Xml.Formatting.None);
+            SQLiteEntity.T_USER back = new SQLiteEntity.T_USER();
+            new ORMap<SQLiteEntity.BaseEntity>(back, back).FromXml(xml);
+            Assert.Equal("Tom & <Jerry>", back.NAME);
         }
     }
 }

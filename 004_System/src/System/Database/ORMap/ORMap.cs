@@ -971,9 +971,9 @@ namespace System.Database.ORMap
         /// <returns>影响的行数</returns>
         public int Save(DbCore dbCore)
         {
-            // Existence is checked on a separate, self-managed connection, so rows the caller's
-            // transaction has not yet committed may not be visible.
-            bool flag = IsExitByEntityKey();
+            // Existence is checked on the caller's connection, so rows the caller's transaction
+            // has not yet committed are visible.
+            bool flag = IsExitByEntityKey(dbCore);
 
             int retVal = -1;
 
@@ -998,7 +998,7 @@ namespace System.Database.ORMap
         /// <returns>影响的行数</returns>
         public int SaveAll(DbCore dbCore)
         {
-            bool flag = IsExitByEntityKey();
+            bool flag = IsExitByEntityKey(dbCore);
 
             int retVal = -1;
 
@@ -1021,7 +1021,7 @@ namespace System.Database.ORMap
         /// <returns>影响的行数</returns>
         public int SaveEx(DbCore dbCore)
         {
-            bool flag = IsExitByEntityKey();
+            bool flag = IsExitByEntityKey(dbCore);
 
             int retVal = -1;
 
@@ -2116,8 +2116,8 @@ namespace System.Database.ORMap
             int hashCount = hash.Count;
             ArrayList al = new ArrayList();
             string[] columns = GetColumnsName();
-            // ParseEntityColumn runs before matching, so the later lookups by column name index
-            // the original hash. A key that the parse rewrote will therefore find no value.
+            // ParseEntityColumn rewrites the caller's hash in place before matching, so the later
+            // lookups by column name find the rewritten keys.
             hash = Common.ParseEntityColumn(hash);
             foreach (DictionaryEntry variable in hash)
             {
@@ -2664,6 +2664,21 @@ namespace System.Database.ORMap
             bool flag = IsExist(strTableName, arrColumn, arrColumnCSharpType, objColumnValue);
             return flag;
         }
+
+        /// <summary>
+        /// 检测实体主键对应的记录是否已经存在，使用调用者的连接
+        /// </summary>
+        private bool IsExitByEntityKey(DbCore dbCore)
+        {
+            string[] arrColumn = GetEntityPrimaryField();
+            object[] objColumnValue = GetEntityFieldValue(arrColumn);
+            Operation[] arrOperate = new Operation[arrColumn.Length];
+            for (int i = 0; i < arrColumn.Length; i++)
+            {
+                arrOperate[i] = Operation.Eq;
+            }
+            return GetDataTable(dbCore, arrColumn, arrOperate, objColumnValue, new string[] { }, new OrderDirection[] { }).Rows.Count > 0;
+        }
         #endregion
 
         /// <summary>
@@ -2730,7 +2745,7 @@ namespace System.Database.ORMap
                                         // library types. A type it cannot resolve yields null,
                                         // ChangeType throws, and the column is skipped by the
                                         // catch below.
-                                        myFieldInfo.SetValue(_entity1, Convert.ChangeType(dataReader[arrAllColumn[i]], System.Type.GetType(myFieldInfo.FieldType.FullName)));
+                                        myFieldInfo.SetValue(_entity1, Convert.ChangeType(dataReader[arrAllColumn[i]], Nullable.GetUnderlyingType(myFieldInfo.FieldType) ?? System.Type.GetType(myFieldInfo.FieldType.FullName)));
                                     }
                                 }
                             }
@@ -2828,7 +2843,7 @@ namespace System.Database.ORMap
                                     }
                                     else
                                     {
-                                        myFieldInfo.SetValue(_entity1, Convert.ChangeType(dataReader[arrAllColumn[i]], System.Type.GetType(myFieldInfo.FieldType.FullName)));
+                                        myFieldInfo.SetValue(_entity1, Convert.ChangeType(dataReader[arrAllColumn[i]], Nullable.GetUnderlyingType(myFieldInfo.FieldType) ?? System.Type.GetType(myFieldInfo.FieldType.FullName)));
                                     }
                                 }
                             }
@@ -2930,8 +2945,8 @@ namespace System.Database.ORMap
         {
             DbCore dbCore = DbHelper.GetNewDbCore(this.CurrentDatabaseType, this.CurrentConnectionString, _namespace);
             string strSqlBefore = "UPDATE " + strTableName + " SET ";
-            // Every name in arrColumn appears in the SET text, even when it is also a key.
-            string strSqlColumns = ConstructSetColumn(arrColumn, dbCore);
+            // Names in arrColumn that are also keys are left out of the SET text.
+            string strSqlColumns = ConstructSetColumn(arrColumn, arrPrimaryKey, dbCore);
             //CSharpType 直接传入的内涵中假定了要么用户自己在外部调整默认值及 null 值，要么采用 默认 的 ORMAP 事先预定好的
 
             string strWhereCondition = Common.ConstructWhereCondition(ref arrPrimaryKey, dbCore);
@@ -2968,8 +2983,8 @@ namespace System.Database.ORMap
                 bool flag = false;
                 for (int j = 0; j < arrPrimaryKey.Length; j++)
                 {
-                    // Columns that are also keys get no SET parameter here. Their value comes from
-                    // the key parameter added below under the same name.
+                    // Columns that are also keys get no SET parameter here, as they are left out
+                    // of the SET text.
                     if (arrColumn[i] == arrPrimaryKey[j])
                     {
                         flag = true;
@@ -3678,9 +3693,8 @@ namespace System.Database.ORMap
             for (int i = 0; i < xdoc.ChildNodes[0].ChildNodes.Count; i++)
             {
                 arrField = xdoc.ChildNodes[0].ChildNodes[i].Name;
-                // InnerXml keeps the markup as it is, so escaped characters stay escaped in the
-                // value (&amp; remains &amp;).
-                arrValue = xdoc.ChildNodes[0].ChildNodes[i].InnerXml;
+                // InnerText gives the unescaped text, so &amp; becomes &.
+                arrValue = xdoc.ChildNodes[0].ChildNodes[i].InnerText;
                 try
                 {
                     System.Reflection.FieldInfo myFieldInfo = myType.GetField(Common.GetFormatEntityPrivateField(arrField), (System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance));
@@ -3699,7 +3713,7 @@ namespace System.Database.ORMap
                         }
                         else
                         {
-                            myFieldInfo.SetValue(_entity1, Convert.ChangeType(arrValue, System.Type.GetType(myFieldInfo.FieldType.FullName)));
+                            myFieldInfo.SetValue(_entity1, Convert.ChangeType(arrValue, Nullable.GetUnderlyingType(myFieldInfo.FieldType) ?? System.Type.GetType(myFieldInfo.FieldType.FullName)));
                         }
                     }
                 }
@@ -3787,7 +3801,7 @@ namespace System.Database.ORMap
                         }
                         else
                         {
-                            myFieldInfo.SetValue(_entity1, Convert.ChangeType(arrValue, System.Type.GetType(myFieldInfo.FieldType.FullName)));
+                            myFieldInfo.SetValue(_entity1, Convert.ChangeType(arrValue, Nullable.GetUnderlyingType(myFieldInfo.FieldType) ?? System.Type.GetType(myFieldInfo.FieldType.FullName)));
                         }
                     }
                 }
@@ -3882,7 +3896,7 @@ namespace System.Database.ORMap
                         }
                         else
                         {
-                            myFieldInfo.SetValue(_entity1, Convert.ChangeType(arrValue, System.Type.GetType(myFieldInfo.FieldType.FullName)));
+                            myFieldInfo.SetValue(_entity1, Convert.ChangeType(arrValue, Nullable.GetUnderlyingType(myFieldInfo.FieldType) ?? System.Type.GetType(myFieldInfo.FieldType.FullName)));
                         }
                     }
                 }
@@ -3928,7 +3942,7 @@ namespace System.Database.ORMap
                         }
                         else
                         {
-                            myFieldInfo.SetValue(_entity1, Convert.ChangeType(arrValue, System.Type.GetType(myFieldInfo.FieldType.FullName)));
+                            myFieldInfo.SetValue(_entity1, Convert.ChangeType(arrValue, Nullable.GetUnderlyingType(myFieldInfo.FieldType) ?? System.Type.GetType(myFieldInfo.FieldType.FullName)));
                         }
                     }
                 }
