@@ -500,7 +500,7 @@ namespace EntitysCodeGenerate
                 }
                 // numeric is compared case-insensitively here, while the Oracle NUMBER check above
                 // is case-sensitive.
-                if (p_dbType == DataBaseType.SqlServer && strColType.ToLower() == "numeric" && drCol["data_scale"] != null && drCol["data_scale"].ToString().Trim() != "" && Convert.ToInt32(drCol["data_scale"].ToString()) >= 0)
+                if ((p_dbType == DataBaseType.SqlServer || p_dbType == DataBaseType.SqlServer2005_2008) && strColType.ToLower() == "numeric" && drCol["data_scale"] != null && drCol["data_scale"].ToString().Trim() != "" && Convert.ToInt32(drCol["data_scale"].ToString()) >= 0)
                 {
                     strColType = strColType + "_" + drCol["data_scale"].ToString();
                 }

@@ -429,7 +429,7 @@ namespace EntitysCodeGenerate
                 }
 
                 //特别处理NUMERIC类型
-                if (p_dbType == DataBaseType.SqlServer && strColDbType.ToLower() == "numeric")
+                if ((p_dbType == DataBaseType.SqlServer || p_dbType == DataBaseType.SqlServer2005_2008) && strColDbType.ToLower() == "numeric")
                 {
                     if (selectDr["data_scale"] != null && (selectDr["data_scale"].ToString()).Trim() != string.Empty && Convert.ToInt32(selectDr["data_scale"].ToString()) >= 0)
                     {

@@ -775,7 +775,7 @@ namespace EntitysCodeGenerate
                 {
                     tableColumnType = tableColumnType + "_" + columnsRow["data_scale"].ToString();
                 }
-                if (DataBaseType.SqlServer == p_dbType && tableColumnType.ToLower() == "numeric" && columnsRow["data_scale"] != null && columnsRow["data_scale"].ToString().Trim() != "" && Convert.ToInt32(columnsRow["data_scale"].ToString()) >= 0)
+                if ((DataBaseType.SqlServer == p_dbType || DataBaseType.SqlServer2005_2008 == p_dbType) && tableColumnType.ToLower() == "numeric" && columnsRow["data_scale"] != null && columnsRow["data_scale"].ToString().Trim() != "" && Convert.ToInt32(columnsRow["data_scale"].ToString()) >= 0)
                 {
                     tableColumnType = tableColumnType + "_" + columnsRow["data_scale"].ToString();
                 }

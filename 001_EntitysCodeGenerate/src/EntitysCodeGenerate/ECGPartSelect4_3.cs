@@ -607,7 +607,7 @@ namespace EntitysCodeGenerate
                 }
                 // The match on numeric ignores case, but the suffix keeps the original spelling.
                 // For example, "NUMERIC" with scale 2 becomes "NUMERIC_2".
-                if (this.p_dbType == DataBaseType.SqlServer && strColumnType.ToLower() == "numeric"
+                if ((this.p_dbType == DataBaseType.SqlServer || this.p_dbType == DataBaseType.SqlServer2005_2008) && strColumnType.ToLower() == "numeric"
                     && drCol["data_scale"] != null && (drCol["data_scale"].ToString().Trim() != "") 
                     && (Convert.ToInt32(drCol["data_scale"].ToString()) >= 0))
                 {

@@ -789,7 +789,7 @@ namespace EntitysCodeGenerate
                 {
                     strColType = strColType + "_" + dr["data_scale"].ToString();
                 }
-                if ((p_dbType == DataBaseType.SqlServer)
+                if ((p_dbType == DataBaseType.SqlServer || p_dbType == DataBaseType.SqlServer2005_2008)
                     && (strColType.ToLower() == "numeric")
                     && dr["data_scale"] != null && dr["data_scale"].ToString().Trim() != "" && Convert.ToInt32(dr["data_scale"].ToString()) >= 0)
                 {

@@ -616,7 +616,7 @@ namespace EntitysCodeGenerate
                 }
                 // For SQL Server the numeric test ignores case but keeps the original spelling, so
                 // "numeric" with scale 2 becomes "numeric_2".
-                if (p_dbType == DataBaseType.SqlServer)
+                if (p_dbType == DataBaseType.SqlServer || p_dbType == DataBaseType.SqlServer2005_2008)
                 {
                     if (colType.ToLower() == "numeric" && dr["data_scale"] != null && dr["data_scale"].ToString().Trim() != "" && Convert.ToInt32(dr["data_scale"].ToString()) >= 0)
                     {

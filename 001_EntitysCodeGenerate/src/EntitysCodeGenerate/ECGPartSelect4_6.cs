@@ -419,7 +419,7 @@ namespace EntitysCodeGenerate
                     strColType = strColType + "_" + drTmp["data_scale"].ToString();
                 }
                 // The match on numeric ignores case, so NUMERIC with scale 0 becomes NUMERIC_0.
-                if (p_dbType == DataBaseType.SqlServer && strColType.ToLower() == "numeric" && drTmp["data_scale"] != null && drTmp["data_scale"].ToString().Trim() != "" && Convert.ToInt32(drTmp["data_scale"].ToString()) >= 0)
+                if ((p_dbType == DataBaseType.SqlServer || p_dbType == DataBaseType.SqlServer2005_2008) && strColType.ToLower() == "numeric" && drTmp["data_scale"] != null && drTmp["data_scale"].ToString().Trim() != "" && Convert.ToInt32(drTmp["data_scale"].ToString()) >= 0)
                 {
                     strColType = strColType + "_" + drTmp["data_scale"].ToString();
                 }

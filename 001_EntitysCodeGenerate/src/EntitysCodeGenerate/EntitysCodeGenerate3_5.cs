@@ -223,7 +223,7 @@ namespace EntitysCodeGenerate {
                             strDataType=strDataType+"_"+drCol["data_scale"].ToString();
                         }
                         //数据类型：专为SqlServer数据类型是numeric加精度加小数点设计
-                        if(dbType==SelreVik.HelpClass.DataBaseType.SqlServer&&strDataType.ToLower()=="numeric"&&drCol["data_scale"]!=null&&drCol["data_scale"].ToString().Trim()!=""&&Convert.ToInt32(drCol["data_scale"].ToString())>=0) {
+                        if((dbType==SelreVik.HelpClass.DataBaseType.SqlServer||dbType==SelreVik.HelpClass.DataBaseType.SqlServer2005_2008)&&strDataType.ToLower()=="numeric"&&drCol["data_scale"]!=null&&drCol["data_scale"].ToString().Trim()!=""&&Convert.ToInt32(drCol["data_scale"].ToString())>=0) {
                             strDataType=strDataType+"_"+drCol["data_scale"].ToString();
                         }
                         //数据类型：专为OleDb数据类型//加精度加小数点设计
@@ -395,7 +395,7 @@ namespace EntitysCodeGenerate {
                         strDataType=strDataType+"_"+drCol["data_scale"].ToString();
                     }
                     //数据类型：专为SqlServer数据类型是numeric加精度加小数点设计
-                    if(dbType==SelreVik.HelpClass.DataBaseType.SqlServer&&strDataType.ToLower()=="numeric"&&drCol["data_scale"]!=null&&drCol["data_scale"].ToString().Trim()!=""&&Convert.ToInt32(drCol["data_scale"].ToString())>=0) {
+                    if((dbType==SelreVik.HelpClass.DataBaseType.SqlServer||dbType==SelreVik.HelpClass.DataBaseType.SqlServer2005_2008)&&strDataType.ToLower()=="numeric"&&drCol["data_scale"]!=null&&drCol["data_scale"].ToString().Trim()!=""&&Convert.ToInt32(drCol["data_scale"].ToString())>=0) {
                         strDataType=strDataType+"_"+drCol["data_scale"].ToString();
                     }
                     //数据类型：专为OleDb数据类型//加精度加小数点设计

@@ -2491,11 +2491,11 @@ namespace EntitysCodeGenerate
                         {
                             strTableColumnDbType += "_" + row["data_scale"].ToString();//为了得到含小数位数的数字类型导出给VB及C#类型转换
                         }
-                        // Only the SqlServer2000 choice (DataBaseType.SqlServer) gets the suffix,
-                        // and SqlServer2005_2008 numeric columns stay as returned. The test
+                        // Both the SqlServer2000 choice (DataBaseType.SqlServer) and
+                        // SqlServer2005_2008 get the suffix. The test
                         // ignores case, but the suffix is added to the type as returned, so
                         // numeric with scale 3 becomes numeric_3.
-                        if (dbType == DataBaseType.SqlServer && strTableColumnDbType.ToLower() == "numeric" && row["data_scale"] != null && row["data_scale"].ToString().Trim() != "" && Convert.ToInt32(row["data_scale"].ToString()) >= 0)//判断是否为数字类型且有小数数位(这个地方的数据集只有numeric有data_scale项)
+                        if ((dbType == DataBaseType.SqlServer || dbType == DataBaseType.SqlServer2005_2008) && strTableColumnDbType.ToLower() == "numeric" && row["data_scale"] != null && row["data_scale"].ToString().Trim() != "" && Convert.ToInt32(row["data_scale"].ToString()) >= 0)//判断是否为数字类型且有小数数位(这个地方的数据集只有numeric有data_scale项)
                         {
                             strTableColumnDbType += "_" + row["data_scale"].ToString();//为了得到含小数位数的数字类型
                         }

@@ -292,7 +292,7 @@ namespace EntitysCodeGenerate
 
                         // The match is case-insensitive, but the original casing is kept.
                         // "numeric" with scale 2 becomes "numeric_2".
-                        if (dbType == DataBaseType.SqlServer && strColType.ToLower() == "numeric"
+                        if ((dbType == DataBaseType.SqlServer || dbType == DataBaseType.SqlServer2005_2008) && strColType.ToLower() == "numeric"
                             && dr2["data_scale"] != null && dr2["data_scale"].ToString().Trim() != "" && Convert.ToInt32(dr2["data_scale"].ToString()) >= 0)
                         {
                             strColType = strColType + "_" + dr2["data_scale"].ToString();

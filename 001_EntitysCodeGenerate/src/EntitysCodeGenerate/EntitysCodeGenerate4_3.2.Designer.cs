@@ -234,7 +234,7 @@ namespace EntitysCodeGenerate
                         {
                             strColType = strColType + "_" + tColdr["data_scale"].ToString();
                         }
-                        if (dbType == DataBaseType.SqlServer && strColType.ToLower() == "numeric" && tColdr["data_scale"] != null && tColdr["data_scale"].ToString().Trim() != "" && Convert.ToInt32(tColdr["data_scale"].ToString()) >= 0)
+                        if ((dbType == DataBaseType.SqlServer || dbType == DataBaseType.SqlServer2005_2008) && strColType.ToLower() == "numeric" && tColdr["data_scale"] != null && tColdr["data_scale"].ToString().Trim() != "" && Convert.ToInt32(tColdr["data_scale"].ToString()) >= 0)
                         {
                             strColType = strColType + "_" + tColdr["data_scale"].ToString();
                         }

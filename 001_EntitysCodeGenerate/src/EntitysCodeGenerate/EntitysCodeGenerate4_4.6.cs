@@ -339,7 +339,7 @@ namespace EntitysCodeGenerate
                         }
                         // For SQL Server the suffix is added only to numeric columns, for example
                         // numeric with scale 4 becomes numeric_4.
-                        if (dbType == DataBaseType.SqlServer && strDataType.ToLower() == "numeric" && item["data_scale"] != null && item["data_scale"].ToString().Trim() != "" && Convert.ToInt32(item["data_scale"].ToString()) >= 0)
+                        if ((dbType == DataBaseType.SqlServer || dbType == DataBaseType.SqlServer2005_2008) && strDataType.ToLower() == "numeric" && item["data_scale"] != null && item["data_scale"].ToString().Trim() != "" && Convert.ToInt32(item["data_scale"].ToString()) >= 0)
                         {
                             strDataType += "_" + item["data_scale"].ToString();
                         }

@@ -336,7 +336,7 @@ namespace EntitysCodeGenerate
                         // This is the same scale suffix for SqlServer. The type name is compared
                         // in lower case, so NUMERIC with scale 0 becomes NUMERIC_0, keeping its
                         // original case.
-                        if (dbType == DataBaseType.SqlServer
+                        if ((dbType == DataBaseType.SqlServer || dbType == DataBaseType.SqlServer2005_2008)
                             && strDataType.ToLower() == "numeric"
                             && drtemp["data_scale"] != null && drtemp["data_scale"].ToString().Trim() != ""
                             && Convert.ToInt32(drtemp["data_scale"].ToString()) >= 0
