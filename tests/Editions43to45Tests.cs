@@ -150,6 +150,29 @@ namespace EcgTestPlugin { public class Helper : ECGHelper {
             f.Close();
         }
 
+        // A comment of several lines continues with VB's comment marker in VB output.
+        [Theory]
+        [InlineData("4_3")]
+        [InlineData("4_4")]
+        [InlineData("4_5")]
+        public void VBOutputContinuesMultiLineCommentsAsVBComments(string edition)
+        {
+            Form f = Open(edition);
+            string pdm = Path.Combine(Dir, "lines.pdm"), outDir = Path.Combine(Dir, edition + "_vb");
+            File.WriteAllText(pdm, Pdm.Replace("用户", "用户\n第二行").Replace("名称", "名称\n第二行"));
+            FormDriver.Get<RadioButton>(f, "radLanguageTypeVB").Checked = true;
+            Use(f, "PowerDesigner", pdm, outDir);
+            FormDriver.Get<RadioButton>(f, "radCodeComment").Checked = true;
+            FormDriver.Get<TextBox>(f, "txtAnnex").Text = "''' <%EntityComment%>";
+            FormDriver.Get<CheckBox>(f, "chkEntitys").Checked = true;
+            FormDriver.Click(f, "lbtnGenerateCode_Click");
+            AssertGenerated();
+            string[] lines = Directory.GetFiles(outDir, "*.vb").SelectMany(File.ReadAllLines).ToArray();
+            Assert.Contains(lines, l => l.Contains("第二行"));
+            Assert.DoesNotContain(lines, l => l.TrimStart().StartsWith("//"));
+            f.Close();
+        }
+
         [Theory]
         [InlineData("4_3")]
         [InlineData("4_4")]
