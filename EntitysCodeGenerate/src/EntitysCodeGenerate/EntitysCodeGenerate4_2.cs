@@ -226,8 +226,8 @@ namespace EntitysCodeGenerate
 
         /// <summary>
         /// Loads the table list and hands it, along with every option on the form, to the selection
-        /// dialog, which does the generation. Unlike the full run, isAuthor here is true only when
-        /// the code-comment radio is checked.
+        /// dialog, which does the generation. isCustomCodeHeaderComment is true when the code-comment
+        /// radio is checked.
         /// </summary>
         private void lbtnGenerateCodePartSelect_Click(object sender, EventArgs e)
         {
@@ -247,10 +247,10 @@ namespace EntitysCodeGenerate
                 bool isEntityColumn = chkEntityColumn.Checked;
                 string entityPrefix = txtEntityPrefix.Text;
                 string entityPostfix = txtEntityPostfix.Text;
-                bool isAuthor = this.radCodeComment.Checked;
+                bool isCustomCodeHeaderComment = this.radCodeComment.Checked;
                 string author = txtAnnex.Text;
                 // Author and comment both come from the one annex box; which of them is used is
-                // decided by isAuthor.
+                // decided by isCustomCodeHeaderComment.
                 string comment = txtAnnex.Text;
 
                 DataTable tableSource;
@@ -281,7 +281,7 @@ namespace EntitysCodeGenerate
 
                 // The custom helper is null for every non-custom source; the dialog gets it either
                 // way.
-                ECGPartSelect4_2 selectFrm = new ECGPartSelect4_2(tableSource, currentDbType, connectStr, xmlDocPath, entityDocPath, namespaceStr, isORMap, isEntitys, isEntityColumn, isEntityStaticAttribute, entityPrefix, entityPostfix, isAuthor, author, comment, p_strECGVersion, currentType, p_strECGChineseName, encoding, currentCustomEcgHelper); ;
+                ECGPartSelect4_2 selectFrm = new ECGPartSelect4_2(tableSource, currentDbType, connectStr, xmlDocPath, entityDocPath, namespaceStr, isORMap, isEntitys, isEntityColumn, isEntityStaticAttribute, entityPrefix, entityPostfix, isCustomCodeHeaderComment, author, comment, p_strECGVersion, currentType, p_strECGChineseName, encoding, currentCustomEcgHelper); ;
                 selectFrm.ShowDialog(this);
             }
             catch (Exception ex)
