@@ -145,6 +145,22 @@ namespace Tests
             Assert.Equal(5, score.SCORE);
         }
 
+        // IN and NOT IN take a list or a comma-separated text, each value in the column's type; a condition
+        // after IS NULL keeps its own value.
+        [Fact]
+        public void InAndNotInConditionsMatchTheirListedValues()
+        {
+            CreateTable(DatabaseType.PostgreSQL, PostgreSQLEntity.BaseEntity.GetConnectionString());
+            DbCore dbCore = new DbCore(DatabaseType.PostgreSQL, PostgreSQLEntity.BaseEntity.GetConnectionString());
+            dbCore.Open();
+            dbCore.ExecuteNonQuery("INSERT INTO T_USER VALUES (1, 'O''Brien', NULL), (2, 'Lee', NULL), (3, 'O''Brien', 5), (4, 'Smith', NULL), (5, 'Smith', NULL)");
+            dbCore.Close();
+            DataTable table = new ORMap<PostgreSQLEntity.BaseEntity>(new PostgreSQLEntity.T_USER()).GetDataTable(new[] { "AMOUNT", "NAME", "ID", "ID" },
+                new[] { Operation.IsNull, Operation.In, Operation.NotIn, Operation.Less }, new object[] { null, new[] { "O'Brien", "Smith" }, "4", 5 }, new string[] { });
+            Assert.Equal(1, table.Rows.Count);
+            Assert.Equal(1L, Convert.ToInt64(table.Rows[0]["ID"]));
+        }
+
         [Fact]
         public void ParameterTokensAndPositionalRewrite()
         {

@@ -45,12 +45,16 @@ namespace System.Database.ORMap
         /// <param name="arrColumn">The arr column.</param>
         /// <param name="dbCore">The database core.</param>
         /// <param name="arrOperate">The arr operate.</param>
-        /// <returns></returns>
-        internal static string ConstructWhereCondition(ref string[] arrColumn, DbCore dbCore, Operation[] arrOperate, object[] colValues)
+        /// <param name="colValues">The column values; for In and NotIn a list, or a comma-separated text.</param>
+        /// <param name="arrColumnType">The column types.</param>
+        /// <returns>The condition; arrColumn, colValues and arrColumnType then hold one entry per parameter in it.</returns>
+        internal static string ConstructWhereCondition(ref string[] arrColumn, DbCore dbCore, Operation[] arrOperate, ref object[] colValues, ref string[] arrColumnType)
         {
             arrColumn = ParseEntityColumn(arrColumn);
             StringBuilder sbReturn = new StringBuilder();
             List<string> lstRightColName = new List<string>();
+            List<object> lstRightValue = new List<object>();
+            List<string> lstRightType = new List<string>();
 
             for (int i = 0; i < arrColumn.Length; i++)
             {
@@ -58,7 +62,19 @@ namespace System.Database.ORMap
 
                 if (arrOperate[i] == Operation.In || arrOperate[i] == Operation.NotIn)
                 {
-                    sbReturn.Append(arrColumn[i] + strOper + " ( " + colValues[i].ToString() + " ) AND ");
+                    // Each listed value is a parameter of its own, named after the column and its place;
+                    // listed text is converted to the column's type.
+                    List<string> lstToken = new List<string>();
+                    Type columnType = arrColumnType[i] == null ? null : Type.GetType(arrColumnType[i]);
+                    foreach (object value in (colValues[i] is IEnumerable && !(colValues[i] is string) ? (IEnumerable)colValues[i] : Convert.ToString(colValues[i]).Split(',')))
+                    {
+                        object item = value is string ? ((string)value).Trim().Trim('\'') : value;
+                        lstRightColName.Add(arrColumn[i].Trim() + "_" + lstToken.Count);
+                        lstToken.Add(dbCore.GetCurrentParameterToken + arrColumn[i].Trim() + "_" + lstToken.Count);
+                        lstRightValue.Add(item is string && columnType != null ? Convert.ChangeType(item, Nullable.GetUnderlyingType(columnType) ?? columnType) : item);
+                        lstRightType.Add(arrColumnType[i]);
+                    }
+                    sbReturn.Append(arrColumn[i] + strOper + " ( " + string.Join(", ", lstToken.ToArray()) + " ) AND ");
                 }
                 else if (arrOperate[i] == Operation.IsNull || arrOperate[i] == Operation.IsNotNull)
                 {
@@ -67,15 +83,15 @@ namespace System.Database.ORMap
                 else
                 {
                     lstRightColName.Add(arrColumn[i]);
+                    lstRightValue.Add(colValues[i]);
+                    lstRightType.Add(arrColumnType[i]);
                     sbReturn.Append(arrColumn[i] + strOper + dbCore.GetCurrentParameterToken + arrColumn[i].Trim() + " AND ");
                 }
             }
 
-            if (arrColumn.Length != lstRightColName.Count)
-            {
-                arrColumn = new string[lstRightColName.Count];
-                lstRightColName.CopyTo(arrColumn);
-            }
+            arrColumn = lstRightColName.ToArray();
+            colValues = lstRightValue.ToArray();
+            arrColumnType = lstRightType.ToArray();
 
             string strReturn = sbReturn.ToString();
 

@@ -3410,7 +3410,7 @@ namespace System.Database.ORMap
             // This overload takes operators and values, so each condition can use something other
             // than "=" (for example Like). arrOperate must line up position for position with
             // arrColumn.
-            string strWhereCondition = Common.ConstructWhereCondition(ref arrColumn, dbCore, arrOperate, objColumnValue);
+            string strWhereCondition = Common.ConstructWhereCondition(ref arrColumn, dbCore, arrOperate, ref objColumnValue, ref arrColumnCSharpType);
             // The ORDER BY is appended after the WHERE text. arrOrderColumn and arrOrder must be
             // the same length.
             string strOrderBy = Common.ConstructOrderBySql(arrOrderColumn, arrOrder);
@@ -3452,7 +3452,7 @@ namespace System.Database.ORMap
         internal System.Data.DataTable GetDataTable(DbCore dbCore, string strTableName, string[] arrColumn, string[] arrColumnCSharpType, object[] objColumnValue, Operation[] arrOperate, string[] arrOrderColumn, OrderDirection[] arrOrder)
         {
             string strSqlBefore = "SELECT * FROM " + strTableName;
-            string strWhereCondition = Common.ConstructWhereCondition(ref arrColumn, dbCore, arrOperate, objColumnValue);
+            string strWhereCondition = Common.ConstructWhereCondition(ref arrColumn, dbCore, arrOperate, ref objColumnValue, ref arrColumnCSharpType);
             string strOrderBy = Common.ConstructOrderBySql(arrOrderColumn, arrOrder);
             string strSql = strSqlBefore + (strWhereCondition.Length > 0 ? " WHERE " + strWhereCondition : "") + strOrderBy;
             if (dbCore.GetCurrentDatabaseType() == DatabaseType.OleDb || dbCore.GetCurrentDatabaseType() == DatabaseType.SqlServer || dbCore.GetCurrentDatabaseType() == DatabaseType.Odbc || dbCore.GetCurrentDatabaseType() == DatabaseType.Oracle)

@@ -120,10 +120,10 @@ private object[] GetColumnsAllValue(Hashtable hash,string[] arrColumn){int nColu
 private object[] GetColumnsAllValue(ListDictionary list,string[] arrColumn){int nColumnCount=arrColumn.Length;object[] arrColumnsValue=new object[nColumnCount];for (int i=0;i<nColumnCount;i++){arrColumnsValue[i]=list[arrColumn[i]];}return arrColumnsValue;}
 
 private Entitys GetEntitys(string strTableName,string[] arrColumn,string[] arrColumnCSharpType,object[] objColumnValue,string[] arrAllColumn,Operation[] arrOperate,string[] arrSortColumn,OrderDirection[] arrSort) {
-            // ConstructWhereCondition takes arrColumn by ref and may replace it. The parameter
-            // loop below must run after it so the parameters match the columns that end up in the
-            // WHERE text.
-            DbCore dbCore=SelreVik.ORMapHelp.DbHelper.GetNewDbCore(CurrentDatabaseType,CurrentConnectionString,_namespace);string constSelectSql="SELECT * FROM "+strTableName;string constWhereCondition=Common.ConstructWhereCondition(ref arrColumn,dbCore,arrOperate,objColumnValue);string constOrderBySql=Common.ConstructOrderBySql(arrSortColumn,arrSort);string strSql=constSelectSql+((constWhereCondition.Length>0)?" WHERE "+constWhereCondition:"")+constOrderBySql;
+            // ConstructWhereCondition takes arrColumn, the values and their types by ref and may
+            // replace them. The parameter loop below must run after it so the parameters match the
+            // ones that end up in the WHERE text.
+            DbCore dbCore=SelreVik.ORMapHelp.DbHelper.GetNewDbCore(CurrentDatabaseType,CurrentConnectionString,_namespace);string constSelectSql="SELECT * FROM "+strTableName;string constWhereCondition=Common.ConstructWhereCondition(ref arrColumn,dbCore,arrOperate,ref objColumnValue,ref arrColumnCSharpType);string constOrderBySql=Common.ConstructOrderBySql(arrSortColumn,arrSort);string strSql=constSelectSql+((constWhereCondition.Length>0)?" WHERE "+constWhereCondition:"")+constOrderBySql;
 // For these providers the SQL is rewritten to their parameter syntax. This has to happen before
 // the command is built from strSql.
 if (dbCore.GetCurrentDatabaseType()==DatabaseType.Oracle||dbCore.GetCurrentDatabaseType()==DatabaseType.MySql||dbCore.GetCurrentDatabaseType()==DatabaseType.PostgreSQL||dbCore.GetCurrentDatabaseType()==DatabaseType.PostgreSQL) {
@@ -146,7 +146,7 @@ return (Entitys)this._entitys;}
 /// caller must open it first and release it afterwards. That lets the query share the caller's
 /// connection or transaction.
 /// </summary>
-private Entitys GetEntitys(DbCore dbCore,string strTableName,string[] arrColumn,string[] arrColumnCSharpType,object[] objColumnValue,string[] arrAllColumn,Operation[] arrOperate,string[] arrSortColumn,OrderDirection[] arrSort) {string constSelectSql="SELECT * FROM "+strTableName;string constWhereCondition=Common.ConstructWhereCondition(ref arrColumn,dbCore,arrOperate,objColumnValue);string constOrderBySql=Common.ConstructOrderBySql(arrSortColumn,arrSort);string strSql=constSelectSql+((constWhereCondition.Length>0)?" WHERE "+constWhereCondition:"")+constOrderBySql;
+private Entitys GetEntitys(DbCore dbCore,string strTableName,string[] arrColumn,string[] arrColumnCSharpType,object[] objColumnValue,string[] arrAllColumn,Operation[] arrOperate,string[] arrSortColumn,OrderDirection[] arrSort) {string constSelectSql="SELECT * FROM "+strTableName;string constWhereCondition=Common.ConstructWhereCondition(ref arrColumn,dbCore,arrOperate,ref objColumnValue,ref arrColumnCSharpType);string constOrderBySql=Common.ConstructOrderBySql(arrSortColumn,arrSort);string strSql=constSelectSql+((constWhereCondition.Length>0)?" WHERE "+constWhereCondition:"")+constOrderBySql;
 if (dbCore.GetCurrentDatabaseType()==DatabaseType.Oracle||dbCore.GetCurrentDatabaseType()==DatabaseType.MySql||dbCore.GetCurrentDatabaseType()==DatabaseType.PostgreSQL||dbCore.GetCurrentDatabaseType()==DatabaseType.PostgreSQL) {
                 strSql=dbCore.StandardSqlWithParameters(strSql);}
 DBCommandWrapper cmd=dbCore.GetSqlStringCommandWrapper(strSql);for (int i=0;i<arrColumn.Length;i++){string parameterToken=dbCore.GetCurrentParameterToken+arrColumn[i].Trim();object valueOfColumn=(objColumnValue[i]==null)?DBNull.Value:objColumnValue[i];string columnCSharpType=arrColumnCSharpType[i];AddInParameter(dbCore,cmd,parameterToken,valueOfColumn,columnCSharpType);}
