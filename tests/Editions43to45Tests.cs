@@ -150,7 +150,8 @@ namespace EcgTestPlugin { public class Helper : ECGHelper {
             f.Close();
         }
 
-        // A comment of several lines continues with VB's comment marker in VB output.
+        // A comment of several lines continues with VB's comment marker in VB output; a custom header
+        // with an entity prefix keeps the table name in the entity attribute.
         [Theory]
         [InlineData("4_3")]
         [InlineData("4_4")]
@@ -165,11 +166,17 @@ namespace EcgTestPlugin { public class Helper : ECGHelper {
             FormDriver.Get<RadioButton>(f, "radCodeComment").Checked = true;
             FormDriver.Get<TextBox>(f, "txtAnnex").Text = "''' <%EntityComment%>";
             FormDriver.Get<CheckBox>(f, "chkEntitys").Checked = true;
+            FormDriver.Get<CheckBox>(f, "chkORMap").Checked = false;
+            FormDriver.Click(f, "chkORMap_Click");
+            FormDriver.Get<TextBox>(f, "txtEntityPrefix").Text = "E_";
+            if (edition != "4_3") FormDriver.Get<TextBox>(f, "txtImpAttributeEntity").Text = "<XmlRoot(\"<%TableName%>\")> _"; // 4.3 imports no attributes
             FormDriver.Click(f, "lbtnGenerateCode_Click");
             AssertGenerated();
             string[] lines = Directory.GetFiles(outDir, "*.vb").SelectMany(File.ReadAllLines).ToArray();
             Assert.Contains(lines, l => l.Contains("第二行"));
             Assert.DoesNotContain(lines, l => l.TrimStart().StartsWith("//"));
+            // The entity attribute names the table, not the prefixed class.
+            Assert.DoesNotContain(lines, l => l.Contains("XmlRoot(\"E_T_USER\")"));
             f.Close();
         }
 

@@ -262,7 +262,7 @@ Namespace " + strNamespace + @"
 	''' 实体 " + strTableComment.Replace("\n", "\n    ''' ").Replace("\t", "") + @"
 	''' </summary>
 	<" + strClassPrimaryFields + @"> _ " +
-GetImpAttributeEntity(strEntityName, strEntityName) + @"
+GetImpAttributeEntity(strEntityTableName, strEntityName) + @"
 	Public " + strPartial + "Class " + strEntityName + GetBaseEntityUsing() + @"
         #Region ""构造函数""
         ''' <summary>
@@ -296,7 +296,7 @@ namespace " + strNamespace + @"
 	/// 实体 " + strTableComment.Replace("\n", "\n    /// ").Replace("\t", "") + @"
 	/// </summary>
 	[" + strClassPrimaryFields + @"]" +
- GetImpAttributeEntity(strEntityName, strEntityName) + @"
+ GetImpAttributeEntity(strEntityTableName, strEntityName) + @"
 	public " + strPartial + "class " + strEntityName + GetBaseEntityUsing() + @"
 	{
         #region 构造函数

@@ -226,7 +226,7 @@ namespace EntitysCodeGenerate.HelpClass
                     + GetORMapUsing() + GetImpNamespace()
                     + "\r\n\r\nNamespace " + p_strNamespace
                     + "\r\n\t''' <summary>\r\n\t''' 实体 " + p_strTableComment.Replace("\n", "\n    ''' ").Replace("\t", "")
-                    + "\r\n\t''' </summary>\r\n\t<" + p_strClassPrimaryFields + "> _ " + GetImpAttributeEntity(strEntityName, strEntityName)
+                    + "\r\n\t''' </summary>\r\n\t<" + p_strClassPrimaryFields + "> _ " + GetImpAttributeEntity(p_strEntityTableName, strEntityName)
                     + "\r\n\tPublic " + strPartial + "Class " + strEntityName + GetBaseEntityUsing()
                     + "\r\n        #Region \"构造函数\"\r\n        ''' <summary>\r\n        ''' 实体 " + p_strTableComment.Replace("\n", "\n    ''' ").Replace("\t", "")
                     + "\r\n        ''' </summary>\r\n        Public Sub New()\r\n        End Sub" + GetEntityConstructWithKey(p_strTableComment, strEntityName, p_strClassPrimaryFields) + GetEntityConstructWithPama(p_strTableComment, strEntityName)
@@ -246,7 +246,7 @@ namespace EntitysCodeGenerate.HelpClass
                     + GetORMapUsing() + GetImpNamespace()
                     + "\r\n\r\nnamespace " + p_strNamespace
                     + "\r\n{\r\n\t/// <summary>\r\n\t/// 实体 " + p_strTableComment.Replace("\n", "\n    /// ").Replace("\t", "")
-                    + "\r\n\t/// </summary>\r\n\t[" + p_strClassPrimaryFields + "]" + GetImpAttributeEntity(strEntityName, strEntityName)
+                    + "\r\n\t/// </summary>\r\n\t[" + p_strClassPrimaryFields + "]" + GetImpAttributeEntity(p_strEntityTableName, strEntityName)
                     + "\r\n\tpublic " + strPartial + "class " + strEntityName + GetBaseEntityUsing()
                     + "\r\n\t{\r\n        #region 构造函数\r\n        /// <summary>\r\n        /// 实体 " + p_strTableComment.Replace("\n", "\n    /// ").Replace("\t", "")
                     + "\r\n        /// </summary>\r\n        public " + strEntityName + "(){}" + GetEntityConstructWithKey(p_strTableComment, strEntityName, p_strClassPrimaryFields) + GetEntityConstructWithPama(p_strTableComment, strEntityName)
