@@ -228,7 +228,7 @@ namespace SelreVik.HelpClass
                             FROM SYSDBA.SYSCOLUMNS T1,SYSDBA.SYSTABLES T2, 
                                 (SELECT C.COLID,A.TABLEID FROM SYSDBA.SYSCONSTRAINTS A,SYSDBA.SYSINDEXES B,SYSDBA.SYSINDEXKEYS C
                                 WHERE A.TYPE='P' AND B.NAME=A.NAME AND C.ID=B.ID) T3
-                            WHERE T1.ID=T2.ID AND T2.NAME=:table_name AND T3.TABLEID=T2.ID AND T1.COLID=T3.COLID(+) 
+                            WHERE T1.ID=T2.ID AND T2.NAME=:table_name AND T3.TABLEID(+)=T2.ID AND T1.COLID=T3.COLID(+) 
                             UNION
                             SELECT T2.NAME AS table_name,T1.NAME AS column_name,T1.NAME AS comments,
                                 T1.TYPE AS data_type,T1.NULLABLE AS nullable,
@@ -242,7 +242,7 @@ namespace SelreVik.HelpClass
                             FROM SYSDBA.SYSCOLUMNS T1,SYSDBA.SYSVIEWS T2, 
                                 (SELECT C.COLID,A.TABLEID FROM SYSDBA.SYSCONSTRAINTS A,SYSDBA.SYSINDEXES B,SYSDBA.SYSINDEXKEYS C
                                 WHERE A.TYPE='P' AND B.NAME=A.NAME AND C.ID=B.ID) T3
-                            WHERE T1.ID=T2.ID AND T2.NAME=:table_name AND T3.TABLEID=T2.ID AND T1.COLID=T3.COLID(+) 
+                            WHERE T1.ID=T2.ID AND T2.NAME=:table_name AND T3.TABLEID(+)=T2.ID AND T1.COLID=T3.COLID(+) 
                            )  ORDER BY ID,COLID";
         /// <summary>
         /// 取Dm表相应列注释,根据架构名和表名查询备注信息Sql语句格式
@@ -260,7 +260,7 @@ namespace SelreVik.HelpClass
                                 FROM SYSDBA.SYSCOLUMNS T1,SYSDBA.SYSTABLES T2, 
                                     (SELECT C.COLID,A.TABLEID FROM SYSDBA.SYSCONSTRAINTS A,SYSDBA.SYSINDEXES B,SYSDBA.SYSINDEXKEYS C
                                     WHERE A.TYPE='P' AND B.NAME=A.NAME AND C.ID=B.ID) T3
-                                WHERE T1.ID=T2.ID AND T3.TABLEID=T2.ID AND T1.COLID=T3.COLID(+) 
+                                WHERE T1.ID=T2.ID AND T3.TABLEID(+)=T2.ID AND T1.COLID=T3.COLID(+) 
                             UNION
                                 SELECT T2.NAME AS table_name,T1.NAME AS column_name,T1.NAME AS comments,
                                     T1.TYPE AS data_type,T1.NULLABLE AS nullable,
@@ -274,7 +274,7 @@ namespace SelreVik.HelpClass
                                 FROM SYSDBA.SYSCOLUMNS T1,SYSDBA.SYSVIEWS T2, 
                                     (SELECT C.COLID,A.TABLEID FROM SYSDBA.SYSCONSTRAINTS A,SYSDBA.SYSINDEXES B,SYSDBA.SYSINDEXKEYS C
                                     WHERE A.TYPE='P' AND B.NAME=A.NAME AND C.ID=B.ID) T3
-                                WHERE T1.ID=T2.ID AND T3.TABLEID=T2.ID AND T1.COLID=T3.COLID(+) 
+                                WHERE T1.ID=T2.ID AND T3.TABLEID(+)=T2.ID AND T1.COLID=T3.COLID(+) 
                             ) 
                             WHERE table_schema=:table_schema AND table_name=:table_name ORDER BY ID,COLID";
         #endregion
