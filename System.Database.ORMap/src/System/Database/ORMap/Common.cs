@@ -69,8 +69,9 @@ namespace System.Database.ORMap
                     foreach (object value in (colValues[i] is IEnumerable && !(colValues[i] is string) ? (IEnumerable)colValues[i] : Convert.ToString(colValues[i]).Split(',')))
                     {
                         object item = value is string ? ((string)value).Trim().Trim('\'') : value;
-                        lstRightColName.Add(arrColumn[i].Trim() + "_" + lstToken.Count);
-                        lstToken.Add(dbCore.GetCurrentParameterToken + arrColumn[i].Trim() + "_" + lstToken.Count);
+                        string strName = arrColumn[i].Trim() + "_" + lstToken.Count;
+                        lstRightColName.Add(strName);
+                        lstToken.Add(dbCore.GetCurrentParameterToken + strName);
                         lstRightValue.Add(item is string && columnType != null ? Convert.ChangeType(item, Nullable.GetUnderlyingType(columnType) ?? columnType) : item);
                         lstRightType.Add(arrColumnType[i]);
                     }
